@@ -249,7 +249,7 @@ public class OverviewManager : MonoBehaviour
             // Only multipliers above 1 and additions above 0 are listed; a modifier with neither
             // adds no line.
             foreach (GlobalModifier gm in GM.globalMods)
-                if (gm.modifier != ModifierType.None)
+                if (gm.modifier != GlobalModTypes.none)
                 {
                     string desc = CustomFunctions.GetGlobalModDescription(gm.modifier);
 

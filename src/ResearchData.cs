@@ -2,7 +2,12 @@ using UnityEngine;
 
 public enum UpgradeDisplayType {
     xMultiplier,
-    plus
+    plus,
+    flat,
+    flatDecimal1,
+    flatDecimal2,
+    percent,
+    prefix
 }
 
 public class ResearchData

@@ -49,9 +49,9 @@ public class Resource
     /// The starting amount does not count toward gainedAllTime or highWaterMark. GetGainedAllTime
     /// will still report at least this amount.
     /// </summary>
-    public Resource(ResourceType type, double amount){
+    public Resource(ResourceType type = ResourceType.compute, double firstCost = 0){
         this.type = type;
-        this.amount = amount;
+        this.amount = firstCost;
     }
 
     /// <summary>

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+// The scene as Unity would load it: GameManager, one object per manager, the scene description, then the start.
+public static class Scene
+{
+    public static GameManager Build(int seed = 1)
+    {
+        Host.Clear();
+        UnityEngine.Random.InitState(seed);
+
+        GameManager gm = new GameObject("GameManager").AddComponent<GameManager>();
+        HashSet<Type> made = new HashSet<Type> { typeof(GameManager) };
+        foreach (FieldInfo field in typeof(GameManager).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
+        {
+            Type type = field.FieldType;
+            bool serialized = field.IsPublic || field.IsDefined(typeof(SerializeField), true);
+            if (!serialized || type.IsAbstract || !type.IsSubclassOf(typeof(MonoBehaviour)) || !made.Add(type))
+                continue;
+            new GameObject(type.Name).AddComponent(type);
+        }
+
+        Describe();
+        Host.Load();
+        Host.Frame(0f);
+        return gm;
+    }
+
+    // The scene description: array lengths and the widget children a manager finds in its children.
+    // Each part adds its scene pieces here, e.g.
+    //     Host.SetArrayLength(typeof(BankerMgr), "upRates", 4);
+    //     Child("ComputingMgr", "Cell 0,0").AddComponent<MainframeCell>();
+    static void Describe()
+    {
+    }
+
+    // A new object under the scene object named `parent`.
+    static GameObject Child(string parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.SetParent(Host.Find(parent).transform, false);
+        return go;
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public class Animal : CombatHelper
+{
+
+    public Animal(GameManager GM, Hero owner, double power)
+    {
+        throw new NotImplementedException();
+    }
+
+    public void BoostAnimal(GameManager GM)
+    {
+        throw new NotImplementedException();
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public class Dojo
+{
+
+    public void UnlockNextTrainingItem(GameManager GM, bool notify)
+    {
+        throw new NotImplementedException();
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public class DungeonDiverMgr : MonoBehaviour
+{
+    public float diveFloorBonus;
+    public float divePerCompIncBonus;
+}

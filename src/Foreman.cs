@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public class Foreman
+{
+    public bool unlocked;
+
+    public void UnlockForeman()
+    {
+        throw new NotImplementedException();
+    }
+}

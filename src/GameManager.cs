@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public class GameManager : MonoBehaviour
+{
+    public Player player;
+    public bool gameIsRunning;
+    public GameObject currentTab;
+    public GameObject computingGroup;
+    public GameObject overviewGroup;
+    public double resourceCap;
+    public double baseResourceCap = 1000000;
+    public TMP_Text popUpMessageText;
+    public List<GlobalModifier> globalMods = new();
+    public AdventureMgr adventureMgr;
+    public AlchemyMgr alchemyMgr;
+    public ApothecaryMgr apothecaryMgr;
+    public ArmoryMgr armoryMgr;
+    public ArtifactMgr artifactMgr;
+    public BankerMgr bankerMgr;
+    public BlacksmithMgr blacksmithMgr;
+    public BlessingMgr blessingMgr;
+    public CheevMgr cheevMgr;
+    public CombatMgr combat;
+    public ComputingMgr computingMgr;
+    public DungeonDiverMgr dungeonDiverMgr;
+    public ExpeditionMgr expeditionMgr;
+    public ExploreUI exploreUI;
+    public FactionMgr factionMgr;
+    public FortressMgr fortressMgr;
+    public HeaderMgr headerMgr;
+    public HeroMgr heroMgr;
+    public InventoryMgr inventoryMgr;
+    public LibraryMgr libraryMgr;
+    public MarketplaceMgr marketplaceMgr;
+    public MenuController menuController;
+    public PageMgr pageMgr;
+    public RelicMgr relicMgr;
+    public ResearchMgr researchMgr;
+    public SkillManager skillMgr;
+    public TooltipPopup tooltipPopup;
+    public OverviewManager overviewMgr;
+    public PurchaseManager purchaseMgr;
+
+    /// <summary>
+    /// The start of the game: a new game's save data, then each manager set up in the order its
+    /// needs set, and only then is the game running.
+    /// </summary>
+    void Start()
+    {
+        player = new Player();
+        UpdateResourceCap();
+        bankerMgr.SetupOnStartup();
+        gameIsRunning = true;
+    }
+
+    // The storage cap of every resource but compute.
+    public void UpdateResourceCap()
+    {
+        resourceCap = baseResourceCap;
+    }
+
+    public void GenerateHintBox(ArrowDirection arrow, float x, float y, string text, string arrowLabel = "Click\nHere", int nextHintID = 0)
+    {
+        throw new NotImplementedException();
+    }
+
+    public void GeneratePlotBox(int plotID, bool flag = false)
+    {
+        throw new NotImplementedException();
+    }
+
+    public void GenerateArtifactPlot(ArtifactData artifact, string quote)
+    {
+        throw new NotImplementedException();
+    }
+
+    public AchievementGroupData GetAchievementData(int groupID)
+    {
+        throw new NotImplementedException();
+    }
+
+    public double GetGlobalModValue(GlobalModTypes type, bool update = true, ModType modType = ModType.mult)
+    {
+        throw new NotImplementedException();
+    }
+
+    public void PopUpBox(string title, string text, int duration, Feature feature, string iconPath, Sprite icon = null)
+    {
+        throw new NotImplementedException();
+    }
+
+    public void PopUpMessage(string message)
+    {
+        popUpMessageText.text = message;
+        popUpMessageText.gameObject.SetActive(true);
+    }
+}

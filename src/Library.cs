@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public class Library
+{
+    public List<Book> books = new();
+
+    public void UnlockNextBook(GameManager GM, int arg, bool notify)
+    {
+        throw new NotImplementedException();
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace CustomMethodExtensions
+{
+    public static class ListExtensions
+    {
+        // Shuffles the list in place (Fisher-Yates).
+        public static void Shuffle<T>(this IList<T> list)
+        {
+            for (int i = list.Count - 1; i > 0; i--)
+            {
+                int j = UnityEngine.Random.Range(0, i + 1);
+                (list[i], list[j]) = (list[j], list[i]);
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public class MarketplaceMgr : MonoBehaviour
+{
+
+    public void SetupOnStartup()
+    {
+        throw new NotImplementedException();
+    }
+}

@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public class Player
+{
+    public double gameTime;
+    public float offlineTime;
+    public float boughtTime;
+    public int currentFactionID;
+    public List<Hero> heroes = new();
+    public List<PlotProgress> plotProgress = new();
+    public List<CombatHelper> combatHelpers = new();
+    public Metrics metrics = new();
+    public Settings settings = new();
+    public Alchemist alchemist = new();
+    public Apothecary apothecary = new();
+    public Armorer armorer = new();
+    public Artifactory artifactory = new();
+    public Blacksmith blacksmith = new();
+    public Blessings blessings = new();
+    public Computing computing;
+    public Dojo dojo = new();
+    public DungeonDivers dungeonDivers = new();
+    public Expeditions expeditions = new();
+    public Fortress fortress = new();
+    public Garden garden = new();
+    public Inventory inv = new();
+    public Library library = new();
+    public Maps maps = new();
+    public Quester quester = new();
+    public Reliquary reliquary = new();
+    public ResearchLab researchLab = new();
+    public List<Resource> resources = new();
+    public List<GameFeature> features = new();
+
+    public void AddBuff(Buff buff, bool toHeroes, GameManager GM)
+    {
+        throw new NotImplementedException();
+    }
+
+    public bool CanAffordResource(Resource res)
+    {
+        return GetResource(res.type).amount >= res.amount;
+    }
+
+    public void GainResource(Resource res, GameManager GM, bool flag = false)
+    {
+        GetResource(res.type).Gain(res.amount, GM, flag);
+    }
+
+    public void GainResource(ResourceType type, double amount, GameManager GM, bool flag1 = false, bool flag2 = false, bool flag3 = false)
+    {
+        // flag1 lets the gain pass the storage cap; the other flags are the callers' own notes.
+        GetResource(type).Gain(amount, GM, flag1);
+    }
+
+    public GameFeature GetFeature(Feature feature)
+    {
+        GameFeature found = features.Find(f => f.feature == feature);
+        if (found == null)
+        {
+            found = new GameFeature(feature);
+            features.Add(found);
+        }
+        return found;
+    }
+
+    public double GetGlobalEnemyBuffValue(GlobalModTypes type)
+    {
+        throw new NotImplementedException();
+    }
+
+    public double GetGlobalHeroBuffValue(GlobalModTypes type)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Hint GetHint(int hintID)
+    {
+        throw new NotImplementedException();
+    }
+
+    public PlotProgress GetPlotProgress(int plotID)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Purchase GetPurchase(int purchaseID)
+    {
+        throw new NotImplementedException();
+    }
+
+    public Resource GetResource(ResourceType type)
+    {
+        Resource found = resources.Find(r => r.type == type);
+        if (found == null)
+        {
+            found = new Resource(type);
+            resources.Add(found);
+        }
+        return found;
+    }
+
+    public bool IsAchievementComplete(AchievementGroupData group, int tier)
+    {
+        throw new NotImplementedException();
+    }
+
+    public bool IsUnlocked(Unlocks unlock)
+    {
+        throw new NotImplementedException();
+    }
+
+    public void SpendResource(ResourceType type, double amount)
+    {
+        GetResource(type).Spend(amount);
+    }
+
+    public double TalentBonusRollUp(List<Hero> heroes, int talentID, int arg3, int arg4)
+    {
+        throw new NotImplementedException();
+    }
+
+    public void Unlock(Unlocks unlock)
+    {
+        throw new NotImplementedException();
+    }
+}

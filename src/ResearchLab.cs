@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public class ResearchLab
+{
+    public List<Research> projects = new();
+
+    public Research GetResearch(int id)
+    {
+        throw new NotImplementedException();
+    }
+
+    public double GetResearchBonus(int id, GameManager GM)
+    {
+        throw new NotImplementedException();
+    }
+
+    public void UnlockNextResearchTeam(GameManager GM)
+    {
+        throw new NotImplementedException();
+    }
+
+    public void UnlockResearch(int id, GameManager GM, bool notify = true)
+    {
+        throw new NotImplementedException();
+    }
+}

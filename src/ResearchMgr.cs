@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public class ResearchMgr : MonoBehaviour
+{
+    public Transform reservesBox;
+    public Transform purchaseReservesBox;
+}
