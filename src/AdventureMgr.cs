@@ -7,8 +7,9 @@ using TMPro;
 
 public class AdventureMgr : MonoBehaviour
 {
+    // The event the party is in now (its battle); null between events.
     public AdventureEvent activeEvent;
-    public Party adventureParty;
+    public Party adventureParty = new();
     public double secretEnemyStatBonus;
 
     public void CheckExploreBoost(int amount)

@@ -10,11 +10,12 @@ public class Animal : CombatHelper
 
     public Animal(GameManager GM, Hero owner, double power)
     {
-        throw new NotImplementedException();
+        this.owner = owner;
+        this.power = power;
     }
 
     public void BoostAnimal(GameManager GM)
     {
-        throw new NotImplementedException();
+        level++;
     }
 }

@@ -5,12 +5,26 @@ using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 
+// The fight of an adventure event: its heroes and enemies, the damage done on each side, and
+// whether it is won or lost (CombatMgr.CheckForCombatEnd).
 public class Battle
 {
     public List<Hero> battleHeroes = new();
+    public List<Enemy> battleEnemies = new();
+    public double damageToEnemies;
+    public double damageToHeroes;
+    public bool won;
+    public bool lost;
 
     public void BattleDamageInflicted(Character target, double damage)
     {
-        throw new NotImplementedException();
+        if (target.type == CombatantType.Enemy)
+        {
+            damageToEnemies += damage;
+        }
+        else
+        {
+            damageToHeroes += damage;
+        }
     }
 }

@@ -5,66 +5,78 @@ using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 
+// One character's place on the battle screen: its line of combat text shows the last thing that
+// happened to it.
 public class BattleSlot : MonoBehaviour
 {
+    // The character shown here (set by Character.GetBattleSlot).
+    public Character character;
+    public TMP_Text eventText;
 
     public void CooldownItem()
     {
-        throw new NotImplementedException();
+        eventText.text = "Item cooldown " + character.ConvertToHero().itemCooldownLeft.ToString("n1") + "s";
     }
 
+    // A positive amount takes time off the skills' cooldowns; a negative one puts it back on.
     public void CooldownSkill(float amount)
     {
-        throw new NotImplementedException();
+        eventText.text = "Cooldown " + (-amount).ToString("+0.0;-0.0") + "s";
     }
 
     public void Canx()
     {
-        throw new NotImplementedException();
+        eventText.text = "Cancelled";
     }
 
     public void Damaged(double amount, Element element)
     {
-        throw new NotImplementedException();
+        eventText.text = "-" + amount.ToString("n0");
+        if (element != Element.none)
+        {
+            eventText.text += " " + element;
+        }
     }
 
     public void Dead()
     {
-        throw new NotImplementedException();
+        eventText.text = "Dead";
     }
 
     public void Dodged()
     {
-        throw new NotImplementedException();
+        eventText.text = "Dodged";
     }
 
     public void Explode(double damage)
     {
-        throw new NotImplementedException();
+        eventText.text = "Exploded for " + damage.ToString("n0");
     }
 
+    // The character runs from the battle.
     public void Flee()
     {
-        throw new NotImplementedException();
+        character.status = CombatStatus.fled;
+        eventText.text = "Fled";
     }
 
     public void ReduceRezCount()
     {
-        throw new NotImplementedException();
+        eventText.text = "Revives left: " + character.deathCount;
     }
 
     public void ReduceRezTimer()
     {
-        throw new NotImplementedException();
+        eventText.text = "Revives in " + character.rezTimer.ToString("n1") + "s";
     }
 
     public void Rez()
     {
-        throw new NotImplementedException();
+        eventText.text = "Revived";
     }
 
     public void TalentTrigger(int talentID)
     {
-        throw new NotImplementedException();
+        eventText.text = "Talent " + talentID;
     }
 }

@@ -14,11 +14,16 @@ public class Buff
 
     public Buff DuplicateBuff()
     {
-        throw new NotImplementedException();
+        Buff copy = new Buff();
+        copy.buff = buff;
+        copy.modAmount = modAmount;
+        copy.buffDuration = buffDuration;
+        copy.battlesRemaining = battlesRemaining;
+        return copy;
     }
 
     public void BoostDuration(float mult)
     {
-        throw new NotImplementedException();
+        buffDuration *= mult;
     }
 }

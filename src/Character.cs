@@ -9,151 +9,332 @@ public class Character
 {
     public string name;
     public CombatantType type;
-    public CombatStatus status;
-    public EnemyType enemyType;
+    // A character stands ready until something happens to it in battle.
+    public CombatStatus status = CombatStatus.idle;
+    public EnemyType enemyType = EnemyType.basic;
     public List<Skill> equippedSkills = new();
     public Skill pendingSkill;
     public float splashChance;
+
+    // Every character starts with 10 in each attribute and 100 max HP, at full HP; other stats
+    // (equipment multipliers) are made at 0 the first time they are asked for.
+    public List<Stat> stats = new()
+    {
+        new Stat(Stats.strength, 10), new Stat(Stats.toughness, 10), new Stat(Stats.intelligence, 10),
+        new Stat(Stats.spirit, 10), new Stat(Stats.agility, 10), new Stat(Stats.luck, 10),
+        new Stat(Stats.aptitude, 10), new Stat(Stats.mulletude, 10), new Stat(Stats.perception, 10),
+        new Stat(Stats.maxHP, 100)
+    };
+    public double currentHP = 100;
+    public List<Buff> buffs = new();
+    public List<StatusEffect> statusEffects = new();
+    // Resistance to each element; an element not listed is made neutral (1) when first asked for.
+    public List<ElementalProperty> elementalAffinities = new();
+    // The character's own bonuses (from its equipment), each a multiplier where 1 is neutral.
+    public List<SpecialProperty> properties = new();
+    // The element the character's attacks take instead of their own; none when not overridden.
+    public Element elementOverride = Element.none;
+    // Seconds added before the character's next action.
+    public double actionDelay;
+    // How many more times the character can be revived before it dies for good.
+    public int deathCount = 3;
+    // Seconds a dead character waits at 0 HP before it revives; set on death to rezTime. The
+    // combat manager's turn code (no file here) counts it down.
+    public float rezTime = 30;
+    public float rezTimer;
 
     public Character() { }
 
     public Character(CombatantType type)
     {
-        throw new NotImplementedException();
+        this.type = type;
     }
 
     public Hero ConvertToHero()
     {
-        throw new NotImplementedException();
+        return this as Hero;
     }
 
     public Enemy ConvertToEnemy()
     {
-        throw new NotImplementedException();
+        return this as Enemy;
     }
 
+    // A buff replaces any buff of the same kind the character already has.
     public void AddBuff(Buff buff, GameManager GM)
     {
-        throw new NotImplementedException();
+        buffs.RemoveAll(b => b.buff == buff.buff);
+        buffs.Add(buff);
     }
 
+    // A status the character already has keeps the longer of the two durations. resultTotal is
+    // the callers' running result (0 in every call here) and changes nothing.
     public void ApplyStatusEffect(StatusEffect effect, double resultTotal, GameManager GM)
     {
-        throw new NotImplementedException();
+        StatusEffect existing = statusEffects.Find(s => s.statusEffect == effect.statusEffect);
+        if (existing == null)
+        {
+            statusEffects.Add(effect);
+        }
+        else if (effect.durationLeft > existing.durationLeft)
+        {
+            existing.durationLeft = effect.durationLeft;
+        }
     }
 
-    public float CalcCombatChance(GlobalModTypes type, GameManager GM, bool flag, DamageType damageType)
+    // A chance is the part of the character's combat rollup above 1: a rollup of 1.25 is a 25
+    // percent chance. flag (rolled against a skill) and damageType name what the chance is
+    // rolled against; no bonus here depends on them.
+    public float CalcCombatChance(GlobalModTypes modType, GameManager GM, bool flag, DamageType damageType)
     {
-        throw new NotImplementedException();
+        return (float)(GetCombatModRollup(modType, GM) - 1);
     }
 
+    // The chance to cancel grows with the square root of the caster's perception plus luck over
+    // the character's own, and is divided by the character's cancel reduction. A cancelled
+    // character drops its pending skill and stands idle.
     public bool CheckCancelAction(float baseChance, double perception, double luck, GameManager GM)
     {
-        throw new NotImplementedException();
+        double chance = baseChance * Math.Sqrt((perception + luck) / (GetEffectiveStat(Stats.perception, GM) + GetEffectiveStat(Stats.luck, GM)));
+        chance /= GetCombatModRollup(GlobalModTypes.chanceCanxRedux, GM);
+        if (CustomFunctions.GetRandomNumber(0, 1) < chance)
+        {
+            pendingSkill = null;
+            status = CombatStatus.idle;
+            return true;
+        }
+        return false;
     }
 
+    // The seconds left on that status, 0 when the character does not have it.
     public float CheckSpecificStatus(StatusEffects status)
     {
-        throw new NotImplementedException();
+        StatusEffect found = statusEffects.Find(s => s.statusEffect == status);
+        if (found == null)
+        {
+            return 0;
+        }
+        return found.durationLeft;
     }
 
+    // Cleanses afflictions, or boosts when positive is set: amount is how many whole statuses
+    // of that kind are removed (the longest first) and amount2 the seconds taken off each one
+    // that stays; one brought to 0 seconds goes too.
     public void CleanseStatus(GameManager GM, double amount, double amount2, bool positive = false)
     {
-        throw new NotImplementedException();
+        List<StatusEffect> matching = statusEffects.Where(s => s.positive == positive).OrderByDescending(s => s.durationLeft).ToList();
+        for (int i = 0; i < matching.Count; i++)
+        {
+            if (i < (int)amount)
+            {
+                statusEffects.Remove(matching[i]);
+            }
+            else
+            {
+                matching[i].durationLeft -= (float)amount2;
+                if (matching[i].durationLeft <= 0)
+                {
+                    statusEffects.Remove(matching[i]);
+                }
+            }
+        }
     }
 
-    public void CooldownSkill(float amount, int arg2, bool arg3, bool arg4)
+    // Takes amount off the cooldown of one equipped skill (skillIndex) or of all of them, in
+    // seconds or, with asPercent, as a fraction of each skill's remaining cooldown.
+    public void CooldownSkill(float amount, int skillIndex, bool allSkills, bool asPercent)
     {
-        throw new NotImplementedException();
+        List<Skill> toCool = allSkills ? equippedSkills : new List<Skill> { equippedSkills[skillIndex] };
+        foreach (Skill skill in toCool)
+        {
+            if (asPercent)
+            {
+                skill.CooldownFlatOrPercentage(0, amount, this);
+            }
+            else
+            {
+                skill.Cooldown(amount, this);
+            }
+        }
     }
 
+    // The delay grows with the square root of the source's mulletude over the character's own,
+    // as the status durations do. It is added before the character's next action and returned.
     public double DelayAction(double amount, double sourceMulletude, GameManager GM)
     {
-        throw new NotImplementedException();
+        double delay = amount * Math.Sqrt(sourceMulletude / GetEffectiveStat(Stats.mulletude, GM));
+        actionDelay += delay;
+        return delay;
     }
 
     public void Die(GameManager GM, Character killer)
     {
-        throw new NotImplementedException();
+        status = CombatStatus.dead;
+        currentHP = 0;
+        pendingSkill = null;
+        statusEffects.Clear();
+        rezTimer = rezTime;
     }
 
     public Element GetAttackElement()
     {
-        throw new NotImplementedException();
+        return elementOverride;
     }
 
+    // A character takes the first free slot of the screen the first time it is shown.
     public BattleSlot GetBattleSlot(ExploreUI ui)
     {
-        throw new NotImplementedException();
+        BattleSlot slot = ui.battleSlots.FirstOrDefault(s => s.character == this);
+        if (slot == null)
+        {
+            slot = ui.battleSlots.First(s => s.character == null);
+            slot.character = this;
+        }
+        return slot;
     }
 
-    public double GetBuffValue(GlobalModTypes type)
+    // The product of the character's buffs of that kind; 1 when it has none.
+    public double GetBuffValue(GlobalModTypes modType)
     {
-        throw new NotImplementedException();
+        double value = 1;
+        foreach (Buff buff in buffs)
+        {
+            if (buff.buff == modType)
+            {
+                value *= buff.modAmount;
+            }
+        }
+        return value;
     }
 
-    public double GetCombatModRollup(GlobalModTypes type, GameManager GM)
+    // Everything that scales one combat bonus for this character: its own properties and buffs,
+    // then for a hero the global bonus and the buffs the player gave all heroes, and for an
+    // enemy the buffs the player gave all enemies.
+    public double GetCombatModRollup(GlobalModTypes modType, GameManager GM)
     {
-        throw new NotImplementedException();
+        double value = GetPropertyValue(modType) * GetBuffValue(modType);
+        if (type == CombatantType.Hero)
+        {
+            value *= GM.GetGlobalModValue(modType) * GM.player.GetGlobalHeroBuffValue(modType);
+        }
+        else if (type == CombatantType.Enemy)
+        {
+            value *= GM.player.GetGlobalEnemyBuffValue(modType);
+        }
+        return value;
     }
 
+    // The stat's calculated value times the character's buffs of the bonus of the same name
+    // (a strength buff for strength...).
     public double GetEffectiveStat(Stats stat, GameManager GM)
     {
-        throw new NotImplementedException();
+        double value = GetStat(stat).calculatedValue;
+        GlobalModTypes modType;
+        if (Enum.TryParse(stat.ToString(), out modType))
+        {
+            value *= GetBuffValue(modType);
+        }
+        return value;
     }
 
     public ElementalProperty GetElementalAffinity(Element element)
     {
-        throw new NotImplementedException();
+        ElementalProperty found = elementalAffinities.Find(e => e.element == element);
+        if (found == null)
+        {
+            found = new ElementalProperty(element, 1);
+            elementalAffinities.Add(found);
+        }
+        return found;
     }
 
     public Skill GetEquippedSkill(int skillID)
     {
-        throw new NotImplementedException();
+        return equippedSkills.Find(s => s.id == skillID);
     }
 
-    public double GetPropertyValue(GlobalModTypes type)
+    // The product of the character's own properties of that kind; 1 when it has none.
+    public double GetPropertyValue(GlobalModTypes modType)
     {
-        throw new NotImplementedException();
+        double value = 1;
+        foreach (SpecialProperty property in properties)
+        {
+            if (property.bonus == modType)
+            {
+                value *= property.value;
+            }
+        }
+        return value;
     }
 
+    // Techniques draw on strength and spells on intelligence.
     public double GetSkillStatValue(SkillType skillType, GameManager GM)
     {
-        throw new NotImplementedException();
+        if (skillType == SkillType.spell)
+        {
+            return GetEffectiveStat(Stats.intelligence, GM);
+        }
+        return GetEffectiveStat(Stats.strength, GM);
     }
 
     public Stat GetStat(Stats stat)
     {
-        throw new NotImplementedException();
+        Stat found = stats.Find(s => s.stat == stat);
+        if (found == null)
+        {
+            found = new Stat(stat, 0);
+            stats.Add(found);
+        }
+        return found;
     }
 
     public bool IsElementOverridden()
     {
-        throw new NotImplementedException();
+        return elementOverride != Element.none;
     }
 
     public void ReduceDeathCount(int amount)
     {
-        throw new NotImplementedException();
+        deathCount = Math.Max(0, deathCount - amount);
     }
 
+    // amount is the fraction of the time left that is taken off: 0.25 takes a quarter.
     public void ReduceRezTimer(float amount)
     {
-        throw new NotImplementedException();
+        rezTimer = Math.Max(0, rezTimer - rezTimer * amount);
     }
 
+    // Only a dead character comes back, with hp (at least 1, at most its max HP).
     public void Ressurect(GameManager GM, double hp)
     {
-        throw new NotImplementedException();
+        if (status != CombatStatus.dead)
+        {
+            return;
+        }
+        status = CombatStatus.idle;
+        rezTimer = 0;
+        currentHP = Math.Min(Math.Max(1, hp), GetStat(Stats.maxHP).calculatedValue);
     }
 
+    // Heals up to max HP and returns the amount actually healed.
     public double RestoreHP(double amount, GameManager GM)
     {
-        throw new NotImplementedException();
+        double healed = Math.Min(amount, GetStat(Stats.maxHP).calculatedValue - currentHP);
+        if (healed <= 0)
+        {
+            return 0;
+        }
+        currentHP += healed;
+        return healed;
     }
 
+    // The character dies when its HP reaches 0.
     public void TakeDamage(double damage, int hitStrength, DamageSource source, GameManager GM, Character attacker)
     {
-        throw new NotImplementedException();
+        currentHP -= damage;
+        if (currentHP <= 0 && status != CombatStatus.dead)
+        {
+            Die(GM, attacker);
+        }
     }
 }

@@ -18,9 +18,11 @@ public static class CustomFunctions
         throw new NotImplementedException();
     }
 
+    // The damage bonus of an element. No bonus among GlobalModTypes is an element's own damage
+    // bonus, so every element gives none, which every bonus lookup holds at 1.
     public static GlobalModTypes ConvertElementToGlobalModDamage(Element element)
     {
-        throw new NotImplementedException();
+        return GlobalModTypes.none;
     }
 
     public static bool DoesPropertyMatchElement(Element element, GlobalModTypes prop)
@@ -28,9 +30,12 @@ public static class CustomFunctions
         throw new NotImplementedException();
     }
 
+    // Scales a reduction (a value of 1 or less) by the bonus: the value is flipped into the boost
+    // it undoes, the boost's excess over 1 is scaled, and it is flipped back. 0.8 with a bonus of
+    // 2 becomes 1 / (1 + 0.25 * 2), about 0.67; the result never reaches 0.
     public static double FlipValue(double value, double bonus)
     {
-        throw new NotImplementedException();
+        return 1 / ((1 / value - 1) * bonus + 1);
     }
 
     public static Sprite GetDamageTypeIcon(DamageType type)
@@ -58,9 +63,11 @@ public static class CustomFunctions
         throw new NotImplementedException();
     }
 
+    // Scales a chance by the bonus with diminishing returns, lower than chance times bonus and
+    // never above 1: 1 - (1 - chance) ^ bonus. 0.3 with a bonus of 2 becomes 0.51.
     public static double GetLowerChance(double chance, double bonus)
     {
-        throw new NotImplementedException();
+        return 1 - Math.Pow(1 - chance, bonus);
     }
 
     public static GlobalModTypes GetRandomEquipProperty(GameManager GM, EquipSlot slot)
@@ -95,9 +102,24 @@ public static class CustomFunctions
         obj.SetActive(true);
     }
 
+    // Miasma buffs are the spawn bonuses: their amount is a chance that a status spawns.
     public static bool IsMiasma(GlobalModTypes type)
     {
-        throw new NotImplementedException();
+        switch (type)
+        {
+            case GlobalModTypes.spawnPoison:
+            case GlobalModTypes.spawnBurn:
+            case GlobalModTypes.spawnSlow:
+            case GlobalModTypes.spawnDazed:
+            case GlobalModTypes.spawnFear:
+            case GlobalModTypes.spawnFrozen:
+            case GlobalModTypes.spawnJinxed:
+            case GlobalModTypes.spawnSeal:
+            case GlobalModTypes.spawnInept:
+            case GlobalModTypes.spawnSleep:
+                return true;
+        }
+        return false;
     }
 
     public static string PluralOrNot(int count, bool flag1, bool flag2)

@@ -8,4 +8,8 @@ using TMPro;
 public class Enemy : Character
 {
     public EnemyData enemyData;
+
+    public Enemy() : base(CombatantType.Enemy)
+    {
+    }
 }

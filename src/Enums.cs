@@ -112,7 +112,7 @@ public enum CombatStatus
 
 public enum Stats
 {
-    damageMulti, dmgAirMulti, luck, maxHP, aptitude, perception, mulletude
+    damageMulti, dmgAirMulti, luck, maxHP, aptitude, perception, mulletude, strength, toughness, intelligence, spirit, agility
 }
 
 public enum ResourceSuperType
@@ -127,7 +127,7 @@ public enum EffectSource
 
 public enum MetricType
 {
-    itemDamage, kills, buffsGiven, statusEffectsGiven, diveCompletions, completions
+    itemDamage, kills, buffsGiven, statusEffectsGiven, diveCompletions, completions, damageDealt
 }
 
 public enum EnemyType
@@ -162,7 +162,7 @@ public enum RelicChargeMode
 
 public enum HeroPassiveType
 {
-    effectiveSkills, moreItemEffect
+    effectiveSkills, moreItemEffect, none
 }
 
 public enum EnemyFamily
@@ -172,7 +172,7 @@ public enum EnemyFamily
 
 public enum TargetType
 {
-    ally
+    ally, enemy, deadAlly, deadEnemy
 }
 
 public enum SkillLoudoutMode
@@ -202,7 +202,7 @@ public enum Element
 
 public enum DamageType
 {
-    physical
+    physical, magical, psionic
 }
 
 public enum BookType

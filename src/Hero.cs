@@ -8,18 +8,24 @@ using TMPro;
 public class Hero : Character
 {
     public List<Skill> skills = new();
-    public Metrics metrics;
+    public Metrics metrics = new();
     public int currentClassID;
     public HeroClass currentClass;
     public ClassData currentClassData;
     public int currentBattleStance;
-    public PassiveAbility passiveAbility;
+    public PassiveAbility passiveAbility = new();
+    public List<Talent> talents = new();
+    public List<PrestigeUpgrade> prestigeUpgrades = new();
+    // Charge toward relics gained in combat, one entry per RelicChargeMode.
+    public double[] relicCharge = new double[Enum.GetValues(typeof(RelicChargeMode)).Length];
+    // Seconds until the hero can use an item again.
+    public float itemCooldownLeft;
 
     public Hero() { }
 
     public void DealtDamage(GameManager GM, double damage)
     {
-        throw new NotImplementedException();
+        metrics.UpdateMetric(MetricType.damageDealt, damage);
     }
 
     public void EquipSkill(int skillID, int maxEquipped)
@@ -29,7 +35,7 @@ public class Hero : Character
 
     public void GainRelicCharge(RelicChargeMode mode, int amount, GameManager GM)
     {
-        throw new NotImplementedException();
+        relicCharge[(int)mode] += amount;
     }
 
     public double GetCombatRating(GameManager GM, bool flag)
@@ -44,32 +50,38 @@ public class Hero : Character
 
     public Animal GetOwnedAnimal(Player player)
     {
-        throw new NotImplementedException();
+        return player.combatHelpers.OfType<Animal>().FirstOrDefault(h => h.owner == this);
     }
 
     public Banner GetOwnedBanner(Player player)
     {
-        throw new NotImplementedException();
+        return player.combatHelpers.OfType<Banner>().FirstOrDefault(h => h.owner == this);
     }
 
     public Launcher GetOwnedLauncher(Player player)
     {
-        throw new NotImplementedException();
+        return player.combatHelpers.OfType<Launcher>().FirstOrDefault(h => h.owner == this);
     }
 
     public MedicalTent GetOwnedTent(Player player)
     {
-        throw new NotImplementedException();
+        return player.combatHelpers.OfType<MedicalTent>().FirstOrDefault(h => h.owner == this);
     }
 
     public Turret GetOwnedTurret(Player player)
     {
-        throw new NotImplementedException();
+        return player.combatHelpers.OfType<Turret>().FirstOrDefault(h => h.owner == this);
     }
 
     public PrestigeUpgrade GetPrestigeUpgrade(PrestigeUpgradeType type)
     {
-        throw new NotImplementedException();
+        PrestigeUpgrade found = prestigeUpgrades.Find(p => p.type == type);
+        if (found == null)
+        {
+            found = new PrestigeUpgrade(type);
+            prestigeUpgrades.Add(found);
+        }
+        return found;
     }
 
     public Skill GetSkill(int skillID, bool flag)
@@ -84,7 +96,13 @@ public class Hero : Character
 
     public Talent GetTalent(int talentID)
     {
-        throw new NotImplementedException();
+        Talent found = talents.Find(t => t.id == talentID);
+        if (found == null)
+        {
+            found = new Talent(talentID);
+            talents.Add(found);
+        }
+        return found;
     }
 
     public bool IsSkillEquipped(int skillID)
@@ -94,6 +112,6 @@ public class Hero : Character
 
     public void ReduceItemCooldownTimer(GameManager GM, float amount)
     {
-        throw new NotImplementedException();
+        itemCooldownLeft = Math.Max(0, itemCooldownLeft - amount);
     }
 }

@@ -10,16 +10,19 @@ public class MedicalTent : CombatHelper
 
     public MedicalTent(GameManager GM, Hero owner, double power, int level)
     {
-        throw new NotImplementedException();
+        this.owner = owner;
+        this.power = power;
+        this.level = level;
     }
 
     public void BoostTent(GameManager GM)
     {
-        throw new NotImplementedException();
+        level++;
     }
 
+    // A talent multiplies the tent's healing power.
     public void TalentIncrease(double boost)
     {
-        throw new NotImplementedException();
+        power *= boost;
     }
 }

@@ -7,6 +7,7 @@ using TMPro;
 
 public class PassiveAbility
 {
-    public HeroPassiveType passiveType;
+    // A hero has no passive ability until one is given.
+    public HeroPassiveType passiveType = HeroPassiveType.none;
     public double value;
 }

@@ -14,6 +14,9 @@ public class Player
     public List<Hero> heroes = new();
     public List<PlotProgress> plotProgress = new();
     public List<CombatHelper> combatHelpers = new();
+    // Buffs that an item used outside battle gave every hero or every enemy.
+    public List<Buff> heroBuffs = new();
+    public List<Buff> enemyBuffs = new();
     public Metrics metrics = new();
     public Settings settings = new();
     public Alchemist alchemist = new();
@@ -37,9 +40,12 @@ public class Player
     public List<Resource> resources = new();
     public List<GameFeature> features = new();
 
+    // A buff replaces any buff of the same kind on that side.
     public void AddBuff(Buff buff, bool toHeroes, GameManager GM)
     {
-        throw new NotImplementedException();
+        List<Buff> sideBuffs = toHeroes ? heroBuffs : enemyBuffs;
+        sideBuffs.RemoveAll(b => b.buff == buff.buff);
+        sideBuffs.Add(buff);
     }
 
     public bool CanAffordResource(Resource res)
@@ -69,14 +75,26 @@ public class Player
         return found;
     }
 
+    // The product of the enemies' buffs of that kind; 1 when there are none.
     public double GetGlobalEnemyBuffValue(GlobalModTypes type)
     {
-        throw new NotImplementedException();
+        double value = 1;
+        foreach (Buff buff in enemyBuffs.Where(b => b.buff == type))
+        {
+            value *= buff.modAmount;
+        }
+        return value;
     }
 
+    // The product of the heroes' buffs of that kind; 1 when there are none.
     public double GetGlobalHeroBuffValue(GlobalModTypes type)
     {
-        throw new NotImplementedException();
+        double value = 1;
+        foreach (Buff buff in heroBuffs.Where(b => b.buff == type))
+        {
+            value *= buff.modAmount;
+        }
+        return value;
     }
 
     public Hint GetHint(int hintID)

@@ -12,20 +12,27 @@ public class Skill
     public double exp;
     public double expForLastLevel;
     public double expForNextLevel;
+    // Seconds until the skill can be used again.
+    public float cooldownLeft;
 
     public SkillData GetData()
     {
         throw new NotImplementedException();
     }
 
+    // Takes amount seconds off the cooldown (a negative amount puts time back on); it stops at 0.
     public void Cooldown(float amount, Character owner)
     {
-        throw new NotImplementedException();
+        cooldownLeft = Mathf.Max(0, cooldownLeft - amount);
     }
 
+    // Takes off the larger of flat seconds and percent of the cooldown left, and returns the time
+    // taken off.
     public float CooldownFlatOrPercentage(float flat, float percent, Character owner)
     {
-        throw new NotImplementedException();
+        float before = cooldownLeft;
+        Cooldown(Mathf.Max(flat, cooldownLeft * percent), owner);
+        return before - cooldownLeft;
     }
 
     public string GenerateTooltip(GameManager GM, Hero hero)

@@ -9,11 +9,21 @@ public class StatusEffect
 {
     public StatusEffects statusEffect;
     public float durationLeft;
+    // Every status here is an affliction; a boost would set this.
     public bool positive;
 
-    public StatusEffect(StatusEffects effect, float duration, bool flag)
+    // template is set for the status an effect holds as its data (CombatEffect.AddStatus), which
+    // keeps randomNegative as it is. A status made to land on a target (template false) turns
+    // randomNegative into one of the afflictions before it (burn to stupidified), picked at random.
+    public StatusEffect(StatusEffects effect, float duration, bool template)
     {
-        throw new NotImplementedException();
+        if (!template && effect == StatusEffects.randomNegative)
+        {
+            effect = (StatusEffects)UnityEngine.Random.Range(0, (int)StatusEffects.randomNegative);
+        }
+        statusEffect = effect;
+        durationLeft = duration;
+        positive = false;
     }
 
     public string GetToolTipDisplayText()

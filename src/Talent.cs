@@ -9,15 +9,36 @@ public class Talent
 {
     public int id;
     public int level;
-    public double calculatedValue;
+    // The talent as a multiplier: 1 plus its bonus part (see GetTalentBonus), so 1 until the talent
+    // has levels.
+    public double calculatedValue = 1;
+    // Each level adds this much to the talent's bonus part.
+    public double bonusPerLevel = 0.05;
 
-    public bool TalentRollSuccess(Hero hero)
+    public Talent(int id)
     {
-        throw new NotImplementedException();
+        this.id = id;
     }
 
-    public double GetTalentBonus(Hero hero, bool flag = true, int arg = 0)
+    // A talent with levels triggers with its bonus part as the chance: 5 percent per level.
+    public bool TalentRollSuccess(Hero hero)
     {
-        throw new NotImplementedException();
+        if (level <= 0)
+        {
+            return false;
+        }
+        return CustomFunctions.GetRandomNumber(0, 1) < GetTalentBonus(hero);
+    }
+
+    // The talent's value at its level plus extraLevels: with bonusOnly the bonus part alone (0.15
+    // for three levels), otherwise as a multiplier (1.15).
+    public double GetTalentBonus(Hero hero, bool bonusOnly = true, int extraLevels = 0)
+    {
+        double bonus = (level + extraLevels) * bonusPerLevel;
+        if (bonusOnly)
+        {
+            return bonus;
+        }
+        return 1 + bonus;
     }
 }

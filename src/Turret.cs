@@ -7,19 +7,23 @@ using TMPro;
 
 public class Turret : CombatHelper
 {
+    // The chance of a critical shot; each crit boost adds 5 percent.
+    public double critChance;
 
+    // The talent bonus multiplies the turret's power.
     public Turret(GameManager GM, Hero owner, double power, double talentBonus)
     {
-        throw new NotImplementedException();
+        this.owner = owner;
+        this.power = power * talentBonus;
     }
 
     public void BoostTurret(GameManager GM)
     {
-        throw new NotImplementedException();
+        level++;
     }
 
     public void BoostCrit(GameManager GM)
     {
-        throw new NotImplementedException();
+        critChance += 0.05;
     }
 }
