@@ -34,6 +34,11 @@ public static class Scene
     //     Child("ComputingMgr", "Cell 0,0").AddComponent<MainframeCell>();
     static void Describe()
     {
+        // The banker: the rate labels of the five steps between tiers, one toggle a tier on each side.
+        Host.SetArrayLength(typeof(BankerMgr), "upRates", 5);
+        Host.SetArrayLength(typeof(BankerMgr), "downRates", 5);
+        Host.SetArrayLength(typeof(BankerMgr), "sourceMulletBtn", 6);
+        Host.SetArrayLength(typeof(BankerMgr), "targetMulletBtn", 6);
     }
 
     // A new object under the scene object named `parent`.
