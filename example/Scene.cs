@@ -24,6 +24,7 @@ public static class Scene
 
         Describe();
         Host.Load();
+        HiddenAtStart();
         Host.Frame(0f);
         return gm;
     }
@@ -39,6 +40,29 @@ public static class Scene
         Host.SetArrayLength(typeof(BankerMgr), "downRates", 5);
         Host.SetArrayLength(typeof(BankerMgr), "sourceMulletBtn", 6);
         Host.SetArrayLength(typeof(BankerMgr), "targetMulletBtn", 6);
+    }
+
+    // The panels that the scene holds hidden until the game shows them, as "Object/child".
+    static void HiddenAtStart()
+    {
+        Hide("BankerMgr/confirmationPanel");
+    }
+
+    static void Hide(string path)
+    {
+        string[] names = path.Split('/');
+        Transform t = Host.Find(names[0]).transform;
+        for (int i = 1; i < names.Length; i++)
+        {
+            Transform next = null;
+            for (int c = 0; c < t.childCount && next == null; c++)
+            {
+                if (t.GetChild(c).name == names[i])
+                    next = t.GetChild(c);
+            }
+            t = next;
+        }
+        t.gameObject.SetActive(false);
     }
 
     // A new object under the scene object named `parent`.
