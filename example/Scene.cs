@@ -40,6 +40,11 @@ public static class Scene
         Host.SetArrayLength(typeof(BankerMgr), "downRates", 5);
         Host.SetArrayLength(typeof(BankerMgr), "sourceMulletBtn", 6);
         Host.SetArrayLength(typeof(BankerMgr), "targetMulletBtn", 6);
+
+        // Combat: the effect runner beside the combat manager, and the battle screen's slots, one
+        // for each hero and enemy in a battle.
+        Child("CombatMgr", "ExecuteCombatEffects").AddComponent<ExecuteCombatEffects>();
+        Host.SetArrayLength(typeof(ExploreUI), "battleSlots", 12);
     }
 
     // The panels that the scene holds hidden until the game shows them, as "Object/child".

@@ -20,10 +20,16 @@ public class Character
     // (equipment multipliers) are made at 0 the first time they are asked for.
     public List<Stat> stats = new()
     {
-        new Stat(Stats.strength, 10), new Stat(Stats.toughness, 10), new Stat(Stats.intelligence, 10),
-        new Stat(Stats.spirit, 10), new Stat(Stats.agility, 10), new Stat(Stats.luck, 10),
-        new Stat(Stats.aptitude, 10), new Stat(Stats.mulletude, 10), new Stat(Stats.perception, 10),
-        new Stat(Stats.maxHP, 100)
+        new Stat { type = Stats.strength, calculatedValue = 10 },
+        new Stat { type = Stats.toughness, calculatedValue = 10 },
+        new Stat { type = Stats.intelligence, calculatedValue = 10 },
+        new Stat { type = Stats.spirit, calculatedValue = 10 },
+        new Stat { type = Stats.agility, calculatedValue = 10 },
+        new Stat { type = Stats.luck, calculatedValue = 10 },
+        new Stat { type = Stats.aptitude, calculatedValue = 10 },
+        new Stat { type = Stats.mulletude, calculatedValue = 10 },
+        new Stat { type = Stats.perception, calculatedValue = 10 },
+        new Stat { type = Stats.maxHP, calculatedValue = 100 }
     };
     public double currentHP = 100;
     public List<Buff> buffs = new();
@@ -279,10 +285,10 @@ public class Character
 
     public Stat GetStat(Stats stat)
     {
-        Stat found = stats.Find(s => s.stat == stat);
+        Stat found = stats.Find(s => s.type == stat);
         if (found == null)
         {
-            found = new Stat(stat, 0);
+            found = new Stat { type = stat };
             stats.Add(found);
         }
         return found;

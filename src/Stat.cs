@@ -1,13 +1,7 @@
 public class Stat
 {
-    public Stats stat;
+    public Stats type;
     // The stat with everything outside combat counted in; combat buffs come on top of it
     // (Character.GetEffectiveStat).
     public double calculatedValue;
-
-    public Stat(Stats stat, double value)
-    {
-        this.stat = stat;
-        calculatedValue = value;
-    }
 }
