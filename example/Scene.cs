@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 
 // The scene as Unity would load it: GameManager, one object per manager, the scene description, then the start.
 public static class Scene
@@ -40,12 +41,50 @@ public static class Scene
         Host.SetArrayLength(typeof(BankerMgr), "downRates", 5);
         Host.SetArrayLength(typeof(BankerMgr), "sourceMulletBtn", 6);
         Host.SetArrayLength(typeof(BankerMgr), "targetMulletBtn", 6);
+
+        // Hints, pop-ups, tooltips, music and the overview: the music player; the hint box that
+        // GenerateHintBox copies (the "HintBox" object, held hidden, named "HintBox(Clone)" in each
+        // copy) with an arrow and a label for each ArrowDirection up to downRight; the overview's
+        // 18 feature boxes, its general alert images and fragment grid (each with the PopupHolder
+        // that shows its tooltip) and its plot button prefab.
+        new GameObject("BGMcontroller").AddComponent<BGMcontroller>();
+        Host.SetArrayLength(typeof(HintBox), "arrows", 8);
+        Host.SetArrayLength(typeof(HintBox), "arrowLabels", 8);
+        OverviewManager overview = Host.Find("OverviewManager").GetComponent<OverviewManager>();
+        overview.featureBoxesContainer = Child("OverviewManager", "featureBoxes").transform;
+        for (int i = 0; i < 18; i++)
+            Child("featureBoxes", "featureBox" + i).AddComponent<FeatureAlertBox>();
+        overview.generalAlertImages = new Transform[5];
+        for (int i = 0; i < overview.generalAlertImages.Length; i++)
+        {
+            GameObject alert = Child("OverviewManager", "generalAlert" + i);
+            alert.AddComponent<Image>();
+            alert.AddComponent<PopupHolder>();
+            overview.generalAlertImages[i] = alert.transform;
+        }
+        overview.atGridContainer = Child("OverviewManager", "atGrid").transform;
+        for (int i = 0; i < 6; i++)
+        {
+            GameObject page = Child("atGrid", "atPage" + i);
+            page.AddComponent<Image>();
+            page.AddComponent<PopupHolder>();
+        }
+        overview.plotButtonPrefab = new GameObject("PlotButton");
+        overview.plotButtonPrefab.AddComponent<PlotButtonSlot>();
     }
 
     // The panels that the scene holds hidden until the game shows them, as "Object/child".
     static void HiddenAtStart()
     {
         Hide("BankerMgr/confirmationPanel");
+        Hide("HintBox");
+        for (int i = 0; i < 8; i++)
+            Hide("HintBox/arrows" + i);
+        Hide("GameManager/popUpBox");
+        Hide("GameManager/plotBox");
+        Hide("TooltipPopup/tooltipBox");
+        Hide("OverviewManager/atPagePanel");
+        Hide("PageMgr/pagePanel");
     }
 
     static void Hide(string path)

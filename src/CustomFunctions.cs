@@ -48,9 +48,18 @@ public static class CustomFunctions
         throw new NotImplementedException();
     }
 
+    // The bonus's name spelled out in words: xpFeature is "xp feature".
     public static string GetGlobalModDescription(GlobalModTypes type)
     {
-        throw new NotImplementedException();
+        string name = type.ToString();
+        string words = "";
+        foreach (char c in name)
+        {
+            if (char.IsUpper(c) && words != "")
+                words += " ";
+            words += char.ToLower(c);
+        }
+        return words;
     }
 
     public static Sprite GetGlobalModIcon(GlobalModTypes type)

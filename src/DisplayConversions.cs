@@ -41,9 +41,22 @@ public static class DisplayConversions
         throw new NotImplementedException();
     }
 
+    /// <summary>
+    /// Days, hours, minutes and seconds, starting from the largest unit that is not zero and
+    /// showing at most `parts` units: 93784 s with 4 parts is "1d 2h 3m 4s", with 2 parts "1d 2h".
+    /// </summary>
     public static string FormatTime_D_H_M_S(float seconds, int parts)
     {
-        throw new NotImplementedException();
+        long total = (long)seconds;
+        long[] values = { total / 86400, total / 3600 % 24, total / 60 % 60, total % 60 };
+        string[] units = { "d", "h", "m", "s" };
+        int first = 0;
+        while (first < 3 && values[first] == 0)
+            first++;
+        List<string> shown = new List<string>();
+        for (int i = first; i < 4 && shown.Count < parts; i++)
+            shown.Add(values[i] + units[i]);
+        return string.Join(" ", shown);
     }
 
     public static Color GetComponentColor(ComponentType type)
@@ -56,8 +69,9 @@ public static class DisplayConversions
         throw new NotImplementedException();
     }
 
+    // A multiplier with that many decimals: 1.5 is "1.50x".
     public static string Xmult(double value, int decimals = 2)
     {
-        throw new NotImplementedException();
+        return value.ToString("n" + decimals) + "x";
     }
 }

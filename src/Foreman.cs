@@ -7,10 +7,11 @@ using TMPro;
 
 public class Foreman
 {
+    public int id;
     public bool unlocked;
 
     public void UnlockForeman()
     {
-        throw new NotImplementedException();
+        unlocked = true;
     }
 }

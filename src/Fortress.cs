@@ -7,6 +7,7 @@ using TMPro;
 
 public class Fortress
 {
+    public List<Foreman> foremen = new();
 
     public void CalculateMaxBuildingSpace(GameManager GM)
     {
@@ -28,8 +29,15 @@ public class Fortress
         throw new NotImplementedException();
     }
 
+    // The foreman of that id, made (still locked) on first use.
     public Foreman GetForeman(int foremanID)
     {
-        throw new NotImplementedException();
+        Foreman found = foremen.Find(f => f.id == foremanID);
+        if (found == null)
+        {
+            found = new Foreman { id = foremanID };
+            foremen.Add(found);
+        }
+        return found;
     }
 }

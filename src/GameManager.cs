@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -15,6 +16,15 @@ public class GameManager : MonoBehaviour
     public double resourceCap;
     public double baseResourceCap = 1000000;
     public TMP_Text popUpMessageText;
+    [Header("Pop-ups, plot and hints")]
+    public GameObject popUpBox;
+    public TMP_Text popUpTitleText;
+    public TMP_Text popUpText;
+    public Image popUpIcon;
+    public GameObject plotBox;
+    public TMP_Text plotBoxText;
+    public HintBox hintBoxPrefab;
+    Coroutine popUpTimer;
     public List<GlobalModifier> globalMods = new();
     public AdventureMgr adventureMgr;
     public AlchemyMgr alchemyMgr;
@@ -55,7 +65,19 @@ public class GameManager : MonoBehaviour
         player = new Player();
         UpdateResourceCap();
         bankerMgr.SetupOnStartup();
+        overviewMgr.SetupOnStartup();
+        // The game opens on the overview tab.
+        currentTab = overviewGroup;
         gameIsRunning = true;
+    }
+
+    // The time played counts every frame the game runs.
+    void Update()
+    {
+        if (gameIsRunning)
+        {
+            player.gameTime += Time.deltaTime;
+        }
     }
 
     // The storage cap of every resource but compute.
@@ -64,14 +86,30 @@ public class GameManager : MonoBehaviour
         resourceCap = baseResourceCap;
     }
 
+    /// <summary>
+    /// A new hint box copied from the scene's hint box (held hidden as the prefab): placed, its
+    /// arrow shown with the label, its text set, and the id its OK opens next.
+    /// </summary>
     public void GenerateHintBox(ArrowDirection arrow, float x, float y, string text, string arrowLabel = "Click\nHere", int nextHintID = 0)
     {
-        throw new NotImplementedException();
+        HintBox box = Instantiate(hintBoxPrefab);
+        box.gameObject.SetActive(true);
+        box.PositionBox(x, y);
+        box.SetArrows(arrow, arrowLabel);
+        box.SetText(text);
+        box.SetupNextHint(this, nextHintID);
     }
 
+    /// <summary>
+    /// Unlocks that plot's progress, so the overview's plot review lists it, and shows the plot
+    /// box. There is no plot text here, so the box names the plot by its id; flag is the
+    /// callers' own note.
+    /// </summary>
     public void GeneratePlotBox(int plotID, bool flag = false)
     {
-        throw new NotImplementedException();
+        player.GetPlotProgress(plotID).unlocked = true;
+        plotBoxText.text = "Plot " + plotID;
+        CustomFunctions.ShowObject(plotBox, 0.5f, player.settings.IsEnabled(SettingType.leanTween));
     }
 
     public void GenerateArtifactPlot(ArtifactData artifact, string quote)
@@ -89,9 +127,36 @@ public class GameManager : MonoBehaviour
         throw new NotImplementedException();
     }
 
+    /// <summary>
+    /// Shows the pop-up for duration seconds with the given icon, or else the one at iconPath,
+    /// and keeps its text in the overview's list of the last 20 pop-ups (newest last). The
+    /// feature is the callers' note of where it came from.
+    /// </summary>
     public void PopUpBox(string title, string text, int duration, Feature feature, string iconPath, Sprite icon = null)
     {
-        throw new NotImplementedException();
+        popUpTitleText.text = title;
+        popUpText.text = text;
+        popUpIcon.sprite = icon != null ? icon : Resources.Load<Sprite>(iconPath);
+        CustomFunctions.ShowObject(popUpBox, 0.5f, player.settings.IsEnabled(SettingType.leanTween));
+
+        overviewMgr.savedPopUpList.Add(title + "\n" + text);
+        if (overviewMgr.savedPopUpList.Count > 20)
+        {
+            overviewMgr.savedPopUpList.RemoveAt(0);
+        }
+
+        // A newer pop-up gets its own full time on screen.
+        if (popUpTimer != null)
+        {
+            StopCoroutine(popUpTimer);
+        }
+        popUpTimer = StartCoroutine(HidePopUpAfter(duration));
+    }
+
+    IEnumerator HidePopUpAfter(float seconds)
+    {
+        yield return new WaitForSeconds(seconds);
+        CustomFunctions.HideObject(popUpBox, 0.5f, player.settings.IsEnabled(SettingType.leanTween));
     }
 
     public void PopUpMessage(string message)

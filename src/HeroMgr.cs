@@ -7,6 +7,7 @@ using TMPro;
 
 public class HeroMgr : MonoBehaviour
 {
+    public GameManager GM;
     public Hero selectedHero;
 
     public void CalculateMaxHeroes()
@@ -14,9 +15,13 @@ public class HeroMgr : MonoBehaviour
         throw new NotImplementedException();
     }
 
+    /// <summary>
+    /// The NPCs beside the heroes are the fortress foremen; the hero screen's NPC list has no file
+    /// here, so this only counts the unlocked ones for the overview.
+    /// </summary>
     public void DisplayNPCs()
     {
-        throw new NotImplementedException();
+        GM.overviewMgr.NPCsUnlocked = GM.player.fortress.foremen.Count(f => f.unlocked);
     }
 
     public Party GetParty(Activities activity)

@@ -632,7 +632,7 @@ public class HintBox : MonoBehaviour
                 GM.GenerateHintBox(ArrowDirection.none, 400, -102, "Also note that if you remove storage so that compute exceeds storage, compute will decay by 1% per minute until it fits in storage again", "", 816);
                 break;
             case 816:
-                GM.GenerateHintBox(ArrowDirection.upRight, 419, -79, "Utility components either do some combination of the previous or boost existing components", "", 817);
+                GM.GenerateHintBox(ArrowDirection.upRight, 419, -79, "Utility components either do some combination of the previous or boost existing components", "", 818);
                 break;
             case 818:
                 GM.GenerateHintBox(ArrowDirection.none, 0, 0, "You need at least 1 of each of the first 5 componenets on the board to start generating compute, so let's buy 1 of each", "", 819);

@@ -86,7 +86,13 @@ public class Player
 
     public PlotProgress GetPlotProgress(int plotID)
     {
-        throw new NotImplementedException();
+        PlotProgress found = plotProgress.Find(p => p.id == plotID);
+        if (found == null)
+        {
+            found = new PlotProgress(plotID);
+            plotProgress.Add(found);
+        }
+        return found;
     }
 
     public Purchase GetPurchase(int purchaseID)

@@ -1,11 +1,14 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
-
+/// <summary>
+/// One plot box of the story: unlocked once the game has shown it, after which the overview's plot
+/// review lists it.
+/// </summary>
 public class PlotProgress
 {
+    public int id;
     public bool unlocked;
+
+    public PlotProgress(int id)
+    {
+        this.id = id;
+    }
 }

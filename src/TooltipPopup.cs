@@ -1,21 +1,32 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using TMPro;
 
+/// <summary>
+/// The scene's one tooltip: the texts are kept by the name of the object they describe, and
+/// pointing at that object (its PopupHolder) shows the text held under its name.
+/// </summary>
 public class TooltipPopup : MonoBehaviour
 {
     public Dictionary<string, string> tooltips = new();
+    public GameObject tooltipBox;
+    public TMP_Text tooltipText;
 
+    // A name with no text, or an empty one, shows no box.
     public void DisplayInfo(string key)
     {
-        throw new NotImplementedException();
+        string text;
+        if (!tooltips.TryGetValue(key, out text) || text == "")
+        {
+            HideInfo();
+            return;
+        }
+        tooltipText.text = text;
+        tooltipBox.SetActive(true);
     }
 
     public void HideInfo()
     {
-        throw new NotImplementedException();
+        tooltipBox.SetActive(false);
     }
 }
