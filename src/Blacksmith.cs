@@ -7,15 +7,23 @@ using TMPro;
 
 public class Blacksmith
 {
+    public List<FeatureUpgrade> featureUpgrades = new();
 
     public double GetFeatureUpgValue(int id)
     {
-        throw new NotImplementedException();
+        return GetFeatureUpgrade(id).value;
     }
 
+    // The blacksmith's upgrade node, made (at level 0) the first time it is asked for.
     public FeatureUpgrade GetFeatureUpgrade(int id)
     {
-        throw new NotImplementedException();
+        FeatureUpgrade found = featureUpgrades.Find(f => f.id == id);
+        if (found == null)
+        {
+            found = new FeatureUpgrade(Feature.blacksmith, id);
+            featureUpgrades.Add(found);
+        }
+        return found;
     }
 
     public void UnlockCraftRecipe(int recipeID, GameManager GM, bool notify)

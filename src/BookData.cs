@@ -9,6 +9,6 @@ public class BookData
 {
     public string name;
     public BookType type;
-    public GlobalModTypes bonusType;
+    public GlobalModTypes bonusType = GlobalModTypes.none;
     public ModType modType;
 }

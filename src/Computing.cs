@@ -26,20 +26,71 @@ public class Computing
     public float previewRam;
     public float previewStorage;
     public float effectiveCompute;
+    public List<ComputeUpgrade> upgrades = new();
 
     public void ApplyCellValues(MainframeCell cell, bool preview)
     {
         throw new NotImplementedException();
     }
 
+    // The flat compute upgrades of that type together: each bought one adds its value.
     public double CalculateAddBonus(GlobalModTypes type)
     {
-        throw new NotImplementedException();
+        double total = 0;
+        foreach (ComputeUpgrade upg in upgrades)
+        {
+            if (upg.level > 0 && GetUpgradeBonusType(upg.id) == type && upg.GetData().modType == ModType.flat)
+            {
+                total += upg.GetValue();
+            }
+        }
+        return total;
     }
 
+    // The multiplier compute upgrades of that type together: their values multiplied.
     public double CalculateMultBonus(GlobalModTypes type)
     {
-        throw new NotImplementedException();
+        double total = 1;
+        foreach (ComputeUpgrade upg in upgrades)
+        {
+            if (upg.level > 0 && GetUpgradeBonusType(upg.id) == type && upg.GetData().modType == ModType.mult)
+            {
+                total *= upg.GetValue();
+            }
+        }
+        return total;
+    }
+
+    // The global bonus each compute upgrade raises: the one whose icon its data shows. Upgrades
+    // that unlock things, and the log-based ones that ComputingMgr reads itself, raise none.
+    static GlobalModTypes GetUpgradeBonusType(int id)
+    {
+        switch (id)
+        {
+            case 100: case 101: case 102: return GlobalModTypes.compFoundrySpeed;
+            case 110: case 111: case 112: return GlobalModTypes.compComponentCost;
+            case 150: return GlobalModTypes.compComponentPower;
+            case 190: return GlobalModTypes.buildingSpace;
+            case 192: return GlobalModTypes.workerGainTime;
+            case 193: return GlobalModTypes.workerMax;
+            case 200: return GlobalModTypes.blacksmithBoost;
+            case 205: return GlobalModTypes.artChargeAll;
+            case 210: return GlobalModTypes.expedSuccess;
+            case 215: return GlobalModTypes.researchPoolCap;
+            case 220: return GlobalModTypes.blessingPower;
+            case 225: return GlobalModTypes.diveSpeed;
+            case 230: return GlobalModTypes.studySpeed;
+            case 235: return GlobalModTypes.gardenHarvestAmount;
+            case 240: return GlobalModTypes.relicCharge;
+            case 245: return GlobalModTypes.dojoTrainSpeed;
+            case 500: return GlobalModTypes.damageRegular;
+            case 501: return GlobalModTypes.defendRegular;
+            case 510: return GlobalModTypes.damageSkill;
+            case 511: return GlobalModTypes.defendSkill;
+            case 5000: case 5001: case 5002: case 5003: case 5004: case 5005: case 5006: case 5007: return GlobalModTypes.compHeatThreshold;
+            case 10000: return GlobalModTypes.compGlobalHeatCool;
+        }
+        return GlobalModTypes.none;
     }
 
     public void ConfirmFoundryAmount(GameFeature computingFeature)
@@ -82,9 +133,16 @@ public class Computing
         throw new NotImplementedException();
     }
 
+    // The compute upgrade, made (at level 0) the first time it is asked for.
     public ComputeUpgrade GetUpgrade(int id)
     {
-        throw new NotImplementedException();
+        ComputeUpgrade found = upgrades.Find(u => u.id == id);
+        if (found == null)
+        {
+            found = new ComputeUpgrade(id);
+            upgrades.Add(found);
+        }
+        return found;
     }
 
     public void InstallComponent(int componentID, int x, int y)

@@ -48,9 +48,23 @@ public static class CustomFunctions
         throw new NotImplementedException();
     }
 
+    // The bonus's name spelled out in lower-case words: resourceCap gives "resource cap",
+    // prints6 "prints 6", damageAOE "damage aoe".
     public static string GetGlobalModDescription(GlobalModTypes type)
     {
-        throw new NotImplementedException();
+        string name = type.ToString();
+        string text = "";
+        for (int i = 0; i < name.Length; i++)
+        {
+            char c = name[i];
+            bool newWord = i > 0 && (char.IsUpper(c) && !char.IsUpper(name[i - 1]) || char.IsDigit(c) && !char.IsDigit(name[i - 1]));
+            if (newWord)
+            {
+                text += " ";
+            }
+            text += char.ToLower(c);
+        }
+        return text;
     }
 
     public static Sprite GetGlobalModIcon(GlobalModTypes type)
@@ -100,9 +114,11 @@ public static class CustomFunctions
         throw new NotImplementedException();
     }
 
+    // "s" to follow a noun when the count is not exactly one; the two flags (false at every
+    // call) are not used.
     public static string PluralOrNot(int count, bool flag1, bool flag2)
     {
-        throw new NotImplementedException();
+        return count == 1 ? "" : "s";
     }
 
     public static void SetButtonColor(Button button, Color color)

@@ -207,7 +207,7 @@ public enum DamageType
 
 public enum BookType
 {
-    hero
+    hero, account
 }
 
 public enum Activities

@@ -7,9 +7,11 @@ using TMPro;
 
 public class Faction
 {
+    public int id;
+    public int level;
 
     public FactionData GetData()
     {
-        throw new NotImplementedException();
+        return new FactionData(id);
     }
 }

@@ -7,6 +7,15 @@ using TMPro;
 
 public class Fortress
 {
+    // The fortress's buildings, by the ids the game names (30 is the library's), each locked
+    // (level -1) until the game's path unlocks it; level 0 is unlocked but not built.
+    public List<Building> buildings = new()
+    {
+        new Building(15), new Building(20), new Building(25), new Building(30), new Building(50),
+        new Building(51), new Building(52), new Building(55), new Building(60), new Building(65),
+        new Building(71)
+    };
+    public List<FeatureUpgrade> featureUpgrades = new();
 
     public void CalculateMaxBuildingSpace(GameManager GM)
     {
@@ -18,14 +27,33 @@ public class Fortress
         throw new NotImplementedException();
     }
 
+    // Null for an id that is not one of the fortress's buildings.
     public Building GetBuilding(int buildingID)
     {
-        throw new NotImplementedException();
+        return buildings.Find(b => b.id == buildingID);
     }
 
     public double GetFeatureUpgradeValue(int id)
     {
-        throw new NotImplementedException();
+        return GetFeatureUpgrade(id).value;
+    }
+
+    // The fortress's upgrade node, made (at level 0) the first time it is asked for.
+    public FeatureUpgrade GetFeatureUpgrade(int id)
+    {
+        FeatureUpgrade found = featureUpgrades.Find(f => f.id == id);
+        if (found == null)
+        {
+            found = new FeatureUpgrade(Feature.fortress, id);
+            featureUpgrades.Add(found);
+        }
+        return found;
+    }
+
+    // Buys one more level of a fortress upgrade node.
+    public void LevelUpFeatureUpgrade(int id)
+    {
+        GetFeatureUpgrade(id).LevelUp();
     }
 
     public Foreman GetForeman(int foremanID)

@@ -53,15 +53,19 @@ public class GameManager : MonoBehaviour
     void Start()
     {
         player = new Player();
+        // The buildings whose upgrades the global bonuses read through these managers.
+        blacksmithMgr.blacksmithBuilding = player.fortress.GetBuilding(20);
+        libraryMgr.libraryBldg = player.fortress.GetBuilding(30);
+        computingMgr.computingBuilding = player.fortress.GetBuilding(52);
         UpdateResourceCap();
         bankerMgr.SetupOnStartup();
         gameIsRunning = true;
     }
 
-    // The storage cap of every resource but compute.
+    // The storage cap of every resource but compute: the base raised by the resourceCap bonus.
     public void UpdateResourceCap()
     {
-        resourceCap = baseResourceCap;
+        resourceCap = baseResourceCap * GetGlobalModValue(GlobalModTypes.resourceCap);
     }
 
     public void GenerateHintBox(ArrowDirection arrow, float x, float y, string text, string arrowLabel = "Click\nHere", int nextHintID = 0)
@@ -81,12 +85,28 @@ public class GameManager : MonoBehaviour
 
     public AchievementGroupData GetAchievementData(int groupID)
     {
-        throw new NotImplementedException();
+        return new AchievementGroupData(groupID);
     }
 
+    /// <summary>
+    /// The total of one global bonus: its multiplier (1 when nothing raises it) or, for
+    /// ModType.flat, its flat addition (0 when nothing adds to it). With update the total is
+    /// rebuilt from the game's state first. Each type keeps one GlobalModifier in globalMods,
+    /// made the first time the type is asked for.
+    /// </summary>
     public double GetGlobalModValue(GlobalModTypes type, bool update = true, ModType modType = ModType.mult)
     {
-        throw new NotImplementedException();
+        GlobalModifier mod = globalMods.Find(m => m.modifier == type);
+        if (mod == null)
+        {
+            mod = new GlobalModifier(type);
+            globalMods.Add(mod);
+        }
+        if (modType == ModType.flat)
+        {
+            return mod.GetAddValue(update, this);
+        }
+        return mod.GetMultValue(update, this);
     }
 
     public void PopUpBox(string title, string text, int duration, Feature feature, string iconPath, Sprite icon = null)

@@ -8,14 +8,16 @@ using TMPro;
 public class Garden
 {
 
+    // No file here gives the garden's upgrades a bonus type or value, so no garden upgrade
+    // raises a global bonus: the multiplier is 1 and the flat part 0.
     public double GetUpgradeBonusValue(GlobalModTypes type)
     {
-        throw new NotImplementedException();
+        return 1;
     }
 
     public double GetUpgradeBonusFlatValue(GlobalModTypes type)
     {
-        throw new NotImplementedException();
+        return 0;
     }
 
     public void UnlockNextPlot(GameManager GM)

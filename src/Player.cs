@@ -36,6 +36,9 @@ public class Player
     public ResearchLab researchLab = new();
     public List<Resource> resources = new();
     public List<GameFeature> features = new();
+    public List<Purchase> purchases = new();
+    // The highest tier completed in each achievement group, by group id.
+    public Dictionary<int, int> achievementTiers = new();
 
     public void AddBuff(Buff buff, bool toHeroes, GameManager GM)
     {
@@ -91,7 +94,13 @@ public class Player
 
     public Purchase GetPurchase(int purchaseID)
     {
-        throw new NotImplementedException();
+        Purchase found = purchases.Find(p => p.id == purchaseID);
+        if (found == null)
+        {
+            found = new Purchase { id = purchaseID };
+            purchases.Add(found);
+        }
+        return found;
     }
 
     public Resource GetResource(ResourceType type)
@@ -105,9 +114,12 @@ public class Player
         return found;
     }
 
+    // Tiers are completed in order, so a tier is complete once the group's highest completed
+    // tier has reached it.
     public bool IsAchievementComplete(AchievementGroupData group, int tier)
     {
-        throw new NotImplementedException();
+        int highest;
+        return achievementTiers.TryGetValue(group.id, out highest) && highest >= tier;
     }
 
     public bool IsUnlocked(Unlocks unlock)
@@ -120,9 +132,23 @@ public class Player
         GetResource(type).Spend(amount);
     }
 
+    /// <summary>
+    /// One talent's bonus rolled up over a group of heroes: starting from arg4 (1, the neutral
+    /// multiplier, at every call), each hero who has learned the talent multiplies in its bonus
+    /// (arg3 is handed on to Talent.GetTalentBonus). No hero with the talent gives arg4.
+    /// </summary>
     public double TalentBonusRollUp(List<Hero> heroes, int talentID, int arg3, int arg4)
     {
-        throw new NotImplementedException();
+        double total = arg4;
+        foreach (Hero hero in heroes)
+        {
+            Talent talent = hero.GetTalent(talentID);
+            if (talent != null && talent.level > 0)
+            {
+                total *= talent.GetTalentBonus(hero, true, arg3);
+            }
+        }
+        return total;
     }
 
     public void Unlock(Unlocks unlock)

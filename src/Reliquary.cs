@@ -7,10 +7,23 @@ using TMPro;
 
 public class Reliquary
 {
+    public List<FeatureUpgrade> featureUpgrades = new();
 
     public double GetFeatureUpgradeValue(int id)
     {
-        throw new NotImplementedException();
+        return GetFeatureUpgrade(id).value;
+    }
+
+    // The relics feature's upgrade node, made (at level 0) the first time it is asked for.
+    public FeatureUpgrade GetFeatureUpgrade(int id)
+    {
+        FeatureUpgrade found = featureUpgrades.Find(f => f.id == id);
+        if (found == null)
+        {
+            found = new FeatureUpgrade(Feature.relics, id);
+            featureUpgrades.Add(found);
+        }
+        return found;
     }
 
     public Relic UnlockRelic(int arg)

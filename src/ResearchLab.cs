@@ -9,9 +9,10 @@ public class ResearchLab
 {
     public List<Research> projects = new();
 
+    // The project with that id, or null while it has not been unlocked.
     public Research GetResearch(int id)
     {
-        throw new NotImplementedException();
+        return projects.Find(r => r.data.id == id);
     }
 
     public double GetResearchBonus(int id, GameManager GM)
