@@ -7,8 +7,9 @@ using TMPro;
 
 public class Fortress
 {
-    // The fortress's buildings, by the ids the game names (30 is the library's), each locked
-    // (level -1) until the game's path unlocks it; level 0 is unlocked but not built.
+    // The fortress's buildings, by the ids the game names, each locked (level -1) until the
+    // game's path unlocks it; level 0 is unlocked but not built. No file names the library's id,
+    // so the free id 30 stands for it.
     public List<Building> buildings = new()
     {
         new Building(15), new Building(20), new Building(25), new Building(30), new Building(50),
