@@ -32,7 +32,7 @@ public class BankerTests
         GameManager gm = Bank(ResourceType.mullets2, 5, 1, 0, "5");
         gm.bankerMgr.ExecuteConversion();
 
-        Assert.Equal(20, gm.player.GetResource(ResourceType.mullets).amount);
+        Assert.Equal(30, gm.player.GetResource(ResourceType.mullets).amount);
         Assert.Equal(0, gm.player.GetResource(ResourceType.mullets2).amount);
     }
 

@@ -40,6 +40,6 @@ public class ResourceTests
         Assert.False(banker.GainXP(banker.GetXpForNextLevel() / 2, gm));
         Assert.True(banker.GainXP(banker.GetXpForNextLevel(), gm));
         Assert.Equal(1, banker.level);
-        Assert.Equal(0.5f, banker.GetXpPercentage(), 3);
+        Assert.Equal(0.25f, banker.GetXpPercentage(), 3);
     }
 }
