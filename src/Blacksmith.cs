@@ -11,16 +11,16 @@ public class Blacksmith
 
     public double GetFeatureUpgValue(int id)
     {
-        throw new NotImplementedException();
+        return GetFeatureUpgrade(id).value;
     }
 
-    // The entry for that id, made (at level 0) on first use.
+    // The blacksmith's upgrade node, made (at level 0) the first time it is asked for.
     public FeatureUpgrade GetFeatureUpgrade(int id)
     {
-        FeatureUpgrade found = featureUpgrades.Find(u => u.id == id);
+        FeatureUpgrade found = featureUpgrades.Find(f => f.id == id);
         if (found == null)
         {
-            found = new FeatureUpgrade { id = id };
+            found = new FeatureUpgrade(Feature.blacksmith, id);
             featureUpgrades.Add(found);
         }
         return found;
