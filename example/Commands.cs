@@ -456,7 +456,8 @@ public static class Commands
     {
         return typeof(TMP_Text).IsAssignableFrom(type) || typeof(TMP_InputField).IsAssignableFrom(type)
             || typeof(Slider).IsAssignableFrom(type) || typeof(Toggle).IsAssignableFrom(type)
-            || typeof(Image).IsAssignableFrom(type) || type == typeof(GameObject) || typeof(Transform).IsAssignableFrom(type);
+            || typeof(Image).IsAssignableFrom(type) || type == typeof(GameObject) || typeof(Transform).IsAssignableFrom(type)
+            || typeof(AudioSource).IsAssignableFrom(type);
     }
 
     // The shown value of a widget, or null when it is none (or missing).
@@ -480,6 +481,8 @@ public static class Commands
                 return go.activeSelf ? "shown" : "hidden";
             case Transform tr:
                 return tr.gameObject.activeSelf ? "shown" : "hidden";
+            case AudioSource audio:
+                return (audio.clip == null ? "no clip" : audio.clip.name) + (audio.isPlaying ? " (playing)" : " (stopped)");
         }
         return null;
     }
