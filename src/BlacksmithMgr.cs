@@ -1,18 +1,21 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
 
 public class BlacksmithMgr : MonoBehaviour
 {
+    public GameManager GM;
     public GameFeature blacksmithFeature;
     public Building blacksmithBuilding;
-    public double rerollQualityBoost;
+    // Divides the floor-to-ceiling gap of a stat reroll (EquipModData); 1 leaves rerolls unchanged.
+    public double rerollQualityBoost = 1;
 
+    /// <summary>
+    /// Run on the game's start (and after the blacksmith purchases): takes the blacksmith feature
+    /// from the save and the reroll quality from the global bonuses.
+    /// </summary>
     public void SetUpOnStartup()
     {
-        throw new NotImplementedException();
+        blacksmithFeature = GM.player.GetFeature(Feature.blacksmith);
+        // "Rerolling, But Better" (1 + .1 per level) together with the other rerollQuality bonuses.
+        rerollQualityBoost = GM.GetGlobalModValue(GlobalModTypes.rerollQuality);
     }
 }

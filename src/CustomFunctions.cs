@@ -15,7 +15,8 @@ public static class CustomFunctions
 
     public static double CalcEquipPerLvlValue(double level, double perLevel)
     {
-        throw new NotImplementedException();
+        // Linear in the equipment's level: level 10 at .002 per level adds .02.
+        return level * perLevel;
     }
 
     public static GlobalModTypes ConvertElementToGlobalModDamage(Element element)
@@ -25,7 +26,13 @@ public static class CustomFunctions
 
     public static bool DoesPropertyMatchElement(Element element, GlobalModTypes prop)
     {
-        throw new NotImplementedException();
+        // A bonus belongs to an element when its name ends with the element's name (a resistFire
+        // bonus for fire); no element matches Element.none.
+        if (element == Element.none)
+        {
+            return false;
+        }
+        return prop.ToString().EndsWith(element.ToString(), StringComparison.OrdinalIgnoreCase);
     }
 
     public static double FlipValue(double value, double bonus)
@@ -40,12 +47,15 @@ public static class CustomFunctions
 
     public static double GetEquipDamageBlockRarityAdjust(Rarity rarity)
     {
-        throw new NotImplementedException();
+        // Damage multipliers grow more gently with rarity: 1 for common, +.25 per step, 2 for
+        // legendary.
+        return 1 + .25 * (int)rarity;
     }
 
     public static double GetEquipStatPropRarityMod(Rarity rarity)
     {
-        throw new NotImplementedException();
+        // 1 for common, +1 per step of rarity, 5 for legendary.
+        return (int)rarity + 1;
     }
 
     // The bonus's name spelled out in lower-case words: resourceCap gives "resource cap",
@@ -79,7 +89,29 @@ public static class CustomFunctions
 
     public static GlobalModTypes GetRandomEquipProperty(GameManager GM, EquipSlot slot)
     {
-        throw new NotImplementedException();
+        // One bonus at random, with equal odds, from those that suit the slot: weapons the
+        // offensive ones, body armor the defensive ones, the other armor the evasion, resistance
+        // and speed ones, accessories the stats, experience and activity ones. Each has a value
+        // range in SpecialProperty.GetPropertyValueRange.
+        GlobalModTypes[] choices;
+        switch (slot)
+        {
+            case EquipSlot.weapon:
+                choices = new[] { GlobalModTypes.damageRegular, GlobalModTypes.damageSkill, GlobalModTypes.damageCrit, GlobalModTypes.damageSplash, GlobalModTypes.damageAOE, GlobalModTypes.damageBoss, GlobalModTypes.damagePhysical, GlobalModTypes.damageMagical, GlobalModTypes.damagePsionic, GlobalModTypes.damageAll, GlobalModTypes.chanceCrit, GlobalModTypes.chanceSplash, GlobalModTypes.chanceCanx, GlobalModTypes.chanceFullPierce, GlobalModTypes.piercePercent, GlobalModTypes.inflictStatusChance, GlobalModTypes.inflictBerzerk, GlobalModTypes.inflictBleed, GlobalModTypes.inflictBlind, GlobalModTypes.inflictBurn, GlobalModTypes.inflictJinxed, GlobalModTypes.inflictPoison, GlobalModTypes.inflictSeal, GlobalModTypes.inflictSleep, GlobalModTypes.inflictSlow, GlobalModTypes.inflictStoned, GlobalModTypes.inflictConfused, GlobalModTypes.inflictDazed, GlobalModTypes.inflictFear, GlobalModTypes.inflictFrozen, GlobalModTypes.inflictStupidified, GlobalModTypes.combatMullets, GlobalModTypes.combatOoze, GlobalModTypes.combatRewards };
+                break;
+            case EquipSlot.body:
+                choices = new[] { GlobalModTypes.toughness, GlobalModTypes.maxHP, GlobalModTypes.defendRegular, GlobalModTypes.defendSkill, GlobalModTypes.defendCrit, GlobalModTypes.defendSplash, GlobalModTypes.defendAOE, GlobalModTypes.defendBoss, GlobalModTypes.defendPhysical, GlobalModTypes.defendMagical, GlobalModTypes.defendPsionic, GlobalModTypes.defendAll, GlobalModTypes.resistAllStatus, GlobalModTypes.speedHealing, GlobalModTypes.speedRez, GlobalModTypes.rezDecrementSpeed, GlobalModTypes.rezCountChanceIgnore, GlobalModTypes.rezWithBuffChance, GlobalModTypes.rezHalfTimerChance };
+                break;
+            case EquipSlot.head:
+            case EquipSlot.hands:
+            case EquipSlot.feet:
+                choices = new[] { GlobalModTypes.intelligence, GlobalModTypes.spirit, GlobalModTypes.strength, GlobalModTypes.agility, GlobalModTypes.chanceDodge, GlobalModTypes.chanceDeflect, GlobalModTypes.chanceCritRedux, GlobalModTypes.chanceDodgeRedux, GlobalModTypes.chanceDeflectRedux, GlobalModTypes.chanceCanxRedux, GlobalModTypes.resistPoison, GlobalModTypes.resistBleed, GlobalModTypes.resistBlind, GlobalModTypes.resistSleep, GlobalModTypes.resistBurn, GlobalModTypes.resistBerzerk, GlobalModTypes.resistFrozen, GlobalModTypes.resistConfused, GlobalModTypes.resistFear, GlobalModTypes.resistDazed, GlobalModTypes.resistInept, GlobalModTypes.resistJinxed, GlobalModTypes.resistSeal, GlobalModTypes.resistSlow, GlobalModTypes.resistStoned, GlobalModTypes.resistStupidified, GlobalModTypes.resistUnbalanced, GlobalModTypes.speedAttackRecovery, GlobalModTypes.speedSkill, GlobalModTypes.skillCooldown, GlobalModTypes.skillRecovery, GlobalModTypes.heroItemCooldown, GlobalModTypes.itemUseSpeed, GlobalModTypes.itemRecoveryTime, GlobalModTypes.itemEffectiveness, GlobalModTypes.chanceBattleBoost, GlobalModTypes.chanceCombatSurprise, GlobalModTypes.chanceCombatAmbush, GlobalModTypes.targetingQuality };
+                break;
+            default:
+                choices = new[] { GlobalModTypes.luck, GlobalModTypes.aptitude, GlobalModTypes.mulletude, GlobalModTypes.perception, GlobalModTypes.xpHero, GlobalModTypes.xpActivity, GlobalModTypes.xpSkill, GlobalModTypes.xpClass, GlobalModTypes.xpFeature, GlobalModTypes.xpAirship, GlobalModTypes.dropChanceAll, GlobalModTypes.dungeonEventSuccess, GlobalModTypes.dungeonEventFailRedux, GlobalModTypes.diveSpeed, GlobalModTypes.studySpeed, GlobalModTypes.heroAdvSpeedActyBoost, GlobalModTypes.heroTavernActyBoost, GlobalModTypes.heroSmithActyBoost, GlobalModTypes.heroAlchemyActyBoost, GlobalModTypes.heroApothActyBoost, GlobalModTypes.heroOozeCollectActyBoost, GlobalModTypes.heroBuildActyBoost, GlobalModTypes.heroArtifactActyBoost, GlobalModTypes.heroExpedActyBoost, GlobalModTypes.heroGatherActyBoost, GlobalModTypes.heroResearchActyBoost, GlobalModTypes.heroRelicActyBoost, GlobalModTypes.heroBlessingActyBoost, GlobalModTypes.heroGardenActyBoost, GlobalModTypes.heroDojoActyBoost, GlobalModTypes.heroComputeActyBoost };
+                break;
+        }
+        return choices[UnityEngine.Random.Range(0, choices.Length)];
     }
 
     public static T GetRandomItemInList<T>(List<T> list)
@@ -89,7 +121,8 @@ public static class CustomFunctions
 
     public static double GetRandomNumber(double min, double max)
     {
-        throw new NotImplementedException();
+        // Even odds from min to max.
+        return min + (max - min) * UnityEngine.Random.value;
     }
 
     public static Sprite GetResourceSprite(ResourceType type)
@@ -138,6 +171,9 @@ public static class CustomFunctions
 
     public static double WeightedRange(double low, double high, double weight)
     {
-        throw new NotImplementedException();
+        // A random value from low to high, drawn toward low by the weight: the random fraction
+        // of the range is raised to the power weight, so 1 is even and above 1 makes values near
+        // the low end more common (with 1.4, half the rolls land in the lowest 38%).
+        return low + (high - low) * Math.Pow(UnityEngine.Random.value, weight);
     }
 }

@@ -23,7 +23,25 @@ public static class DisplayConversions
 
     public static string FormatBonusForDisplay(GlobalModTypes bonus, double value, UpgradeDisplayType displayMode = UpgradeDisplayType.xMultiplier)
     {
-        throw new NotImplementedException();
+        // The value as the display type shows it: 1.25x as a multiplier, +5% as a percent of a
+        // fraction (.05), +3 as a plus or prefix, plain number otherwise. The bonus does not
+        // change the form.
+        switch (displayMode)
+        {
+            case UpgradeDisplayType.xMultiplier:
+                return Xmult(value);
+            case UpgradeDisplayType.percent:
+                return (value >= 0 ? "+" : "") + (value * 100).ToString("0.##") + "%";
+            case UpgradeDisplayType.plus:
+            case UpgradeDisplayType.prefix:
+                return (value >= 0 ? "+" : "") + value.ToString("#,0.##");
+            case UpgradeDisplayType.flatDecimal1:
+                return value.ToString("#,0.0");
+            case UpgradeDisplayType.flatDecimal2:
+                return value.ToString("#,0.00");
+            default:
+                return value.ToString("#,0");
+        }
     }
 
     public static string FormatComponentName(ComponentType type)

@@ -7,12 +7,13 @@ public enum SkillAlignment
 
 public enum Rarity
 {
-    // members added where a part needs them
+    // lowest to highest: the rarity mods in CustomFunctions grow with (int)rarity
+    common, uncommon, rare, epic, legendary
 }
 
 public enum WeaponType
 {
-    // members added where a part needs them
+    none
 }
 
 public enum UnlockType
@@ -22,12 +23,13 @@ public enum UnlockType
 
 public enum ItemType
 {
-    // members added where a part needs them
+    // the three inventory kinds (ResourceType equipmentSlot, usableSlot, materialSlot)
+    equipment, usable, material
 }
 
 public enum EquipSlot
 {
-    // members added where a part needs them
+    weapon, head, body, hands, feet, accessory
 }
 
 public enum GlobalModTypes

@@ -69,6 +69,7 @@ public class GameManager : MonoBehaviour
         computingMgr.computingBuilding = player.fortress.GetBuilding(52);
         UpdateResourceCap();
         bankerMgr.SetupOnStartup();
+        blacksmithMgr.SetUpOnStartup();
         overviewMgr.SetupOnStartup();
         // The game opens on the overview tab.
         currentTab = overviewGroup;
