@@ -94,12 +94,13 @@ public class Hero : Character
         throw new NotImplementedException();
     }
 
+    // The hero's talent of that id, made unlearned (level 0) on first use.
     public Talent GetTalent(int talentID)
     {
         Talent found = talents.Find(t => t.id == talentID);
         if (found == null)
         {
-            found = new Talent(talentID);
+            found = new Talent { id = talentID };
             talents.Add(found);
         }
         return found;

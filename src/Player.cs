@@ -159,7 +159,9 @@ public class Player
     /// <summary>
     /// One talent's bonus rolled up over a group of heroes: starting from arg4 (1, the neutral
     /// multiplier, at every call), each hero who has learned the talent multiplies in its bonus
-    /// (arg3 is handed on to Talent.GetTalentBonus). No hero with the talent gives arg4.
+    /// as a multiplier (arg3 is handed on to Talent.GetTalentBonus; its flag false asks for the
+    /// multiplier, since GetTalentBonus(hero) alone is the bonus part, the fraction that
+    /// ExecuteCombatEffects reads for talent 7053). No hero with the talent gives arg4.
     /// </summary>
     public double TalentBonusRollUp(List<Hero> heroes, int talentID, int arg3, int arg4)
     {
@@ -169,7 +171,7 @@ public class Player
             Talent talent = hero.GetTalent(talentID);
             if (talent != null && talent.level > 0)
             {
-                total *= talent.GetTalentBonus(hero, true, arg3);
+                total *= talent.GetTalentBonus(hero, false, arg3);
             }
         }
         return total;

@@ -15,11 +15,6 @@ public class Talent
     // Each level adds this much to the talent's bonus part.
     public double bonusPerLevel = 0.05;
 
-    public Talent(int id)
-    {
-        this.id = id;
-    }
-
     // A talent with levels triggers with its bonus part as the chance: 5 percent per level.
     public bool TalentRollSuccess(Hero hero)
     {
