@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using TMPro;
 using UnityEngine;
+using UnityEngine.UI;
 
 // The scene as Unity would load it: GameManager, one object per manager, the scene description, then the start.
 public static class Scene
@@ -34,6 +36,112 @@ public static class Scene
     //     Child("ComputingMgr", "Cell 0,0").AddComponent<MainframeCell>();
     static void Describe()
     {
+        // Computing (issue 7): the mainframe's 63 cells, the chip boxes, foundry slots, component
+        // boxes, upgrade boxes, the effect and metric rows, and the arrays of the mainframe screens.
+        {
+            ComputingMgr computing = Host.Find("ComputingMgr").GetComponent<ComputingMgr>();
+
+            // A container object under ComputingMgr, set into its field of that name.
+            Transform Container(string field)
+            {
+                Transform t = Child("ComputingMgr", field).transform;
+                SetField(computing, field, t);
+                return t;
+            }
+
+            // An object under a container, carrying component T.
+            T Under<T>(Transform parent, string name) where T : UnityEngine.Component
+            {
+                GameObject go = new GameObject(name);
+                go.transform.SetParent(parent, false);
+                return go.AddComponent<T>();
+            }
+
+            // Image rows, each with `texts` text children, as GetComponentsInChildren finds them.
+            void Rows(string field, int rows, int texts)
+            {
+                Transform container = Container(field);
+                for (int i = 0; i < rows; i++)
+                {
+                    Image image = Under<Image>(container, field + "Row" + i);
+                    for (int j = 0; j < texts; j++)
+                        Under<TextMeshProUGUI>(image.transform, field + "Row" + i + "Text" + j);
+                }
+            }
+
+            Transform grid = Container("mainframeGridContainer");
+            for (int y = 0; y < 7; y++)
+            {
+                for (int x = 0; x < 9; x++)
+                {
+                    MainframeCell cell = Under<MainframeCell>(grid, "Cell_" + x + "_" + y);
+                    cell.x_coord = x;
+                    cell.y_coord = y;
+                    // The centre cell and its ring unlock at level 0, each further ring 5 levels later.
+                    int ring = Math.Max(Math.Abs(x - 4), Math.Abs(y - 3));
+                    cell.unlockLevel = Math.Max(0, ring - 1) * 5;
+                }
+            }
+
+            Transform chips = Container("resourceBoxContainer");
+            for (int i = 1; i <= 8; i++)
+                Under<ResourceBox>(chips, "Chip" + i).resource = new Resource(ResourceType.chip1 + (i - 1));
+
+            Transform foundries = Container("foundrySlotContainer");
+            for (int i = 0; i < 8; i++)
+                Under<FoundrySlot>(foundries, "Foundry" + i);
+
+            string[] boxContainers = { "powerContainer", "heatContainer", "cpuContainer", "ramContainer", "storageContainer", "utilityContainer" };
+            int[] boxCounts = { 8, 8, 8, 8, 8, 3 };
+            for (int type = 0; type < 6; type++)
+            {
+                Transform container = Container(boxContainers[type]);
+                for (int i = 0; i < boxCounts[type]; i++)
+                {
+                    int id = (type + 1) * 100 + i;
+                    Under<ComponentBox>(container, "Comp_" + id).componentID = id;
+                }
+            }
+
+            Transform upgrades = Container("upgradesContainer");
+            for (int i = 0; i < 10; i++)
+                Under<ComputeUpgBox>(upgrades, "UpgBox" + i);
+
+            Rows("foundryMetricsContainer", 8, 2);
+            Rows("deetsThisCellEffectsContainer", 6, 1);
+            Rows("deetsOtherCellEffectsContainer", 6, 1);
+            Rows("thisCellEffectsContainer", 6, 1);
+            Rows("otherCellEffectsContainer", 6, 1);
+
+            // The swap button's label is its text child.
+            Button swapButton = Child("ComputingMgr", "swapButton").AddComponent<Button>();
+            Under<TextMeshProUGUI>(swapButton.transform, "swapButtonText");
+            SetField(computing, "swapButton", swapButton);
+
+            // Each install-panel image is also its button.
+            Image[] selCompImages = new Image[8];
+            for (int i = 0; i < 8; i++)
+            {
+                selCompImages[i] = Child("ComputingMgr", "selCompImages" + i).AddComponent<Image>();
+                selCompImages[i].gameObject.AddComponent<AdvancedButton>();
+            }
+            SetField(computing, "selCompImages", selCompImages);
+
+            Host.SetArrayLength(typeof(ComputingMgr), "computeRateButtons", 4);
+            Host.SetArrayLength(typeof(ComputingMgr), "selectTypeButtons", 6);
+            Host.SetArrayLength(typeof(ComputingMgr), "selCompBoxes", 8);
+            Host.SetArrayLength(typeof(ComputingMgr), "selCompOwned", 8);
+            Host.SetArrayLength(typeof(ComputingMgr), "selCompInUse", 8);
+            Host.SetArrayLength(typeof(ComputingMgr), "selCompAvail", 8);
+            Host.SetArrayLength(typeof(ComputingMgr), "selCompTip", 8);
+            Host.SetArrayLength(typeof(ComputingMgr), "compDetailsCostBoxes", 2);
+        }
+    }
+
+    // Sets a field (public or not) of a scene object, as the scene would hold it.
+    static void SetField(object owner, string field, object value)
+    {
+        owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(owner, value);
     }
 
     // A new object under the scene object named `parent`.

@@ -1,35 +1,38 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
-using TMPro;
 
+/// <summary>
+/// A bar that shows a fraction (0 to 1). It animates only while its tab is shown (Activate), and
+/// animates faster as a warning (SpeedUp) until ResetSpeed.
+/// </summary>
 public class AnimatedBar : MonoBehaviour
 {
+    public Slider bar;
+    public bool animating;
+    public float speed = 1f;
 
     public void Activate()
     {
-        throw new NotImplementedException();
+        animating = true;
     }
 
     public void Deactivate()
     {
-        throw new NotImplementedException();
+        animating = false;
     }
 
     public void ResetSpeed()
     {
-        throw new NotImplementedException();
+        speed = 1f;
     }
 
     public void SpeedUp()
     {
-        throw new NotImplementedException();
+        speed = 2f;
     }
 
     public void UpdateValue(float value)
     {
-        throw new NotImplementedException();
+        bar.value = Mathf.Clamp01(value);
     }
 }

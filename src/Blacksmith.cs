@@ -20,6 +20,16 @@ public class Blacksmith
 
     public void UnlockCraftRecipe(int recipeID, GameManager GM, bool notify)
     {
-        throw new NotImplementedException();
+        if (craftRecipes.Contains(recipeID))
+        {
+            return;
+        }
+        craftRecipes.Add(recipeID);
+        if (notify)
+        {
+            GM.PopUpMessage("New crafting recipe unlocked!");
+        }
     }
+
+    public List<int> craftRecipes = new();
 }

@@ -13,8 +13,12 @@ public class BuildingSlot : MonoBehaviour
         throw new NotImplementedException();
     }
 
+    // Shows the workers still free to assign.
     public void UpdateWorkers()
     {
-        throw new NotImplementedException();
+        workersText.text = GM.player.fortress.GetAvailableWorkers(GM).ToString("n0");
     }
+
+    public GameManager GM;
+    public TMP_Text workersText;
 }

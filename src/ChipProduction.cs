@@ -1,10 +1,6 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
-
+/// <summary>
+/// How many chips of one type a foundry has completed.
+/// </summary>
 public class ChipProduction
 {
     public ResourceType type;

@@ -1,25 +1,31 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
-
+/// <summary>
+/// The game's own component: a component id with an amount. It stands for the components owned
+/// (amount = how many), for a component cost (amount = how many to pay) and for what sits in a
+/// mainframe cell (amount unused).
+/// </summary>
 public class Component
 {
+    public int id;
+    public int amount;
+    ComponentData data;
 
     public Component(int id, int amount)
     {
-        throw new NotImplementedException();
+        this.id = id;
+        this.amount = amount;
     }
 
     public ComponentData GetData()
     {
-        throw new NotImplementedException();
+        if (data == null)
+        {
+            data = new ComponentData(id);
+        }
+        return data;
     }
 
     public int GetAmount()
     {
-        throw new NotImplementedException();
+        return amount;
     }
 }

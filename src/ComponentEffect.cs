@@ -1,10 +1,7 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
-
+/// <summary>
+/// One effect of a component: how much of which value it gives, as a flat amount or a multiplier,
+/// and the pattern of cells it reaches (0 for its own cell).
+/// </summary>
 public class ComponentEffect
 {
     public ComponentType effectType;
@@ -15,6 +12,10 @@ public class ComponentEffect
 
     public ComponentEffect(ComponentType effectType, float amount, int applicationPattern, int fromCompID, ModType modType = ModType.flat)
     {
-        throw new NotImplementedException();
+        this.effectType = effectType;
+        this.amount = amount;
+        this.applicationPattern = applicationPattern;
+        this.fromCompID = fromCompID;
+        this.modType = modType;
     }
 }

@@ -55,7 +55,7 @@ public static class CustomFunctions
 
     public static Sprite GetGlobalModIcon(GlobalModTypes type)
     {
-        throw new NotImplementedException();
+        return Resources.Load<Sprite>("Icons/GlobalMods/" + type);
     }
 
     public static double GetLowerChance(double chance, double bonus)

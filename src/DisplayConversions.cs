@@ -28,12 +28,43 @@ public static class DisplayConversions
 
     public static string FormatComponentName(ComponentType type)
     {
-        throw new NotImplementedException();
+        switch (type)
+        {
+            case ComponentType.powerSource:
+                return "Power Source";
+            case ComponentType.heat:
+                return "Heat Sink";
+            case ComponentType.production:
+                return "Processor";
+            case ComponentType.ram:
+                return "RAM";
+            case ComponentType.storage:
+                return "Storage";
+            case ComponentType.utility:
+                return "Utility";
+            default:
+                return "None";
+        }
     }
 
+    // A mainframe value with its unit: heat and power to one decimal, the rest shortened.
     public static string FormatComputeValue(float value, ComponentType type)
     {
-        throw new NotImplementedException();
+        switch (type)
+        {
+            case ComponentType.heat:
+                return value.ToString("n1") + " Heat";
+            case ComponentType.powerSource:
+                return value.ToString("n1") + " Power";
+            case ComponentType.ram:
+                return Display_KMBT(value) + " RAM";
+            case ComponentType.storage:
+                return Display_KMBT(value) + " Storage";
+            case ComponentType.production:
+                return Display_KMBT(value) + " Compute / Sec";
+            default:
+                return Display_KMBT(value);
+        }
     }
 
     public static string FormatSkillAlignment(SkillAlignment alignment)
@@ -48,12 +79,27 @@ public static class DisplayConversions
 
     public static Color GetComponentColor(ComponentType type)
     {
-        throw new NotImplementedException();
+        switch (type)
+        {
+            case ComponentType.powerSource:
+                return Color.yellow;
+            case ComponentType.heat:
+                return Color.cyan;
+            case ComponentType.production:
+                return Color.green;
+            case ComponentType.ram:
+                return Color.magenta;
+            case ComponentType.storage:
+                return Color.blue;
+            default:
+                return Color.white;
+        }
     }
 
+    // A fraction as a percentage: 0.125 gives "12.5%".
     public static string Percentage(double value, int decimals = 1)
     {
-        throw new NotImplementedException();
+        return (value * 100).ToString("n" + decimals) + "%";
     }
 
     public static string Xmult(double value, int decimals = 2)

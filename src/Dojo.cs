@@ -10,6 +10,12 @@ public class Dojo
 
     public void UnlockNextTrainingItem(GameManager GM, bool notify)
     {
-        throw new NotImplementedException();
+        trainingItemsUnlocked++;
+        if (notify)
+        {
+            GM.PopUpMessage("New training task unlocked!");
+        }
     }
+
+    public int trainingItemsUnlocked;
 }

@@ -13,10 +13,13 @@ public class Fortress
         throw new NotImplementedException();
     }
 
+    // The fortress's workers not yet assigned to a feature.
     public int GetAvailableWorkers(GameManager GM)
     {
-        throw new NotImplementedException();
+        return workers - GM.player.features.Sum(f => f.assignedWorkers);
     }
+
+    public int workers;
 
     public Building GetBuilding(int buildingID)
     {

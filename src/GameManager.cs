@@ -55,6 +55,13 @@ public class GameManager : MonoBehaviour
         player = new Player();
         UpdateResourceCap();
         bankerMgr.SetupOnStartup();
+        // The computing frame loop reads the feature from the first frame, locked or not; the
+        // rest of computing is set up once it is unlocked (ComputingMgr.UnlockComputing).
+        computingMgr.computingFeature = player.GetFeature(Feature.computing);
+        if (computingMgr.computingFeature.unlocked)
+        {
+            computingMgr.SetupOnStartup();
+        }
         gameIsRunning = true;
     }
 

@@ -1,16 +1,13 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
-
+/// <summary>
+/// A tutorial hint: once completed it is not shown again.
+/// </summary>
 public class Hint
 {
+    public int id;
     public bool completed;
 
     public void CompleteHint()
     {
-        throw new NotImplementedException();
+        completed = true;
     }
 }

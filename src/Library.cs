@@ -11,6 +11,12 @@ public class Library
 
     public void UnlockNextBook(GameManager GM, int arg, bool notify)
     {
-        throw new NotImplementedException();
+        booksUnlocked++;
+        if (notify)
+        {
+            GM.PopUpMessage("A new library page was revealed!");
+        }
     }
+
+    public int booksUnlocked;
 }

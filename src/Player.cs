@@ -36,6 +36,7 @@ public class Player
     public ResearchLab researchLab = new();
     public List<Resource> resources = new();
     public List<GameFeature> features = new();
+    public List<Hint> hints = new();
 
     public void AddBuff(Buff buff, bool toHeroes, GameManager GM)
     {
@@ -81,7 +82,13 @@ public class Player
 
     public Hint GetHint(int hintID)
     {
-        throw new NotImplementedException();
+        Hint found = hints.Find(h => h.id == hintID);
+        if (found == null)
+        {
+            found = new Hint { id = hintID };
+            hints.Add(found);
+        }
+        return found;
     }
 
     public PlotProgress GetPlotProgress(int plotID)

@@ -9,9 +9,10 @@ public class Relic
 {
     public int id;
 
+    // No relic table ships here: the data holds the relic's id and its icon.
     public RelicData GetData()
     {
-        throw new NotImplementedException();
+        return new RelicData { id = id, icon = Resources.Load<Sprite>("Icons/Relics/" + id) };
     }
 
     public double GetBonus(GlobalModTypes type, GameManager GM)

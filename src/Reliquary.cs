@@ -13,8 +13,13 @@ public class Reliquary
         throw new NotImplementedException();
     }
 
+    // The next relic, by id from 1.
     public Relic UnlockRelic(int arg)
     {
-        throw new NotImplementedException();
+        Relic relic = new Relic { id = relics.Count + 1 };
+        relics.Add(relic);
+        return relic;
     }
+
+    public List<Relic> relics = new();
 }
