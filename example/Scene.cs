@@ -26,6 +26,7 @@ public static class Scene
 
         Describe();
         Host.Load();
+        HiddenAtStart();
         Host.Frame(0f);
         return gm;
     }
@@ -36,6 +37,12 @@ public static class Scene
     //     Child("ComputingMgr", "Cell 0,0").AddComponent<MainframeCell>();
     static void Describe()
     {
+        // The banker: the rate labels of the five steps between tiers, one toggle a tier on each side.
+        Host.SetArrayLength(typeof(BankerMgr), "upRates", 5);
+        Host.SetArrayLength(typeof(BankerMgr), "downRates", 5);
+        Host.SetArrayLength(typeof(BankerMgr), "sourceMulletBtn", 6);
+        Host.SetArrayLength(typeof(BankerMgr), "targetMulletBtn", 6);
+
         // Computing (issue 7): the mainframe's 63 cells, the chip boxes, foundry slots, component
         // boxes, upgrade boxes, the effect and metric rows, and the arrays of the mainframe screens.
         {
@@ -136,6 +143,36 @@ public static class Scene
             Host.SetArrayLength(typeof(ComputingMgr), "selCompTip", 8);
             Host.SetArrayLength(typeof(ComputingMgr), "compDetailsCostBoxes", 2);
         }
+    }
+
+    // The panels that the scene holds hidden until the game shows them, as "Object/child".
+    static void HiddenAtStart()
+    {
+        Hide("BankerMgr/confirmationPanel");
+        // Computing (issue 7): the detail, install, preview, metrics and overlay windows.
+        Hide("ComputingMgr/compDetailsPanel");
+        Hide("ComputingMgr/cellDetailsPanel");
+        Hide("ComputingMgr/installComponentPanel");
+        Hide("ComputingMgr/previewChangePanel");
+        Hide("ComputingMgr/foundryMetricsPanel");
+        Hide("ComputingMgr/overlayWindow");
+    }
+
+    static void Hide(string path)
+    {
+        string[] names = path.Split('/');
+        Transform t = Host.Find(names[0]).transform;
+        for (int i = 1; i < names.Length; i++)
+        {
+            Transform next = null;
+            for (int c = 0; c < t.childCount && next == null; c++)
+            {
+                if (t.GetChild(c).name == names[i])
+                    next = t.GetChild(c);
+            }
+            t = next;
+        }
+        t.gameObject.SetActive(false);
     }
 
     // Sets a field (public or not) of a scene object, as the scene would hold it.
