@@ -134,6 +134,10 @@ public static class Scene
             }
             SetField(computing, "selCompImages", selCompImages);
 
+            // ActivateTab swaps the music through BGMcontroller.Instance.
+            if (Host.Find("BGMcontroller") == null)
+                new GameObject("BGMcontroller").AddComponent<BGMcontroller>();
+
             Host.SetArrayLength(typeof(ComputingMgr), "computeRateButtons", 4);
             Host.SetArrayLength(typeof(ComputingMgr), "selectTypeButtons", 6);
             Host.SetArrayLength(typeof(ComputingMgr), "selCompBoxes", 8);

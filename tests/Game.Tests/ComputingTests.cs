@@ -1,0 +1,187 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+public class ComputingTests
+{
+    static GameManager Unlocked()
+    {
+        GameManager gm = Scene.Build();
+        Commands.Execute("ComputingMgr.UnlockComputing");
+        return gm;
+    }
+
+    static double Amount(GameManager gm, ResourceType type)
+    {
+        return gm.player.GetResource(type).amount;
+    }
+
+    // Fabricates one from its box, then installs it in the cell named by its coordinates.
+    static void FabricateAndInstall(int id, int x, int y)
+    {
+        Commands.Execute("Comp_" + id + ".QuickFabricate");
+        Commands.Execute("ComputingMgr.ShowCellDetails Cell_" + x + "_" + y);
+        Commands.Execute("ComputingMgr.ShowInstallComponentPanel");
+        Commands.Execute("ComputingMgr.SelectComponentType " + (id / 100 - 1));
+        Commands.Execute("ComputingMgr.QuickInstallComponent " + (id % 100));
+    }
+
+    // A potato battery, a sextant, SRAM and a bucket around the centre of the grid.
+    static GameManager Mainframe()
+    {
+        GameManager gm = Unlocked();
+        FabricateAndInstall(100, 4, 3);
+        FabricateAndInstall(300, 3, 3);
+        FabricateAndInstall(400, 5, 3);
+        FabricateAndInstall(500, 4, 2);
+        return gm;
+    }
+
+    [Fact]
+    public void UnlockingGivesOneFoundryAndTwentyChips()
+    {
+        GameManager gm = Unlocked();
+
+        Assert.True(gm.player.GetFeature(Feature.computing).unlocked);
+        Assert.Single(gm.player.computing.foundries);
+        Assert.Equal(20, Amount(gm, ResourceType.chip1));
+        Assert.Empty(Debug.loggedExceptions);
+    }
+
+    [Fact]
+    public void TheFoundryPrintsChipsAndXpOverTime()
+    {
+        GameManager gm = Unlocked();
+        Host.Run(30);
+
+        Assert.True(Amount(gm, ResourceType.chip1) > 20);
+        Assert.True(gm.player.computing.foundries[0].chipProduction[0].completed > 0);
+        Assert.True(gm.computingMgr.computingFeature.xp > 0 || gm.computingMgr.computingFeature.level > 0);
+        Assert.Empty(Debug.loggedExceptions);
+    }
+
+    [Fact]
+    public void FabricatingSpendsTheCostAndAddsOneOwned()
+    {
+        GameManager gm = Unlocked();
+        Commands.Execute("ComputingMgr.ShowCompDetailsPanel 300 Comp_300");
+        Commands.Execute("ComputingMgr.FabricateComponent false");
+
+        Assert.Equal(14, Amount(gm, ResourceType.chip1));
+        Assert.Equal(1, gm.player.computing.GetComponentMetrics(300)[0]);
+    }
+
+    [Fact]
+    public void FabricatingWhatCannotBeAffordedSpendsNothing()
+    {
+        GameManager gm = Unlocked();
+        Commands.Execute("ComputingMgr.ShowCompDetailsPanel 101 Comp_101");
+        Commands.Execute("ComputingMgr.FabricateComponent false");
+
+        Assert.Equal(20, Amount(gm, ResourceType.chip1));
+        Assert.Equal(0, gm.player.computing.GetComponentMetrics(101)[0]);
+        Assert.Equal("You cannot afford that component!", gm.popUpMessageText.text);
+    }
+
+    [Fact]
+    public void AnInstalledMainframeMakesComputeUntilTheProcessorIsRemoved()
+    {
+        GameManager gm = Mainframe();
+        Host.Run(3);
+        double first = Amount(gm, ResourceType.compute);
+        Host.Run(3);
+        double second = Amount(gm, ResourceType.compute);
+
+        Assert.True(first > 0);
+        Assert.True(second > first);
+        Assert.Equal(new List<int> { 1, 1 }, gm.player.computing.GetComponentMetrics(300));
+
+        Commands.Execute("ComputingMgr.ShowCellDetails Cell_3_3");
+        Commands.Execute("ComputingMgr.RemoveComponent");
+        Host.Run(3);
+        double third = Amount(gm, ResourceType.compute);
+        Host.Run(3);
+
+        Assert.Equal(0, gm.player.computing.currentCompute);
+        Assert.Equal(third, Amount(gm, ResourceType.compute));
+        Assert.Empty(Debug.loggedExceptions);
+    }
+
+    [Fact]
+    public void HeatPastTheThresholdCutsCompute()
+    {
+        GameManager gm = Mainframe();
+        ComputingMgr mgr = gm.computingMgr;
+
+        // Heat 6: at level 3 the threshold is 6, at level 0 it is 3, so compute falls by 2^3.
+        mgr.computingFeature.level = 3;
+        mgr.BuildMainframeValues(false);
+        float cool = gm.player.computing.currentCompute;
+        mgr.computingFeature.level = 0;
+        mgr.BuildMainframeValues(false);
+
+        Assert.Equal(6, gm.player.computing.currentHeat);
+        Assert.Equal(cool / 8f, gm.player.computing.currentCompute, 4);
+    }
+
+    [Fact]
+    public void ComputeAboveTheRamIsDiscarded()
+    {
+        GameManager gm = Mainframe();
+        gm.computingMgr.computingFeature.level = 10;
+        gm.computingMgr.BuildMainframeValues(false);
+        gm.player.computing.currentRam = 0.5f;
+        gm.computingMgr.ProcessMainframeTime(2);
+
+        Assert.Equal(1, Amount(gm, ResourceType.compute), 4);
+        Assert.Equal(1, gm.player.GetResource(ResourceType.compute).GetDiscarded(), 4);
+    }
+
+    [Fact]
+    public void AHeatSinkCoolsItsNeighboursOnly()
+    {
+        GameManager gm = Mainframe();
+        FabricateAndInstall(200, 2, 3);
+
+        Assert.Equal(0, Host.Find("Cell_3_3").GetComponent<MainframeCell>().calcHeat);
+        Assert.Equal(2, Host.Find("Cell_4_3").GetComponent<MainframeCell>().calcHeat);
+        Assert.Equal(4, gm.player.computing.currentHeat);
+    }
+
+    [Fact]
+    public void BuyingAnUpgradeRaisesItsLevelAndSpendsItsCost()
+    {
+        GameManager gm = Unlocked();
+        gm.computingMgr.computingFeature.level = 1;
+        gm.player.GainResource(ResourceType.compute, 1500, gm, true);
+        Commands.Execute("UpgBox0.BuyUpgrade");
+
+        Assert.Equal(100, gm.player.computing.upgrades.Find(u => u.id == 100).id);
+        Assert.Equal(1, gm.player.computing.GetUpgrade(100).level);
+        Assert.Equal(500, Amount(gm, ResourceType.compute));
+    }
+
+    [Fact]
+    public void ALockedUpgradeIsNotBought()
+    {
+        GameManager gm = Unlocked();
+        gm.player.GainResource(ResourceType.compute, 1500, gm, true);
+        Commands.Execute("UpgBox0.BuyUpgrade");
+
+        Assert.Equal(0, gm.player.computing.GetUpgrade(100).level);
+        Assert.Equal(1500, Amount(gm, ResourceType.compute));
+    }
+
+    [Fact]
+    public void LevelsBringNewChipsAndTheirFoundries()
+    {
+        GameManager gm = Unlocked();
+        gm.computingMgr.computingFeature.level = 5;
+        gm.computingMgr.UpdateFoundryAmount();
+
+        Assert.Equal(3, gm.player.computing.foundries.Count);
+        Assert.Equal(ResourceType.chip3, gm.player.computing.foundries[2].chipType);
+        Assert.True(Host.Find("Foundry2").activeSelf);
+        Assert.False(Host.Find("Foundry3").activeSelf);
+    }
+}
