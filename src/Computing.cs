@@ -12,7 +12,6 @@ public class Computing
     public List<Foundry> foundries = new();
     public List<LoadedComponent> loadedComponents = new();
     public List<Component> components = new();
-    public List<ComputeUpgrade> upgrades = new();
     public int componentsCreated;
     public bool confirmActions;
     public bool hideLockedUpg;
@@ -31,6 +30,7 @@ public class Computing
     public float previewRam;
     public float previewStorage;
     public float effectiveCompute;
+    public List<ComputeUpgrade> upgrades = new();
 
     // The level at which each chip (index 0 for chip1) unlocks: the lowest unlock level of the
     // components that cost that chip in ComponentData.
@@ -58,14 +58,64 @@ public class Computing
         currentStorage += cell.calcStorage;
     }
 
+    // The flat compute upgrades of that type together: each bought one adds its value.
     public double CalculateAddBonus(GlobalModTypes type)
     {
-        throw new NotImplementedException();
+        double total = 0;
+        foreach (ComputeUpgrade upg in upgrades)
+        {
+            if (upg.level > 0 && GetUpgradeBonusType(upg.id) == type && upg.GetData().modType == ModType.flat)
+            {
+                total += upg.GetValue();
+            }
+        }
+        return total;
     }
 
+    // The multiplier compute upgrades of that type together: their values multiplied.
     public double CalculateMultBonus(GlobalModTypes type)
     {
-        throw new NotImplementedException();
+        double total = 1;
+        foreach (ComputeUpgrade upg in upgrades)
+        {
+            if (upg.level > 0 && GetUpgradeBonusType(upg.id) == type && upg.GetData().modType == ModType.mult)
+            {
+                total *= upg.GetValue();
+            }
+        }
+        return total;
+    }
+
+    // The global bonus each compute upgrade raises: the one whose icon its data shows. Upgrades
+    // that unlock things, and the log-based ones that ComputingMgr reads itself, raise none.
+    static GlobalModTypes GetUpgradeBonusType(int id)
+    {
+        switch (id)
+        {
+            case 100: case 101: case 102: return GlobalModTypes.compFoundrySpeed;
+            case 110: case 111: case 112: return GlobalModTypes.compComponentCost;
+            case 150: return GlobalModTypes.compComponentPower;
+            case 190: return GlobalModTypes.buildingSpace;
+            case 192: return GlobalModTypes.workerGainTime;
+            case 193: return GlobalModTypes.workerMax;
+            case 200: return GlobalModTypes.blacksmithBoost;
+            case 205: return GlobalModTypes.artChargeAll;
+            case 210: return GlobalModTypes.expedSuccess;
+            case 215: return GlobalModTypes.researchPoolCap;
+            case 220: return GlobalModTypes.blessingPower;
+            case 225: return GlobalModTypes.diveSpeed;
+            case 230: return GlobalModTypes.studySpeed;
+            case 235: return GlobalModTypes.gardenHarvestAmount;
+            case 240: return GlobalModTypes.relicCharge;
+            case 245: return GlobalModTypes.dojoTrainSpeed;
+            case 500: return GlobalModTypes.damageRegular;
+            case 501: return GlobalModTypes.defendRegular;
+            case 510: return GlobalModTypes.damageSkill;
+            case 511: return GlobalModTypes.defendSkill;
+            case 5000: case 5001: case 5002: case 5003: case 5004: case 5005: case 5006: case 5007: return GlobalModTypes.compHeatThreshold;
+            case 10000: return GlobalModTypes.compGlobalHeatCool;
+        }
+        return GlobalModTypes.none;
     }
 
     // One foundry per unlocked chip: each new foundry prints the chip that came with it.
@@ -147,15 +197,16 @@ public class Computing
         return currentStorage;
     }
 
+    // The compute upgrade, made (at level 0) the first time it is asked for.
     public ComputeUpgrade GetUpgrade(int id)
     {
-        ComputeUpgrade upgrade = upgrades.Find(u => u.id == id);
-        if (upgrade == null)
+        ComputeUpgrade found = upgrades.Find(u => u.id == id);
+        if (found == null)
         {
-            upgrade = new ComputeUpgrade(id);
-            upgrades.Add(upgrade);
+            found = new ComputeUpgrade(id);
+            upgrades.Add(found);
         }
-        return upgrade;
+        return found;
     }
 
     // Whatever stands at (x, y) is replaced.

@@ -7,16 +7,30 @@ using TMPro;
 
 public class Reliquary
 {
+    public List<FeatureUpgrade> featureUpgrades = new();
 
     public double GetFeatureUpgradeValue(int id)
     {
-        throw new NotImplementedException();
+        return GetFeatureUpgrade(id).value;
     }
 
-    // The next relic, by id from 1.
+    // The relics feature's upgrade node, made (at level 0) the first time it is asked for.
+    public FeatureUpgrade GetFeatureUpgrade(int id)
+    {
+        FeatureUpgrade found = featureUpgrades.Find(f => f.id == id);
+        if (found == null)
+        {
+            found = new FeatureUpgrade(Feature.relics, id);
+            featureUpgrades.Add(found);
+        }
+        return found;
+    }
+
+    // The next relic, by id from 1. No relic table ships here: its data holds its id and icon.
     public Relic UnlockRelic(int arg)
     {
-        Relic relic = new Relic { id = relics.Count + 1 };
+        int id = relics.Count + 1;
+        Relic relic = new Relic { id = id, data = new RelicData { id = id, icon = Resources.Load<Sprite>("Icons/Relics/" + id) } };
         relics.Add(relic);
         return relic;
     }
