@@ -141,11 +141,12 @@ public class ComputingTests
     public void AHeatSinkCoolsItsNeighboursOnly()
     {
         GameManager gm = Mainframe();
-        FabricateAndInstall(200, 2, 3);
+        // Its -2 reaches the bucket at 4,2 (heat 1, so down to 0, not below) and the locked 6,2.
+        FabricateAndInstall(200, 5, 2);
 
-        Assert.Equal(0, Host.Find("Cell_3_3").GetComponent<MainframeCell>().calcHeat);
+        Assert.Equal(0, Host.Find("Cell_4_2").GetComponent<MainframeCell>().calcHeat);
         Assert.Equal(2, Host.Find("Cell_4_3").GetComponent<MainframeCell>().calcHeat);
-        Assert.Equal(4, gm.player.computing.currentHeat);
+        Assert.Equal(5, gm.player.computing.currentHeat);
     }
 
     [Fact]
