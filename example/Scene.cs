@@ -43,6 +43,36 @@ public static class Scene
         Host.SetArrayLength(typeof(BankerMgr), "sourceMulletBtn", 6);
         Host.SetArrayLength(typeof(BankerMgr), "targetMulletBtn", 6);
 
+        // Hints, pop-ups, tooltips, music and the overview: the music player; the hint box that
+        // GenerateHintBox copies (the "HintBox" object, held hidden, named "HintBox(Clone)" in each
+        // copy) with an arrow and a label for each ArrowDirection up to downRight; the overview's
+        // 18 feature boxes, its general alert images and fragment grid (each with the PopupHolder
+        // that shows its tooltip) and its plot button prefab.
+        new GameObject("BGMcontroller").AddComponent<BGMcontroller>();
+        Host.SetArrayLength(typeof(HintBox), "arrows", 8);
+        Host.SetArrayLength(typeof(HintBox), "arrowLabels", 8);
+        OverviewManager overview = Host.Find("OverviewManager").GetComponent<OverviewManager>();
+        overview.featureBoxesContainer = Child("OverviewManager", "featureBoxes").transform;
+        for (int i = 0; i < 18; i++)
+            Child("featureBoxes", "featureBox" + i).AddComponent<FeatureAlertBox>();
+        overview.generalAlertImages = new Transform[5];
+        for (int i = 0; i < overview.generalAlertImages.Length; i++)
+        {
+            GameObject alert = Child("OverviewManager", "generalAlert" + i);
+            alert.AddComponent<Image>();
+            alert.AddComponent<PopupHolder>();
+            overview.generalAlertImages[i] = alert.transform;
+        }
+        overview.atGridContainer = Child("OverviewManager", "atGrid").transform;
+        for (int i = 0; i < 6; i++)
+        {
+            GameObject page = Child("atGrid", "atPage" + i);
+            page.AddComponent<Image>();
+            page.AddComponent<PopupHolder>();
+        }
+        overview.plotButtonPrefab = new GameObject("PlotButton");
+        overview.plotButtonPrefab.AddComponent<PlotButtonSlot>();
+
         // Computing (issue 7): the mainframe's 63 cells, the chip boxes, foundry slots, component
         // boxes, upgrade boxes, the effect and metric rows, and the arrays of the mainframe screens.
         {
@@ -134,10 +164,6 @@ public static class Scene
             }
             SetField(computing, "selCompImages", selCompImages);
 
-            // ActivateTab swaps the music through BGMcontroller.Instance.
-            if (Host.Find("BGMcontroller") == null)
-                new GameObject("BGMcontroller").AddComponent<BGMcontroller>();
-
             Host.SetArrayLength(typeof(ComputingMgr), "computeRateButtons", 4);
             Host.SetArrayLength(typeof(ComputingMgr), "selectTypeButtons", 6);
             Host.SetArrayLength(typeof(ComputingMgr), "selCompBoxes", 8);
@@ -153,6 +179,14 @@ public static class Scene
     static void HiddenAtStart()
     {
         Hide("BankerMgr/confirmationPanel");
+        Hide("HintBox");
+        for (int i = 0; i < 8; i++)
+            Hide("HintBox/arrows" + i);
+        Hide("GameManager/popUpBox");
+        Hide("GameManager/plotBox");
+        Hide("TooltipPopup/tooltipBox");
+        Hide("OverviewManager/atPagePanel");
+        Hide("PageMgr/pagePanel");
         // Computing (issue 7): the detail, install, preview, metrics and overlay windows.
         Hide("ComputingMgr/compDetailsPanel");
         Hide("ComputingMgr/cellDetailsPanel");

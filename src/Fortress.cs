@@ -7,6 +7,7 @@ using TMPro;
 
 public class Fortress
 {
+    public List<Foreman> foremen = new();
     // The fortress's buildings, by the ids the game names, each locked (level -1) until the
     // game's path unlocks it; level 0 is unlocked but not built. No file names the library's id,
     // so the free id 30 stands for it.
@@ -60,8 +61,15 @@ public class Fortress
         GetFeatureUpgrade(id).LevelUp();
     }
 
+    // The foreman of that id, made (still locked) on first use.
     public Foreman GetForeman(int foremanID)
     {
-        throw new NotImplementedException();
+        Foreman found = foremen.Find(f => f.id == foremanID);
+        if (found == null)
+        {
+            found = new Foreman { id = foremanID };
+            foremen.Add(found);
+        }
+        return found;
     }
 }

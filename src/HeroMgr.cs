@@ -7,8 +7,8 @@ using TMPro;
 
 public class HeroMgr : MonoBehaviour
 {
-    public Hero selectedHero;
     public GameManager GM;
+    public Hero selectedHero;
     public int baseMaxHeroes = 4;
     public int maxHeroes = 4;
     public List<Party> parties = new();
@@ -24,9 +24,13 @@ public class HeroMgr : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The NPCs beside the heroes are the fortress foremen; the hero screen's NPC list has no file
+    /// here, so this only counts the unlocked ones for the overview.
+    /// </summary>
     public void DisplayNPCs()
     {
-        throw new NotImplementedException();
+        GM.overviewMgr.NPCsUnlocked = GM.player.fortress.foremen.Count(f => f.unlocked);
     }
 
     // The party of that activity, made (empty) on first use.
