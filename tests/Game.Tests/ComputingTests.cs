@@ -185,4 +185,37 @@ public class ComputingTests
         Assert.True(Host.Find("Foundry2").activeSelf);
         Assert.False(Host.Find("Foundry3").activeSelf);
     }
+
+    [Fact]
+    public void SwappingWithAnEmptyCellMovesTheComponent()
+    {
+        GameManager gm = Mainframe();
+        Commands.Execute("ComputingMgr.EnterSwapMode");
+        Commands.Execute("ComputingMgr.SelectSwapCell Cell_3_3");
+        Commands.Execute("ComputingMgr.SelectSwapCell Cell_3_4");
+        Commands.Execute("ComputingMgr.ConfirmSwap");
+
+        Assert.Null(gm.player.computing.GetLoadedComponent(3, 3));
+        Assert.Equal(300, gm.player.computing.GetLoadedComponent(3, 4).id);
+        Assert.Equal(300, Host.Find("Cell_3_4").GetComponent<MainframeCell>().component.id);
+        Assert.False(gm.computingMgr.swapMode);
+    }
+
+    [Fact]
+    public void AWorkerSpeedsTheFoundriesAndTheOverlayShowsIt()
+    {
+        GameManager gm = Unlocked();
+        gm.player.fortress.workers = 1;
+        Commands.Execute("ComputingMgr.ActivateTab");
+        Commands.Execute("ComputingMgr.ToggleFeatureOverlay");
+        Commands.Execute("ComputingMgr.AdjustWorkers 1");
+        Commands.Execute("ComputingMgr.AdjustWorkers 1");
+
+        Assert.Equal(1, gm.computingMgr.computingFeature.assignedWorkers);
+        Assert.Equal(1.01f, gm.computingMgr.foundrySpeedBonus, 4);
+        Assert.True(gm.computingMgr.overlayWindow.gameObject.activeSelf);
+        Assert.StartsWith("computingBonusText: 1.01x", Commands.Execute("show ComputingMgr.computingBonusText"));
+        Assert.True(gm.player.GetHint(5685).completed);
+        Assert.Empty(Debug.loggedExceptions);
+    }
 }
