@@ -40,12 +40,33 @@ public static class Scene
         Host.SetArrayLength(typeof(BankerMgr), "downRates", 5);
         Host.SetArrayLength(typeof(BankerMgr), "sourceMulletBtn", 6);
         Host.SetArrayLength(typeof(BankerMgr), "targetMulletBtn", 6);
+
+        // The dragon-mullet store (PurchaseManager): each tab's panel holds its box container, and
+        // a container's boxes are its tab's page size (6 usables, 4 automation, 6 unlocks).
+        PurchaseManager store = Host.Find("PurchaseManager").GetComponent<PurchaseManager>();
+        store.useablesPanel = Child("PurchaseManager", "useablesPanel").transform;
+        store.usablesBoxContainer = Child("useablesPanel", "usablesBoxContainer");
+        for (int i = 1; i <= 6; i++)
+            Child("usablesBoxContainer", "UsableBox" + i).AddComponent<PurchaseBox>();
+        store.automationPanel = Child("PurchaseManager", "automationPanel").transform;
+        store.automationBoxContainer = Child("automationPanel", "automationBoxContainer");
+        for (int i = 1; i <= 4; i++)
+            Child("automationBoxContainer", "AutomationBox" + i).AddComponent<PurchaseBox>();
+        store.unlocksPanel = Child("PurchaseManager", "unlocksPanel").transform;
+        store.unlocksBoxContainer = Child("unlocksPanel", "unlocksBoxContainer");
+        for (int i = 1; i <= 6; i++)
+            Child("unlocksBoxContainer", "UnlockBox" + i).AddComponent<PurchaseBox>();
     }
 
     // The panels that the scene holds hidden until the game shows them, as "Object/child".
     static void HiddenAtStart()
     {
         Hide("BankerMgr/confirmationPanel");
+        // The dragon-mullet store's windows, and what its purchases 82 and 53 show.
+        Hide("PurchaseManager/dragonMulletStore");
+        Hide("PurchaseManager/dragonMulletStoreConfirmationWindow");
+        Hide("ResearchMgr/reservesBox");
+        Hide("AdventureMgr/settingsButtons");
     }
 
     static void Hide(string path)

@@ -14,6 +14,6 @@ public class Alchemist
 
     public void UnlockNextVat(GameManager GM)
     {
-        throw new NotImplementedException();
+        alchemyVats.Add(new AlchemyVat());
     }
 }

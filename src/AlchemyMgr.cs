@@ -7,9 +7,12 @@ using TMPro;
 
 public class AlchemyMgr : MonoBehaviour
 {
+    public GameManager GM;
+    // The vats the alchemy screen shows, one per vat the alchemist owns.
+    public int numVats;
 
     public void SetupOnStartup()
     {
-        throw new NotImplementedException();
+        numVats = GM.player.alchemist.alchemyVats.Count;
     }
 }

@@ -7,6 +7,9 @@ using TMPro;
 
 public class Apothecary
 {
+    // The apothecary comes with one distiller and one brewer; the store sells more.
+    public int numDistillers = 1;
+    public int numBrewers = 1;
 
     public void RestockStore(GameManager GM)
     {
@@ -15,11 +18,11 @@ public class Apothecary
 
     public void UnlockNextBrewer(GameManager GM)
     {
-        throw new NotImplementedException();
+        numBrewers++;
     }
 
     public void UnlockNextDistiller(GameManager GM)
     {
-        throw new NotImplementedException();
+        numDistillers++;
     }
 }

@@ -23,6 +23,7 @@ public enum UnlockType
 public enum ItemType
 {
     // members added where a part needs them
+    usable
 }
 
 public enum EquipSlot

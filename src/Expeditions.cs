@@ -7,7 +7,9 @@ using TMPro;
 
 public class Expeditions
 {
-    public int numAvailableExpeditions;
+    // How many expeditions can be out at once: one in a new game, and one more per Expedition Slot
+    // (purchase 171).
+    public int numAvailableExpeditions = 1;
 
     public void ConfirmExpeditionValues(GameManager GM)
     {

@@ -7,10 +7,13 @@ using TMPro;
 
 public class Fortress
 {
+    // No file gives the fortress's own space, so it is 100, raised by the flat buildingSpace bonus.
+    public const double baseBuildingSpace = 100;
+    public double maxBuildingSpace = baseBuildingSpace;
 
     public void CalculateMaxBuildingSpace(GameManager GM)
     {
-        throw new NotImplementedException();
+        maxBuildingSpace = baseBuildingSpace + GM.GetGlobalModValue(GlobalModTypes.buildingSpace, true, ModType.flat);
     }
 
     public int GetAvailableWorkers(GameManager GM)

@@ -55,6 +55,11 @@ public class GameManager : MonoBehaviour
         player = new Player();
         UpdateResourceCap();
         bankerMgr.SetupOnStartup();
+        alchemyMgr.SetupOnStartup();
+        artifactMgr.SetupOnStartup();
+        blacksmithMgr.SetUpOnStartup();
+        blessingMgr.SetUpOnStartUp();
+        purchaseMgr.SetupOnStartup();
         gameIsRunning = true;
     }
 
@@ -89,9 +94,11 @@ public class GameManager : MonoBehaviour
         throw new NotImplementedException();
     }
 
+    // The box's title and text go on the pop-up line, where they stay until the next message; there
+    // is no art here for its icon.
     public void PopUpBox(string title, string text, int duration, Feature feature, string iconPath, Sprite icon = null)
     {
-        throw new NotImplementedException();
+        PopUpMessage(title + ": " + text);
     }
 
     public void PopUpMessage(string message)

@@ -7,6 +7,11 @@ using TMPro;
 
 public class Garden
 {
+    // The garden starts with one plot.
+    public int numPlots = 1;
+    // The trolls discovered, numbered from 1. No file names the garden's trolls, so there are 5.
+    public const int numTrolls = 5;
+    public int trollsDiscovered;
 
     public double GetUpgradeBonusValue(GlobalModTypes type)
     {
@@ -20,11 +25,15 @@ public class Garden
 
     public void UnlockNextPlot(GameManager GM)
     {
-        throw new NotImplementedException();
+        numPlots++;
     }
 
+    // Discovers the next troll and gives its number, or 0 when every troll is discovered.
     public int UnlockNextUpgrade()
     {
-        throw new NotImplementedException();
+        if (trollsDiscovered >= numTrolls)
+            return 0;
+        trollsDiscovered++;
+        return trollsDiscovered;
     }
 }

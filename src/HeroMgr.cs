@@ -8,6 +8,9 @@ using TMPro;
 public class HeroMgr : MonoBehaviour
 {
     public Hero selectedHero;
+    public GameManager GM;
+    // The heroes the hero screen's slots hold, in the player's order.
+    public List<Hero> heroSlots = new();
 
     public void CalculateMaxHeroes()
     {
@@ -26,6 +29,7 @@ public class HeroMgr : MonoBehaviour
 
     public void RepopulateHeroSlots()
     {
-        throw new NotImplementedException();
+        heroSlots.Clear();
+        heroSlots.AddRange(GM.player.heroes);
     }
 }

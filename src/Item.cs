@@ -1,16 +1,14 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
-
+/// <summary>
+/// A stack of one item in the inventory: the item's id and how many are held.
+/// </summary>
 public class Item
 {
     public int id;
+    public int amount;
 
     public Item(int id, int amount)
     {
-        throw new NotImplementedException();
+        this.id = id;
+        this.amount = amount;
     }
 }

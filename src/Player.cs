@@ -35,6 +35,7 @@ public class Player
     public Reliquary reliquary = new();
     public ResearchLab researchLab = new();
     public List<Resource> resources = new();
+    public List<Purchase> purchases = new();
     public List<GameFeature> features = new();
 
     public void AddBuff(Buff buff, bool toHeroes, GameManager GM)
@@ -91,7 +92,13 @@ public class Player
 
     public Purchase GetPurchase(int purchaseID)
     {
-        throw new NotImplementedException();
+        Purchase found = purchases.Find(p => p.id == purchaseID);
+        if (found == null)
+        {
+            found = new Purchase(purchaseID);
+            purchases.Add(found);
+        }
+        return found;
     }
 
     public Resource GetResource(ResourceType type)

@@ -1,22 +1,24 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
-
+/// <summary>
+/// The player's record of one dragon-mullet store purchase: how many times it has been bought.
+/// </summary>
 public class Purchase
 {
     public int id;
     public int purchased;
 
-    public void BuyThis()
+    public Purchase(int id)
     {
-        throw new NotImplementedException();
+        this.id = id;
     }
 
+    public void BuyThis()
+    {
+        purchased++;
+    }
+
+    // Takes back a purchase whose effect found nothing to give.
     public void UndoBuy()
     {
-        throw new NotImplementedException();
+        purchased--;
     }
 }

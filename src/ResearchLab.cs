@@ -8,6 +8,8 @@ using TMPro;
 public class ResearchLab
 {
     public List<Research> projects = new();
+    // The lab starts with one research team.
+    public int numResearchTeams = 1;
 
     public Research GetResearch(int id)
     {
@@ -21,7 +23,7 @@ public class ResearchLab
 
     public void UnlockNextResearchTeam(GameManager GM)
     {
-        throw new NotImplementedException();
+        numResearchTeams++;
     }
 
     public void UnlockResearch(int id, GameManager GM, bool notify = true)
