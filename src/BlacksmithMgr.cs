@@ -1,25 +1,24 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
 
 public class BlacksmithMgr : MonoBehaviour
 {
+    public GameManager GM;
     public GameFeature blacksmithFeature;
     public Building blacksmithBuilding;
-    public double rerollQualityBoost;
-    public GameManager GM;
+    // Divides the floor-to-ceiling gap of a stat reroll (EquipModData); 1 leaves rerolls unchanged.
+    public double rerollQualityBoost = 1;
 
     /// <summary>
-    /// Reads the blacksmith's feature and the reroll quality from the save. A reroll's floor moves
-    /// toward its ceiling by 1 - 1 / rerollQualityBoost of the range; no file gives a base, so it is
-    /// 1 (no move) and each whetstone (purchases 160 and 161) adds 0.5.
+    /// Run on the game's start (and after the blacksmith purchases): takes the blacksmith feature
+    /// from the save and the reroll quality from the global bonuses.
     /// </summary>
     public void SetUpOnStartup()
     {
         blacksmithFeature = GM.player.GetFeature(Feature.blacksmith);
-        rerollQualityBoost = 1 + 0.5 * (GM.player.GetPurchase(160).purchased + GM.player.GetPurchase(161).purchased);
+        // "Rerolling, But Better" (1 + .1 per level) together with the other rerollQuality bonuses.
+        rerollQualityBoost = GM.GetGlobalModValue(GlobalModTypes.rerollQuality);
+        // The store's whetstones (purchases 160 and 161) have no global bonus of their own; each
+        // adds half of the boost again.
+        rerollQualityBoost *= 1 + 0.5 * (GM.player.GetPurchase(160).purchased + GM.player.GetPurchase(161).purchased);
     }
 }

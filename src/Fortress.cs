@@ -7,6 +7,17 @@ using TMPro;
 
 public class Fortress
 {
+    public List<Foreman> foremen = new();
+    // The fortress's buildings, by the ids the game names, each locked (level -1) until the
+    // game's path unlocks it; level 0 is unlocked but not built. No file names the library's id,
+    // so the free id 30 stands for it.
+    public List<Building> buildings = new()
+    {
+        new Building(15), new Building(20), new Building(25), new Building(30), new Building(50),
+        new Building(51), new Building(52), new Building(55), new Building(60), new Building(65),
+        new Building(71)
+    };
+    public List<FeatureUpgrade> featureUpgrades = new();
     // No file gives the fortress's own space, so it is 100, raised by the flat buildingSpace bonus.
     public const double baseBuildingSpace = 100;
     public double maxBuildingSpace = baseBuildingSpace;
@@ -21,18 +32,44 @@ public class Fortress
         throw new NotImplementedException();
     }
 
+    // Null for an id that is not one of the fortress's buildings.
     public Building GetBuilding(int buildingID)
     {
-        throw new NotImplementedException();
+        return buildings.Find(b => b.id == buildingID);
     }
 
     public double GetFeatureUpgradeValue(int id)
     {
-        throw new NotImplementedException();
+        return GetFeatureUpgrade(id).value;
     }
 
+    // The fortress's upgrade node, made (at level 0) the first time it is asked for.
+    public FeatureUpgrade GetFeatureUpgrade(int id)
+    {
+        FeatureUpgrade found = featureUpgrades.Find(f => f.id == id);
+        if (found == null)
+        {
+            found = new FeatureUpgrade(Feature.fortress, id);
+            featureUpgrades.Add(found);
+        }
+        return found;
+    }
+
+    // Buys one more level of a fortress upgrade node.
+    public void LevelUpFeatureUpgrade(int id)
+    {
+        GetFeatureUpgrade(id).LevelUp();
+    }
+
+    // The foreman of that id, made (still locked) on first use.
     public Foreman GetForeman(int foremanID)
     {
-        throw new NotImplementedException();
+        Foreman found = foremen.Find(f => f.id == foremanID);
+        if (found == null)
+        {
+            found = new Foreman { id = foremanID };
+            foremen.Add(found);
+        }
+        return found;
     }
 }

@@ -7,8 +7,8 @@ using TMPro;
 
 public class HeroMgr : MonoBehaviour
 {
-    public Hero selectedHero;
     public GameManager GM;
+    public Hero selectedHero;
     // The heroes the hero screen's slots hold, in the player's order.
     public List<Hero> heroSlots = new();
 
@@ -17,9 +17,13 @@ public class HeroMgr : MonoBehaviour
         throw new NotImplementedException();
     }
 
+    /// <summary>
+    /// The NPCs beside the heroes are the fortress foremen; the hero screen's NPC list has no file
+    /// here, so this only counts the unlocked ones for the overview.
+    /// </summary>
     public void DisplayNPCs()
     {
-        throw new NotImplementedException();
+        GM.overviewMgr.NPCsUnlocked = GM.player.fortress.foremen.Count(f => f.unlocked);
     }
 
     public Party GetParty(Activities activity)

@@ -6,11 +6,6 @@ public class Purchase
     public int id;
     public int purchased;
 
-    public Purchase(int id)
-    {
-        this.id = id;
-    }
-
     public void BuyThis()
     {
         purchased++;

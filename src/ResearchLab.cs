@@ -11,9 +11,10 @@ public class ResearchLab
     // The lab starts with one research team.
     public int numResearchTeams = 1;
 
+    // The project with that id, or null while it has not been unlocked.
     public Research GetResearch(int id)
     {
-        throw new NotImplementedException();
+        return projects.Find(r => r.data.id == id);
     }
 
     public double GetResearchBonus(int id, GameManager GM)

@@ -37,7 +37,7 @@ public class StoreTests
 
         Assert.Empty(gm.player.inv.items);
         Assert.Equal(5, DragonMullets(gm));
-        Assert.StartsWith("Not Enough Dragon Mullets", gm.popUpMessageText.text);
+        Assert.Equal("Not Enough Dragon Mullets", gm.popUpTitleText.text);
     }
 
     [Fact]
@@ -129,7 +129,7 @@ public class StoreTests
 
         Assert.Equal(0, gm.player.GetPurchase(212).purchased);
         Assert.Equal(1000, DragonMullets(gm));
-        Assert.StartsWith("No Trolls To Discover", gm.popUpMessageText.text);
+        Assert.Equal("No Trolls To Discover", gm.popUpTitleText.text);
     }
 
     [Fact]
