@@ -40,12 +40,18 @@ public static class Scene
         Host.SetArrayLength(typeof(BankerMgr), "downRates", 5);
         Host.SetArrayLength(typeof(BankerMgr), "sourceMulletBtn", 6);
         Host.SetArrayLength(typeof(BankerMgr), "targetMulletBtn", 6);
+
+        // The maps' unlocks: the fortress screen's slots of the buildings that map clears unlock.
+        foreach (int id in new[] { 51, 60, 65, 71 })
+            Child("FortressMgr", "Building " + id).AddComponent<BuildingSlot>().buildingID = id;
     }
 
     // The panels that the scene holds hidden until the game shows them, as "Object/child".
     static void HiddenAtStart()
     {
         Hide("BankerMgr/confirmationPanel");
+        // The maps' unlocks: the queued-builds box shows once a secret map unlocks queued builds.
+        Hide("FortressMgr/foremanQueuedBuildsBox");
     }
 
     static void Hide(string path)

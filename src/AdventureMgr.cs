@@ -9,15 +9,22 @@ public class AdventureMgr : MonoBehaviour
 {
     public AdventureEvent activeEvent;
     public Party adventureParty;
-    public double secretEnemyStatBonus;
+    // The strength of a secret map's enemies, set by SecretMap.CalcEnemyStatIncr (1: unchanged).
+    public double secretEnemyStatBonus = 1;
 
+    // Adds explore boosts (amount may be 0, to check only) and keeps the boost active while any
+    // are left.
     public void CheckExploreBoost(int amount)
     {
-        throw new NotImplementedException();
+        exploreBoostsLeft += amount;
+        exploreBoostActive = exploreBoostsLeft > 0;
     }
 
     public void UpdateSettingsButtons()
     {
         throw new NotImplementedException();
     }
+
+    public int exploreBoostsLeft;
+    public bool exploreBoostActive;
 }

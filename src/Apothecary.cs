@@ -7,10 +7,23 @@ using TMPro;
 
 public class Apothecary
 {
+    // The item ids the apothecary sells.
+    public List<int> storeStock = new();
 
+    // The apothecary's stock: the usable items that drop on the overworld maps cleared so far.
     public void RestockStore(GameManager GM)
     {
-        throw new NotImplementedException();
+        storeStock.Clear();
+        foreach (Overworld map in GM.player.maps.overworldMaps)
+        {
+            if (map.metrics.GetMetricValue(MetricType.completions) > 0)
+            {
+                foreach (Drop drop in map.GetData().usableDrops.drops)
+                {
+                    map.GetData().AddToDropList(storeStock, drop.itemID);
+                }
+            }
+        }
     }
 
     public void UnlockNextBrewer(GameManager GM)

@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
 
 public class ApothecaryMgr : MonoBehaviour
 {
+    public GameManager GM;
+    public GameFeature apothecaryFeature;
 
+    // Takes up the apothecary's save data, as the banker's setup does.
     public void SetupOnStartup()
     {
-        throw new NotImplementedException();
+        apothecaryFeature = GM.player.GetFeature(Feature.apothecary);
     }
 }

@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
 
 public class ArmoryMgr : MonoBehaviour
 {
+    public GameManager GM;
+    public GameFeature armoryFeature;
 
+    // Takes up the armory's save data, as the banker's setup does.
     public void SetupOnStartup()
     {
-        throw new NotImplementedException();
+        armoryFeature = GM.player.GetFeature(Feature.armory);
     }
 }

@@ -14,8 +14,21 @@ public class Artifactory
         throw new NotImplementedException();
     }
 
+    /// <summary>
+    /// Unlocks the next artifact in ArtifactsDB's unlock order that the player lacks and returns
+    /// it; null when none is left. Every caller passes 0 (or nothing) as the argument.
+    /// </summary>
     public Artifact UnlockNextArtifact(int arg = 0)
     {
-        throw new NotImplementedException();
+        foreach (int id in ArtifactsDB.GetArtifactIdList(true))
+        {
+            if (!artifacts.Exists(a => a.id == id))
+            {
+                Artifact artifact = new Artifact { id = id };
+                artifacts.Add(artifact);
+                return artifact;
+            }
+        }
+        return null;
     }
 }

@@ -8,13 +8,18 @@ using TMPro;
 public class BuildingSlot : MonoBehaviour
 {
 
+    // Unlocks the slot's building at level 0 and shows the slot.
     public void UnlockBuilding()
     {
-        throw new NotImplementedException();
+        GM.player.fortress.GetBuilding(buildingID).level = 0;
+        gameObject.SetActive(true);
     }
 
     public void UpdateWorkers()
     {
         throw new NotImplementedException();
     }
+
+    public int buildingID;
+    public GameManager GM;
 }

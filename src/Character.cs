@@ -97,9 +97,10 @@ public class Character
         throw new NotImplementedException();
     }
 
+    // The stat as it stands now: its calculated value.
     public double GetEffectiveStat(Stats stat, GameManager GM)
     {
-        throw new NotImplementedException();
+        return GetStat(stat).calculatedValue;
     }
 
     public ElementalProperty GetElementalAffinity(Element element)
@@ -122,9 +123,16 @@ public class Character
         throw new NotImplementedException();
     }
 
+    // The character's stat of that kind, made at 0 on first use.
     public Stat GetStat(Stats stat)
     {
-        throw new NotImplementedException();
+        Stat found = stats.Find(s => s.type == stat);
+        if (found == null)
+        {
+            found = new Stat { type = stat };
+            stats.Add(found);
+        }
+        return found;
     }
 
     public bool IsElementOverridden()
@@ -156,4 +164,6 @@ public class Character
     {
         throw new NotImplementedException();
     }
+
+    public List<Stat> stats = new();
 }

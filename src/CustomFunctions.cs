@@ -68,14 +68,16 @@ public static class CustomFunctions
         throw new NotImplementedException();
     }
 
+    // Any element, each as likely as the others.
     public static T GetRandomItemInList<T>(List<T> list)
     {
-        throw new NotImplementedException();
+        return list[UnityEngine.Random.Range(0, list.Count)];
     }
 
+    // A number from min to max.
     public static double GetRandomNumber(double min, double max)
     {
-        throw new NotImplementedException();
+        return min + (max - min) * UnityEngine.Random.value;
     }
 
     public static Sprite GetResourceSprite(ResourceType type)
@@ -117,7 +119,7 @@ public static class CustomFunctions
 
     public static float TimeInSeconds(int days, int hours, int minutes, int seconds)
     {
-        throw new NotImplementedException();
+        return days * 86400 + hours * 3600 + minutes * 60 + seconds;
     }
 
     public static double WeightedRange(double low, double high, double weight)

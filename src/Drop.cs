@@ -1,18 +1,19 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
 
+// One entry of a drop table: an item (or, in a rare-enemy table, an enemy) id, its chance and
+// how many come at once.
+[Serializable]
 public class Drop
 {
     public int itemID;
     public double dropChance;
     public int quantity;
 
+    // The last argument is false in every table here and nothing reads it.
     public Drop(int itemID, double dropChance, int quantity, bool flag = false)
     {
-        throw new NotImplementedException();
+        this.itemID = itemID;
+        this.dropChance = dropChance;
+        this.quantity = quantity;
     }
 }

@@ -127,7 +127,7 @@ public enum EffectSource
 
 public enum MetricType
 {
-    itemDamage, kills, buffsGiven, statusEffectsGiven, diveCompletions, completions
+    itemDamage, kills, buffsGiven, statusEffectsGiven, diveCompletions, completions, runTime, completionLevels
 }
 
 public enum EnemyType

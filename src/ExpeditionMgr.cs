@@ -8,8 +8,11 @@ using TMPro;
 public class ExpeditionMgr : MonoBehaviour
 {
 
+    // One more expedition team.
     public void DeployNewExpeditionTeam()
     {
-        throw new NotImplementedException();
+        GM.player.expeditions.numExpeditionTeams++;
     }
+
+    public GameManager GM;
 }

@@ -13,4 +13,7 @@ public class Expeditions
     {
         throw new NotImplementedException();
     }
+
+    // The expedition teams deployed.
+    public int numExpeditionTeams;
 }

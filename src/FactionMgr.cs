@@ -9,8 +9,14 @@ public class FactionMgr : MonoBehaviour
 {
     public Faction currentFaction;
 
+    // The faction becomes one the player can choose.
     public void UnlockFaction(int factionID)
     {
-        throw new NotImplementedException();
+        if (!unlockedFactions.Contains(factionID))
+        {
+            unlockedFactions.Add(factionID);
+        }
     }
+
+    public List<int> unlockedFactions = new();
 }

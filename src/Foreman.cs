@@ -11,6 +11,8 @@ public class Foreman
 
     public void UnlockForeman()
     {
-        throw new NotImplementedException();
+        unlocked = true;
     }
+
+    public int id;
 }

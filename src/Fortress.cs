@@ -18,9 +18,10 @@ public class Fortress
         throw new NotImplementedException();
     }
 
+    // The building of that id, or null where the fortress has none.
     public Building GetBuilding(int buildingID)
     {
-        throw new NotImplementedException();
+        return buildings.Find(b => b.id == buildingID);
     }
 
     public double GetFeatureUpgradeValue(int id)
@@ -28,8 +29,25 @@ public class Fortress
         throw new NotImplementedException();
     }
 
+    // The foreman of that id, made (not yet hired) on first use.
     public Foreman GetForeman(int foremanID)
     {
-        throw new NotImplementedException();
+        Foreman foreman = foremen.Find(f => f.id == foremanID);
+        if (foreman == null)
+        {
+            foreman = new Foreman { id = foremanID };
+            foremen.Add(foreman);
+        }
+        return foreman;
     }
+
+    // The buildings the maps' clears unlock, all locked (level -1) in a new game.
+    public List<Building> buildings = new()
+    {
+        new Building { id = 51, level = -1 },
+        new Building { id = 60, level = -1 },
+        new Building { id = 65, level = -1 },
+        new Building { id = 71, level = -1 },
+    };
+    public List<Foreman> foremen = new();
 }

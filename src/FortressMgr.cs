@@ -14,18 +14,35 @@ public class FortressMgr : MonoBehaviour
         throw new NotImplementedException();
     }
 
+    // The fortress screen's slot of that building, shown or hidden; null where it has none.
     public BuildingSlot GetBuildingSlot(int buildingID)
     {
-        throw new NotImplementedException();
+        foreach (BuildingSlot slot in GetComponentsInChildren<BuildingSlot>(true))
+        {
+            if (slot.buildingID == buildingID)
+            {
+                return slot;
+            }
+        }
+        return null;
     }
 
+    // Shows the slot of each unlocked building and hides those of buildings still locked.
     public void SetUpOnStartup()
     {
-        throw new NotImplementedException();
+        foreach (BuildingSlot slot in GetComponentsInChildren<BuildingSlot>(true))
+        {
+            Building building = GM.player.fortress.GetBuilding(slot.buildingID);
+            slot.gameObject.SetActive(building != null && building.level >= 0);
+        }
     }
 
+    // One build crew for each foreman hired.
     public void UpdateBuildCrews()
     {
-        throw new NotImplementedException();
+        buildCrews = GM.player.fortress.foremen.FindAll(f => f.unlocked).Count;
     }
+
+    public GameManager GM;
+    public int buildCrews;
 }

@@ -55,6 +55,10 @@ public class GameManager : MonoBehaviour
         player = new Player();
         UpdateResourceCap();
         bankerMgr.SetupOnStartup();
+        fortressMgr.SetUpOnStartup();
+        armoryMgr.SetupOnStartup();
+        apothecaryMgr.SetupOnStartup();
+        marketplaceMgr.SetupOnStartup();
         gameIsRunning = true;
     }
 
@@ -69,14 +73,17 @@ public class GameManager : MonoBehaviour
         throw new NotImplementedException();
     }
 
+    // A plot box unlocks its part of the story, which the plot review then lists. The flag is
+    // about how the box is shown.
     public void GeneratePlotBox(int plotID, bool flag = false)
     {
-        throw new NotImplementedException();
+        player.GetPlotProgress(plotID).unlocked = true;
     }
 
+    // Tells of the artifact found, with its quote.
     public void GenerateArtifactPlot(ArtifactData artifact, string quote)
     {
-        throw new NotImplementedException();
+        PopUpMessage("Artifact found: " + artifact.name + "\n" + quote);
     }
 
     public AchievementGroupData GetAchievementData(int groupID)
@@ -89,9 +96,10 @@ public class GameManager : MonoBehaviour
         throw new NotImplementedException();
     }
 
+    // The box's title and text, in the pop-up message.
     public void PopUpBox(string title, string text, int duration, Feature feature, string iconPath, Sprite icon = null)
     {
-        throw new NotImplementedException();
+        PopUpMessage(title + ": " + text);
     }
 
     public void PopUpMessage(string message)

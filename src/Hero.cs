@@ -32,14 +32,26 @@ public class Hero : Character
         throw new NotImplementedException();
     }
 
-    public double GetCombatRating(GameManager GM, bool flag)
+    /// <summary>
+    /// The hero's combat rating, set against a map's base enemy stats: the mean of its attributes
+    /// (aptitude, luck, mulletude, perception), their effective values when effective is set and
+    /// their calculated values otherwise.
+    /// </summary>
+    public double GetCombatRating(GameManager GM, bool effective)
     {
-        throw new NotImplementedException();
+        Stats[] attributes = { Stats.aptitude, Stats.luck, Stats.mulletude, Stats.perception };
+        double total = 0;
+        foreach (Stats stat in attributes)
+        {
+            total += effective ? GetEffectiveStat(stat, GM) : GetStat(stat).calculatedValue;
+        }
+        return total / attributes.Length;
     }
 
+    // The hero dives at the global dive speed.
     public double GetDiveSpeedBonus(GameManager GM)
     {
-        throw new NotImplementedException();
+        return GM.GetGlobalModValue(GlobalModTypes.diveSpeed);
     }
 
     public Animal GetOwnedAnimal(Player player)

@@ -1,10 +1,9 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
 
+// One counted figure of a player, hero or map: its kind and its running total.
+[Serializable]
 public class Metric
 {
+    public MetricType type;
+    public double value;
 }

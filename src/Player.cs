@@ -86,7 +86,13 @@ public class Player
 
     public PlotProgress GetPlotProgress(int plotID)
     {
-        throw new NotImplementedException();
+        PlotProgress found = plotProgress.Find(p => p.id == plotID);
+        if (found == null)
+        {
+            found = new PlotProgress { id = plotID };
+            plotProgress.Add(found);
+        }
+        return found;
     }
 
     public Purchase GetPurchase(int purchaseID)
@@ -112,7 +118,7 @@ public class Player
 
     public bool IsUnlocked(Unlocks unlock)
     {
-        throw new NotImplementedException();
+        return unlocks.Contains(unlock);
     }
 
     public void SpendResource(ResourceType type, double amount)
@@ -127,6 +133,12 @@ public class Player
 
     public void Unlock(Unlocks unlock)
     {
-        throw new NotImplementedException();
+        if (!unlocks.Contains(unlock))
+        {
+            unlocks.Add(unlock);
+        }
     }
+
+    // The game's path unlocks (factions, queued builds...) reached so far.
+    public List<Unlocks> unlocks = new();
 }

@@ -8,4 +8,5 @@ using TMPro;
 public class PlotProgress
 {
     public bool unlocked;
+    public int id;
 }

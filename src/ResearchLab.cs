@@ -24,8 +24,17 @@ public class ResearchLab
         throw new NotImplementedException();
     }
 
+    // The project of that id joins the lab at level 0, once; notify tells the player.
     public void UnlockResearch(int id, GameManager GM, bool notify = true)
     {
-        throw new NotImplementedException();
+        if (projects.Exists(r => r.data.id == id))
+        {
+            return;
+        }
+        projects.Add(new Research { data = new ResearchData(id) });
+        if (notify)
+        {
+            GM.PopUpMessage("New research unlocked!");
+        }
     }
 }

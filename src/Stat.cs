@@ -8,4 +8,5 @@ using TMPro;
 public class Stat
 {
     public double calculatedValue;
+    public Stats type;
 }
