@@ -73,8 +73,8 @@ public class GameManager : MonoBehaviour
         throw new NotImplementedException();
     }
 
-    // A plot box unlocks its part of the story, which the plot review then lists. The flag is
-    // about how the box is shown.
+    // A plot box unlocks its part of the story, which the plot review then lists; the flag plays
+    // no part in that.
     public void GeneratePlotBox(int plotID, bool flag = false)
     {
         player.GetPlotProgress(plotID).unlocked = true;

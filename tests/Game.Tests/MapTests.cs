@@ -100,6 +100,25 @@ public class MapTests
     }
 
     [Fact]
+    public void OverworldClearsUnlockABuildingTheApothecaryAndAForeman()
+    {
+        GameManager gm = Scene.Build();
+        Assert.False(gm.fortressMgr.GetBuildingSlot(51).gameObject.activeSelf);
+
+        gm.player.maps.overworldMaps[1].CompleteMap(gm);
+        gm.player.maps.overworldMaps[3].CompleteMap(gm);
+        gm.player.maps.overworldMaps[7].CompleteMap(gm);
+
+        Assert.Equal(0, gm.player.fortress.GetBuilding(51).level);
+        Assert.True(gm.fortressMgr.GetBuildingSlot(51).gameObject.activeSelf);
+        Assert.True(gm.player.GetFeature(Feature.apothecary).unlocked);
+        Assert.Contains(1090, gm.player.apothecary.storeStock);
+        Assert.Equal(new List<Feature> { Feature.apothecary }, gm.marketplaceMgr.shops);
+        Assert.True(gm.player.fortress.GetForeman(2).unlocked);
+        Assert.Equal("Foreman Hired: You found a new foreman!  Woo!", gm.popUpMessageText.text);
+    }
+
+    [Fact]
     public void SecretMapClearPaysParticlesAfterABossOnItsLastWave()
     {
         GameManager gm = Scene.Build();
