@@ -32,6 +32,8 @@ public class MapTests
         Assert.Null(MapDB.GetMapData(MapType.trial, 2));
         Assert.Null(MapDB.GetMapData(MapType.infinity, 12));
         Assert.Equal(new List<int> { 10200, 10201, 10202, 10203, 10204 }, MapDB.GetMapData(MapType.overworld, 2).BuildMaterialDropList());
+        Assert.Equal(5000, MapDB.GetMapData(MapType.overworld, 2).GetRandomRareEnemyID());
+        Assert.Contains(MapDB.GetMapData(MapType.overworld, 1).GetRandomRareEnemyID(), new List<int> { 100, 101, 102, 103, 104, 105, 106 });
     }
 
     [Fact]
