@@ -7,12 +7,11 @@ using TMPro;
 
 public class Foreman
 {
+    public int id;
     public bool unlocked;
 
     public void UnlockForeman()
     {
         unlocked = true;
     }
-
-    public int id;
 }

@@ -7,6 +7,17 @@ using TMPro;
 
 public class Fortress
 {
+    public List<Foreman> foremen = new();
+    // The fortress's buildings, by the ids the game names, each locked (level -1) until the
+    // game's path unlocks it; level 0 is unlocked but not built. No file names the library's id,
+    // so the free id 30 stands for it.
+    public List<Building> buildings = new()
+    {
+        new Building(15), new Building(20), new Building(25), new Building(30), new Building(50),
+        new Building(51), new Building(52), new Building(55), new Building(60), new Building(65),
+        new Building(71)
+    };
+    public List<FeatureUpgrade> featureUpgrades = new();
 
     public void CalculateMaxBuildingSpace(GameManager GM)
     {
@@ -18,7 +29,7 @@ public class Fortress
         throw new NotImplementedException();
     }
 
-    // The building of that id, or null where the fortress has none.
+    // Null for an id that is not one of the fortress's buildings.
     public Building GetBuilding(int buildingID)
     {
         return buildings.Find(b => b.id == buildingID);
@@ -26,28 +37,36 @@ public class Fortress
 
     public double GetFeatureUpgradeValue(int id)
     {
-        throw new NotImplementedException();
+        return GetFeatureUpgrade(id).value;
     }
 
-    // The foreman of that id, made (not yet hired) on first use.
+    // The fortress's upgrade node, made (at level 0) the first time it is asked for.
+    public FeatureUpgrade GetFeatureUpgrade(int id)
+    {
+        FeatureUpgrade found = featureUpgrades.Find(f => f.id == id);
+        if (found == null)
+        {
+            found = new FeatureUpgrade(Feature.fortress, id);
+            featureUpgrades.Add(found);
+        }
+        return found;
+    }
+
+    // Buys one more level of a fortress upgrade node.
+    public void LevelUpFeatureUpgrade(int id)
+    {
+        GetFeatureUpgrade(id).LevelUp();
+    }
+
+    // The foreman of that id, made (still locked) on first use.
     public Foreman GetForeman(int foremanID)
     {
-        Foreman foreman = foremen.Find(f => f.id == foremanID);
-        if (foreman == null)
+        Foreman found = foremen.Find(f => f.id == foremanID);
+        if (found == null)
         {
-            foreman = new Foreman { id = foremanID };
-            foremen.Add(foreman);
+            found = new Foreman { id = foremanID };
+            foremen.Add(found);
         }
-        return foreman;
+        return found;
     }
-
-    // The buildings the maps' clears unlock, all locked (level -1) in a new game.
-    public List<Building> buildings = new()
-    {
-        new Building { id = 51, level = -1 },
-        new Building { id = 60, level = -1 },
-        new Building { id = 65, level = -1 },
-        new Building { id = 71, level = -1 },
-    };
-    public List<Foreman> foremen = new();
 }

@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>
-/// The player's maps, one list a map type, each in level order (index 0 is level 1). A new game
-/// holds every overworld and secret map that MapDB has, and the infinity portals, all locked but
-/// overworld 1.
+/// The player's maps. A new game holds every overworld and secret map that MapDB has, each list in
+/// level order (index 0 is level 1), all locked but overworld 1; a map of another type is made
+/// (not yet played) the first time it is asked for.
 /// </summary>
 [Serializable]
 public class Maps
 {
     public List<Overworld> overworldMaps = new();
     public List<SecretMap> secretMaps = new();
-    public List<Map> infinityMaps = new();
+    public List<Map> maps = new();
 
     public Maps()
     {
@@ -20,14 +20,9 @@ public class Maps
             overworldMaps.Add(new Overworld(level));
             secretMaps.Add(new SecretMap(level));
         }
-        // MapDB has infinity portals for levels 1 to 6.
-        for (int level = 1; level <= 6; level++)
-        {
-            infinityMaps.Add(new Map { mapLevel = level, mapType = MapType.infinity, metrics = new Metrics() });
-        }
     }
 
-    // The map of that type and level, or null where the player has none.
+    // The map of that type and level; null for an overworld or secret level MapDB lacks.
     public Map GetMap(MapType type, int level)
     {
         switch (type)
@@ -36,10 +31,13 @@ public class Maps
                 return overworldMaps.Find(m => m.mapLevel == level);
             case MapType.secret:
                 return secretMaps.Find(m => m.mapLevel == level);
-            case MapType.infinity:
-                return infinityMaps.Find(m => m.mapLevel == level);
-            default:
-                return null;
         }
+        Map found = maps.Find(m => m.mapType == type && m.mapLevel == level);
+        if (found == null)
+        {
+            found = new Map { mapType = type, mapLevel = level };
+            maps.Add(found);
+        }
+        return found;
     }
 }

@@ -7,6 +7,7 @@ using TMPro;
 
 public class Quester
 {
+    public List<QuestUpgrade> questUpgrades = new();
 
     // Counts the amount towards the quests of that kind.
     public void ApplyQuestProgress(QuestType type, int amount)
@@ -15,9 +16,16 @@ public class Quester
         questProgress[type] = reached + amount;
     }
 
+    // The quest upgrade, made (at level 0) the first time it is asked for.
     public QuestUpgrade GetQuestUpgrade(int id)
     {
-        throw new NotImplementedException();
+        QuestUpgrade found = questUpgrades.Find(q => q.id == id);
+        if (found == null)
+        {
+            found = new QuestUpgrade { id = id };
+            questUpgrades.Add(found);
+        }
+        return found;
     }
 
     public Dictionary<QuestType, int> questProgress = new();

@@ -9,9 +9,10 @@ public class ResearchLab
 {
     public List<Research> projects = new();
 
+    // The project with that id, or null while it has not been unlocked.
     public Research GetResearch(int id)
     {
-        throw new NotImplementedException();
+        return projects.Find(r => r.data.id == id);
     }
 
     public double GetResearchBonus(int id, GameManager GM)
@@ -27,7 +28,7 @@ public class ResearchLab
     // The project of that id joins the lab at level 0, once; notify tells the player.
     public void UnlockResearch(int id, GameManager GM, bool notify = true)
     {
-        if (projects.Exists(r => r.data.id == id))
+        if (GetResearch(id) != null)
         {
             return;
         }

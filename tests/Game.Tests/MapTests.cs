@@ -60,6 +60,7 @@ public class MapTests
         Assert.Equal(1.75, gm.player.GetResource(ResourceType.mullets6).amount);
         Assert.Equal(7, gm.player.metrics.GetMetricValue(MetricType.completionLevels));
         gm.PopUpMessage("");
+        gm.plotBoxText.text = "";
         int plots = gm.player.plotProgress.Count;
 
         Assert.Equal(1, ClearOnce(map, gm, waves));
@@ -69,6 +70,7 @@ public class MapTests
         Assert.Equal(plots, gm.player.plotProgress.Count);
         Assert.Single(gm.marketplaceMgr.shops);
         Assert.Equal("", gm.popUpMessageText.text);
+        Assert.Equal("", gm.plotBoxText.text);
     }
 
     [Fact]
@@ -98,7 +100,7 @@ public class MapTests
 
         Assert.Single(gm.player.artifactory.artifacts);
         Assert.Equal(80, gm.player.artifactory.artifacts[0].id);
-        Assert.StartsWith("Artifact found: White Grenade", gm.popUpMessageText.text);
+        Assert.StartsWith("Artifact found: White Grenade", gm.plotBoxText.text);
     }
 
     [Fact]
@@ -117,7 +119,7 @@ public class MapTests
         Assert.Contains(1090, gm.player.apothecary.storeStock);
         Assert.Equal(new List<Feature> { Feature.apothecary }, gm.marketplaceMgr.shops);
         Assert.True(gm.player.fortress.GetForeman(2).unlocked);
-        Assert.Equal("Foreman Hired: You found a new foreman!  Woo!", gm.popUpMessageText.text);
+        Assert.Equal("You found a new foreman!  Woo!", gm.popUpText.text);
     }
 
     [Fact]
