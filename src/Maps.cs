@@ -35,7 +35,7 @@ public class Maps
         Map found = maps.Find(m => m.mapType == type && m.mapLevel == level);
         if (found == null)
         {
-            found = new Map { mapType = type, mapLevel = level };
+            found = new Map { mapType = type, mapLevel = level, metrics = new Metrics() };
             maps.Add(found);
         }
         return found;

@@ -104,7 +104,7 @@ public class MapTests
     }
 
     [Fact]
-    public void OverworldClearsUnlockABuildingTheApothecaryAndAForeman()
+    public void OverworldClearsUnlockABuildingTheApothecaryAForemanAndFactions()
     {
         GameManager gm = Scene.Build();
         Assert.False(gm.fortressMgr.GetBuildingSlot(51).gameObject.activeSelf);
@@ -112,6 +112,7 @@ public class MapTests
         gm.player.maps.overworldMaps[1].CompleteMap(gm);
         gm.player.maps.overworldMaps[3].CompleteMap(gm);
         gm.player.maps.overworldMaps[7].CompleteMap(gm);
+        gm.player.maps.overworldMaps[5].CompleteMap(gm);
 
         Assert.Equal(0, gm.player.fortress.GetBuilding(51).level);
         Assert.True(gm.fortressMgr.GetBuildingSlot(51).gameObject.activeSelf);
@@ -120,6 +121,9 @@ public class MapTests
         Assert.Equal(new List<Feature> { Feature.apothecary }, gm.marketplaceMgr.shops);
         Assert.True(gm.player.fortress.GetForeman(2).unlocked);
         Assert.Equal("You found a new foreman!  Woo!", gm.popUpText.text);
+        Assert.True(gm.player.IsUnlocked(Unlocks.factions));
+        Assert.Equal(new List<int> { 1, 2 }, gm.factionMgr.unlockedFactions);
+        Assert.True(gm.player.GetPlotProgress(23).unlocked);
     }
 
     [Fact]
@@ -142,6 +146,23 @@ public class MapTests
         Assert.Equal(0, gm.player.fortress.GetBuilding(60).level);
         Assert.True(gm.fortressMgr.GetBuildingSlot(60).gameObject.activeSelf);
         Assert.False(gm.fortressMgr.GetBuildingSlot(65).gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void SecretEnemiesGrowWithEachClear()
+    {
+        GameManager gm = Scene.Build();
+        SecretMap map = gm.player.maps.secretMaps[0];
+        gm.adventureMgr.secretEnemyStatBonus = 5;
+
+        map.CalcEnemyStatIncr(gm);
+        Assert.Equal(1, gm.adventureMgr.secretEnemyStatBonus);
+
+        map.CompleteMap(gm);
+        map.CompleteMap(gm);
+        map.CalcEnemyStatIncr(gm);
+        // The map's strongerEnemies value is 0.4: (1.4^2 - 1) / 1 + 1.
+        Assert.Equal(1.96, gm.adventureMgr.secretEnemyStatBonus, 6);
     }
 
     [Fact]
