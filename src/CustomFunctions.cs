@@ -114,9 +114,10 @@ public static class CustomFunctions
         return choices[UnityEngine.Random.Range(0, choices.Length)];
     }
 
+    // Any element, each as likely as the others.
     public static T GetRandomItemInList<T>(List<T> list)
     {
-        throw new NotImplementedException();
+        return list[UnityEngine.Random.Range(0, list.Count)];
     }
 
     public static double GetRandomNumber(double min, double max)
@@ -166,7 +167,7 @@ public static class CustomFunctions
 
     public static float TimeInSeconds(int days, int hours, int minutes, int seconds)
     {
-        throw new NotImplementedException();
+        return days * 86400 + hours * 3600 + minutes * 60 + seconds;
     }
 
     public static double WeightedRange(double low, double high, double weight)

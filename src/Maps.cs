@@ -1,21 +1,41 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
 
+/// <summary>
+/// The player's maps. A new game holds every overworld and secret map that MapDB has, each list in
+/// level order (index 0 is level 1), all locked but overworld 1; a map of another type is made
+/// (not yet played) the first time it is asked for.
+/// </summary>
+[Serializable]
 public class Maps
 {
+    public List<Overworld> overworldMaps = new();
+    public List<SecretMap> secretMaps = new();
     public List<Map> maps = new();
 
-    // The map of that type and level, made (not yet played) the first time it is asked for.
+    public Maps()
+    {
+        for (int level = 1; level <= 13; level++)
+        {
+            overworldMaps.Add(new Overworld(level));
+            secretMaps.Add(new SecretMap(level));
+        }
+    }
+
+    // The map of that type and level; null for an overworld or secret level MapDB lacks.
     public Map GetMap(MapType type, int level)
     {
+        switch (type)
+        {
+            case MapType.overworld:
+                return overworldMaps.Find(m => m.mapLevel == level);
+            case MapType.secret:
+                return secretMaps.Find(m => m.mapLevel == level);
+        }
         Map found = maps.Find(m => m.mapType == type && m.mapLevel == level);
         if (found == null)
         {
-            found = new Map { mapType = type, mapLevel = level };
+            found = new Map { mapType = type, mapLevel = level, metrics = new Metrics() };
             maps.Add(found);
         }
         return found;
