@@ -73,6 +73,25 @@ public static class Scene
         overview.plotButtonPrefab = new GameObject("PlotButton");
         overview.plotButtonPrefab.AddComponent<PlotButtonSlot>();
 
+        // The dragon-mullet store (PurchaseManager): each tab's panel holds its box container, and
+        // a container's boxes are its tab's page size (6 usables, 4 automation, 6 unlocks).
+        PurchaseManager store = Host.Find("PurchaseManager").GetComponent<PurchaseManager>();
+        store.useablesPanel = Child("PurchaseManager", "useablesPanel").transform;
+        store.usablesBoxContainer = Child("useablesPanel", "usablesBoxContainer");
+        for (int i = 1; i <= 6; i++)
+            Child("usablesBoxContainer", "UsableBox" + i).AddComponent<PurchaseBox>();
+        store.automationPanel = Child("PurchaseManager", "automationPanel").transform;
+        store.automationBoxContainer = Child("automationPanel", "automationBoxContainer");
+        for (int i = 1; i <= 4; i++)
+            Child("automationBoxContainer", "AutomationBox" + i).AddComponent<PurchaseBox>();
+        store.unlocksPanel = Child("PurchaseManager", "unlocksPanel").transform;
+        store.unlocksBoxContainer = Child("unlocksPanel", "unlocksBoxContainer");
+        for (int i = 1; i <= 6; i++)
+            Child("unlocksBoxContainer", "UnlockBox" + i).AddComponent<PurchaseBox>();
+        // The maps' unlocks: the fortress screen's slots of the buildings that map clears unlock.
+        foreach (int id in new[] { 51, 60, 65, 71 })
+            Child("FortressMgr", "Building " + id).AddComponent<BuildingSlot>().buildingID = id;
+
         // Computing (issue 7): the mainframe's 63 cells, the chip boxes, foundry slots, component
         // boxes, upgrade boxes, the effect and metric rows, and the arrays of the mainframe screens.
         {
@@ -164,6 +183,9 @@ public static class Scene
             }
             SetField(computing, "selCompImages", selCompImages);
 
+            // The fortress screen's slot of the computing building, whose workers AdjustWorkers shows.
+            Child("FortressMgr", "Building 52").AddComponent<BuildingSlot>().buildingID = 52;
+
             Host.SetArrayLength(typeof(ComputingMgr), "computeRateButtons", 4);
             Host.SetArrayLength(typeof(ComputingMgr), "selectTypeButtons", 6);
             Host.SetArrayLength(typeof(ComputingMgr), "selCompBoxes", 8);
@@ -187,6 +209,14 @@ public static class Scene
         Hide("TooltipPopup/tooltipBox");
         Hide("OverviewManager/atPagePanel");
         Hide("PageMgr/pagePanel");
+        // The dragon-mullet store's windows, and what its purchases 82 and 53 show.
+        Hide("PurchaseManager/dragonMulletStore");
+        Hide("PurchaseManager/dragonMulletStoreConfirmationWindow");
+        Hide("ResearchMgr/reservesBox");
+        Hide("AdventureMgr/settingsButtons");
+
+        // The maps' unlocks: the queued-builds box shows once a secret map unlocks queued builds.
+        Hide("FortressMgr/foremanQueuedBuildsBox");
         // Computing (issue 7): the detail, install, preview, metrics and overlay windows.
         Hide("ComputingMgr/compDetailsPanel");
         Hide("ComputingMgr/cellDetailsPanel");

@@ -9,15 +9,26 @@ public class AdventureMgr : MonoBehaviour
 {
     public AdventureEvent activeEvent;
     public Party adventureParty;
-    public double secretEnemyStatBonus;
+    public GameManager GM;
+    // The buttons of the adventure settings that let adventures run on their own.
+    public GameObject settingsButtons;
+    // The strength of a secret map's enemies, set by SecretMap.CalcEnemyStatIncr (1: unchanged).
+    public double secretEnemyStatBonus = 1;
 
+    // Adds explore boosts (amount may be 0, to check only) and keeps the boost active while any
+    // are left.
     public void CheckExploreBoost(int amount)
     {
-        throw new NotImplementedException();
+        exploreBoostsLeft += amount;
+        exploreBoostActive = exploreBoostsLeft > 0;
     }
 
+    // The settings buttons show once the store's Adventure Autopilot (purchase 53) is bought.
     public void UpdateSettingsButtons()
     {
-        throw new NotImplementedException();
+        settingsButtons.SetActive(GM.player.GetPurchase(53).purchased > 0);
     }
+
+    public int exploreBoostsLeft;
+    public bool exploreBoostActive;
 }

@@ -8,9 +8,11 @@ using TMPro;
 public class BuildingSlot : MonoBehaviour
 {
 
+    // Unlocks the slot's building at level 0 and shows the slot.
     public void UnlockBuilding()
     {
-        throw new NotImplementedException();
+        GM.player.fortress.GetBuilding(buildingID).level = 0;
+        gameObject.SetActive(true);
     }
 
     // Shows the workers still free to assign.
@@ -19,6 +21,7 @@ public class BuildingSlot : MonoBehaviour
         workersText.text = GM.player.fortress.GetAvailableWorkers(GM).ToString("n0");
     }
 
+    public int buildingID;
     public GameManager GM;
     public TMP_Text workersText;
 }

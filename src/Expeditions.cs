@@ -7,13 +7,14 @@ using TMPro;
 
 public class Expeditions
 {
-    public int numAvailableExpeditions;
+    // How many expeditions can be out at once: one in a new game, and one more per Expedition Slot
+    // (purchase 171).
+    public int numAvailableExpeditions = 1;
 
-    // The expeditions to choose from: the base, one more per purchase 171 and per level of
-    // compute upgrade 8.
+    // Recounts them: one, one more per purchase 171 and per level of compute upgrade 8.
     public void ConfirmExpeditionValues(GameManager GM)
     {
-        numAvailableExpeditions = baseExpeditions + GM.player.GetPurchase(171).purchased;
+        numAvailableExpeditions = 1 + GM.player.GetPurchase(171).purchased;
 
         if (GM.player.computing != null)
         {
@@ -21,5 +22,6 @@ public class Expeditions
         }
     }
 
-    public int baseExpeditions = 3;
+    // The expedition teams deployed.
+    public int numExpeditionTeams;
 }

@@ -8,24 +8,44 @@ using TMPro;
 public class FortressMgr : MonoBehaviour
 {
     public Transform foremanQueuedBuildsBox;
+    public GameManager GM;
+    // The speed every build goes at.
+    public double overallBuildSpeedMod = 1;
+    public int buildCrews;
 
+    // The build speed bonus, Speedy Builders (purchase 57) among it. flag and value are the
+    // callers' own notes (the store passes false, 0); the speed does not depend on them.
     public void CalcOverallBuildSpeedMod(bool flag, int value)
     {
-        throw new NotImplementedException();
+        overallBuildSpeedMod = GM.GetGlobalModValue(GlobalModTypes.buildSpeed);
     }
 
+    // The fortress screen's slot of that building, shown or hidden; null where it has none.
     public BuildingSlot GetBuildingSlot(int buildingID)
     {
-        throw new NotImplementedException();
+        foreach (BuildingSlot slot in GetComponentsInChildren<BuildingSlot>(true))
+        {
+            if (slot.buildingID == buildingID)
+            {
+                return slot;
+            }
+        }
+        return null;
     }
 
+    // Shows the slot of each unlocked building and hides those of buildings still locked.
     public void SetUpOnStartup()
     {
-        throw new NotImplementedException();
+        foreach (BuildingSlot slot in GetComponentsInChildren<BuildingSlot>(true))
+        {
+            Building building = GM.player.fortress.GetBuilding(slot.buildingID);
+            slot.gameObject.SetActive(building != null && building.level >= 0);
+        }
     }
 
+    // One build crew for each foreman hired.
     public void UpdateBuildCrews()
     {
-        throw new NotImplementedException();
+        buildCrews = GM.player.fortress.foremen.FindAll(f => f.unlocked).Count;
     }
 }

@@ -69,7 +69,15 @@ public class GameManager : MonoBehaviour
         computingMgr.computingBuilding = player.fortress.GetBuilding(52);
         UpdateResourceCap();
         bankerMgr.SetupOnStartup();
+        alchemyMgr.SetupOnStartup();
+        artifactMgr.SetupOnStartup();
+        fortressMgr.SetUpOnStartup();
+        armoryMgr.SetupOnStartup();
+        apothecaryMgr.SetupOnStartup();
+        marketplaceMgr.SetupOnStartup();
         blacksmithMgr.SetUpOnStartup();
+        blessingMgr.SetUpOnStartUp();
+        purchaseMgr.SetupOnStartup();
         overviewMgr.SetupOnStartup();
         // The game opens on the overview tab.
         currentTab = overviewGroup;
@@ -124,9 +132,11 @@ public class GameManager : MonoBehaviour
         CustomFunctions.ShowObject(plotBox, 0.5f, player.settings.IsEnabled(SettingType.leanTween));
     }
 
+    // The plot box tells of the artifact found, by its name, with its quote.
     public void GenerateArtifactPlot(ArtifactData artifact, string quote)
     {
-        throw new NotImplementedException();
+        plotBoxText.text = "Artifact found: " + artifact.name + "\n" + quote;
+        CustomFunctions.ShowObject(plotBox, 0.5f, player.settings.IsEnabled(SettingType.leanTween));
     }
 
     public AchievementGroupData GetAchievementData(int groupID)

@@ -12,6 +12,8 @@ public class HeroMgr : MonoBehaviour
     public int baseMaxHeroes = 4;
     public int maxHeroes = 4;
     public List<Party> parties = new();
+    // The heroes the hero screen's slots hold, in the player's order.
+    public List<Hero> heroSlots = new();
 
     // The hero slots: the base, one more per level of compute upgrade 1 and per purchase 100.
     public void CalculateMaxHeroes()
@@ -47,6 +49,7 @@ public class HeroMgr : MonoBehaviour
 
     public void RepopulateHeroSlots()
     {
-        throw new NotImplementedException();
+        heroSlots.Clear();
+        heroSlots.AddRange(GM.player.heroes);
     }
 }

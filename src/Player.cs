@@ -137,7 +137,7 @@ public class Player
 
     public bool IsUnlocked(Unlocks unlock)
     {
-        throw new NotImplementedException();
+        return unlocks.Contains(unlock);
     }
 
     public void SpendResource(ResourceType type, double amount)
@@ -166,6 +166,12 @@ public class Player
 
     public void Unlock(Unlocks unlock)
     {
-        throw new NotImplementedException();
+        if (!unlocks.Contains(unlock))
+        {
+            unlocks.Add(unlock);
+        }
     }
+
+    // The game's path unlocks (factions, queued builds...) reached so far.
+    public List<Unlocks> unlocks = new();
 }

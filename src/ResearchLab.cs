@@ -8,6 +8,8 @@ using TMPro;
 public class ResearchLab
 {
     public List<Research> projects = new();
+    // The lab starts with one research team.
+    public int numResearchTeams = 1;
 
     // The project with that id, or null while it has not been unlocked.
     public Research GetResearch(int id)
@@ -22,11 +24,20 @@ public class ResearchLab
 
     public void UnlockNextResearchTeam(GameManager GM)
     {
-        throw new NotImplementedException();
+        numResearchTeams++;
     }
 
+    // The project of that id joins the lab at level 0, once; notify tells the player.
     public void UnlockResearch(int id, GameManager GM, bool notify = true)
     {
-        throw new NotImplementedException();
+        if (GetResearch(id) != null)
+        {
+            return;
+        }
+        projects.Add(new Research { data = new ResearchData(id) });
+        if (notify)
+        {
+            GM.PopUpMessage("New research unlocked!");
+        }
     }
 }
