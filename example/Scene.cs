@@ -40,6 +40,41 @@ public static class Scene
         Host.SetArrayLength(typeof(BankerMgr), "downRates", 5);
         Host.SetArrayLength(typeof(BankerMgr), "sourceMulletBtn", 6);
         Host.SetArrayLength(typeof(BankerMgr), "targetMulletBtn", 6);
+
+        // Skills (issue 10): the three slot grids, the effect boxes of the details panel, the
+        // loadout preview entries and the loadout slot buttons, numbered from 1.
+        SkillManager skillMgr = Host.Find("SkillManager").GetComponent<SkillManager>();
+        skillMgr.AvailableSkillSlotsBox = Child("SkillManager", "AvailableSkillSlotsBox").transform;
+        for (int i = 1; i <= 8; i++)
+            Child("AvailableSkillSlotsBox", "SkillSlot" + i).AddComponent<SkillSlot>();
+        skillMgr.UnequippableSkillSlotsBox = Child("SkillManager", "UnequippableSkillSlotsBox").transform;
+        for (int i = 1; i <= 4; i++)
+            Child("UnequippableSkillSlotsBox", "DefaultSkillSlot" + i).AddComponent<SkillSlot>();
+        skillMgr.EquippedSkillSlotsBox = Child("SkillManager", "EquippedSkillSlotsBox").transform;
+        for (int i = 1; i <= 10; i++)
+            Child("EquippedSkillSlotsBox", "EquippedSkillSlot" + i).AddComponent<EquippedSkillSlot>();
+        Transform[] effectBoxes = new Transform[4];
+        for (int i = 0; i < effectBoxes.Length; i++)
+        {
+            GameObject box = Child("SkillManager", "SkillEffectBox" + (i + 1));
+            box.AddComponent<UnityEngine.UI.Image>();
+            box.AddComponent<TMPro.TextMeshProUGUI>();
+            effectBoxes[i] = box.transform;
+        }
+        typeof(SkillManager).GetField("skillEffectBox", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(skillMgr, effectBoxes);
+        skillMgr.skillLoadoutEntry = new GameObject[5];
+        for (int i = 0; i < skillMgr.skillLoadoutEntry.Length; i++)
+        {
+            skillMgr.skillLoadoutEntry[i] = Child("SkillManager", "LoadoutEntry" + (i + 1));
+            skillMgr.skillLoadoutEntry[i].AddComponent<UnityEngine.UI.Image>();
+        }
+        skillMgr.loadoutSlotButtons = new UnityEngine.UI.Button[6];
+        for (int i = 0; i < skillMgr.loadoutSlotButtons.Length; i++)
+        {
+            GameObject button = Child("SkillManager", "LoadoutSlotButton" + (i + 1));
+            button.AddComponent<UnityEngine.UI.Image>();
+            skillMgr.loadoutSlotButtons[i] = button.AddComponent<UnityEngine.UI.Button>();
+        }
     }
 
     // The panels that the scene holds hidden until the game shows them, as "Object/child".

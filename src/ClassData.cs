@@ -1,18 +1,37 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
 
 public class ClassData
 {
     public string className;
     public float[] skillCooldownMod;
+    // The skills the class gives a new hero; the first is equipped from the start.
+    public List<int> startingSkills = new();
 
+    // Every class cools down its own skills faster and other classes' skills slower:
+    // skillCooldownMod holds one entry per SkillAlignment (aligned, neutral, opposed).
     public ClassData(int classID)
     {
-        throw new NotImplementedException();
+        skillCooldownMod = new float[] { 0.8f, 1f, 1.25f };
+        switch (classID)
+        {
+            case 0:
+                className = "General";
+                break;
+
+            case 1:
+                className = "Paladin";
+                startingSkills = new List<int> { 1, 2, 3, 74 };
+                break;
+
+            case 2:
+                className = "Warlock";
+                break;
+
+            case 3:
+                className = "Tinkerer";
+                break;
+        }
     }
 
     public double GetPassiveBonus(int which, HeroClass heroClass, Hero hero)
@@ -20,8 +39,18 @@ public class ClassData
         throw new NotImplementedException();
     }
 
+    // A skill of the hero's own class is aligned, a general skill (class 0) neutral, and a skill of
+    // another class opposed.
     public static SkillAlignment GetSkillAlignment(int classID, int skillClassID)
     {
-        throw new NotImplementedException();
+        if (skillClassID == classID)
+        {
+            return SkillAlignment.aligned;
+        }
+        if (skillClassID == 0)
+        {
+            return SkillAlignment.neutral;
+        }
+        return SkillAlignment.opposed;
     }
 }

@@ -8,9 +8,14 @@ using TMPro;
 public static class CustomFunctions
 {
 
+    // The targets in words, e.g. "1 enemy" or "3 allies".
     public static string BuildTargetString(int targets, TargetType targetType)
     {
-        throw new NotImplementedException();
+        if (targetType == TargetType.ally)
+        {
+            return targets + (targets == 1 ? " ally" : " allies");
+        }
+        return targets + (targets == 1 ? " enemy" : " enemies");
     }
 
     public static double CalcEquipPerLvlValue(double level, double perLevel)
@@ -35,7 +40,7 @@ public static class CustomFunctions
 
     public static Sprite GetDamageTypeIcon(DamageType type)
     {
-        throw new NotImplementedException();
+        return Resources.Load<Sprite>("Icons/DamageTypes/" + type);
     }
 
     public static double GetEquipDamageBlockRarityAdjust(Rarity rarity)
@@ -105,14 +110,19 @@ public static class CustomFunctions
         throw new NotImplementedException();
     }
 
+    // Tints the button's image.
     public static void SetButtonColor(Button button, Color color)
     {
-        throw new NotImplementedException();
+        button.GetComponent<Image>().color = color;
     }
 
+    // Fills the bar with the share of the way from the last level's exp to the next level's.
+    // flag1 and flag2 stand for the bar's text and animation, which have nothing to show here.
     public static void SetExpBar(Slider bar, double expForLastLevel, double expForNextLevel, double exp, bool flag1, bool flag2)
     {
-        throw new NotImplementedException();
+        bar.minValue = 0;
+        bar.maxValue = 1;
+        bar.value = (float)((exp - expForLastLevel) / (expForNextLevel - expForLastLevel));
     }
 
     public static float TimeInSeconds(int days, int hours, int minutes, int seconds)

@@ -36,9 +36,11 @@ public static class DisplayConversions
         throw new NotImplementedException();
     }
 
+    // The alignment's name, e.g. "Aligned".
     public static string FormatSkillAlignment(SkillAlignment alignment)
     {
-        throw new NotImplementedException();
+        string name = alignment.ToString();
+        return char.ToUpper(name[0]) + name.Substring(1);
     }
 
     public static string FormatTime_D_H_M_S(float seconds, int parts)
@@ -51,13 +53,15 @@ public static class DisplayConversions
         throw new NotImplementedException();
     }
 
+    // A fraction as a percentage, e.g. 0.25 as "25%".
     public static string Percentage(double value, int decimals = 1)
     {
-        throw new NotImplementedException();
+        return (value * 100).ToString("n" + decimals) + "%";
     }
 
+    // A multiplier, e.g. 1.5 as "1.50x".
     public static string Xmult(double value, int decimals = 2)
     {
-        throw new NotImplementedException();
+        return value.ToString("n" + decimals) + "x";
     }
 }

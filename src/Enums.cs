@@ -2,7 +2,7 @@
 
 public enum SkillAlignment
 {
-    // members added where a part needs them
+    aligned, neutral, opposed
 }
 
 public enum Rarity
@@ -172,7 +172,7 @@ public enum EnemyFamily
 
 public enum TargetType
 {
-    ally
+    ally, enemy
 }
 
 public enum SkillLoudoutMode
@@ -202,7 +202,7 @@ public enum Element
 
 public enum DamageType
 {
-    physical
+    physical, magical
 }
 
 public enum BookType

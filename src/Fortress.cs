@@ -7,6 +7,7 @@ using TMPro;
 
 public class Fortress
 {
+    public List<Building> buildings = new();
 
     public void CalculateMaxBuildingSpace(GameManager GM)
     {
@@ -18,9 +19,10 @@ public class Fortress
         throw new NotImplementedException();
     }
 
+    // The building of that id, or null while it has not been built.
     public Building GetBuilding(int buildingID)
     {
-        throw new NotImplementedException();
+        return buildings.Find(b => b.id == buildingID);
     }
 
     public double GetFeatureUpgradeValue(int id)

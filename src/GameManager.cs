@@ -55,6 +55,9 @@ public class GameManager : MonoBehaviour
         player = new Player();
         UpdateResourceCap();
         bankerMgr.SetupOnStartup();
+        // The first hero is the one the heroes' screens show.
+        heroMgr.selectedHero = player.heroes[0];
+        skillMgr.SetupOnStartup();
         gameIsRunning = true;
     }
 

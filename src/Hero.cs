@@ -15,16 +15,38 @@ public class Hero : Character
     public int currentBattleStance;
     public PassiveAbility passiveAbility;
 
+    // The saved skill loadouts, slot 1 first.
+    public List<SkillLoadout> skillLoadouts = new();
+
     public Hero() { }
+
+    // A hero of the class: the class's skills, the first of them equipped.
+    public Hero(int classID)
+    {
+        currentClassID = classID;
+        currentClass = new HeroClass { id = classID };
+        currentClassData = new ClassData(classID);
+        foreach (int skillID in currentClassData.startingSkills)
+        {
+            skills.Add(new Skill(skillID));
+        }
+        EquipSkill(currentClassData.startingSkills[0], 1);
+    }
 
     public void DealtDamage(GameManager GM, double damage)
     {
         throw new NotImplementedException();
     }
 
+    // Moves the skill from the hero's skills to the equipped ones, unless maxEquipped are equipped already.
     public void EquipSkill(int skillID, int maxEquipped)
     {
-        throw new NotImplementedException();
+        Skill skill = skills.Find(s => s.id == skillID);
+        if (skill != null && equippedSkills.Count < maxEquipped)
+        {
+            skills.Remove(skill);
+            equippedSkills.Add(skill);
+        }
     }
 
     public void GainRelicCharge(RelicChargeMode mode, int amount, GameManager GM)
@@ -72,14 +94,25 @@ public class Hero : Character
         throw new NotImplementedException();
     }
 
-    public Skill GetSkill(int skillID, bool flag)
+    // The hero's skill of that id, equipped or not; only an equipped one when equippedOnly.
+    public Skill GetSkill(int skillID, bool equippedOnly)
     {
-        throw new NotImplementedException();
+        Skill skill = equippedSkills.Find(s => s.id == skillID);
+        if (skill == null && !equippedOnly)
+        {
+            skill = skills.Find(s => s.id == skillID);
+        }
+        return skill;
     }
 
+    // The loadout in that slot (numbered from 1), made empty on first use.
     public SkillLoadout GetSkillLoadout(int slot)
     {
-        throw new NotImplementedException();
+        while (skillLoadouts.Count < slot)
+        {
+            skillLoadouts.Add(new SkillLoadout());
+        }
+        return skillLoadouts[slot - 1];
     }
 
     public Talent GetTalent(int talentID)
@@ -89,7 +122,7 @@ public class Hero : Character
 
     public bool IsSkillEquipped(int skillID)
     {
-        throw new NotImplementedException();
+        return equippedSkills.Exists(s => s.id == skillID);
     }
 
     public void ReduceItemCooldownTimer(GameManager GM, float amount)

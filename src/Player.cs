@@ -11,7 +11,8 @@ public class Player
     public float offlineTime;
     public float boughtTime;
     public int currentFactionID;
-    public List<Hero> heroes = new();
+    // A new game starts with one hero, a paladin.
+    public List<Hero> heroes = new() { new Hero(1) };
     public List<PlotProgress> plotProgress = new();
     public List<CombatHelper> combatHelpers = new();
     public Metrics metrics = new();
@@ -36,6 +37,7 @@ public class Player
     public ResearchLab researchLab = new();
     public List<Resource> resources = new();
     public List<GameFeature> features = new();
+    public List<Purchase> purchases = new();
 
     public void AddBuff(Buff buff, bool toHeroes, GameManager GM)
     {
@@ -91,7 +93,13 @@ public class Player
 
     public Purchase GetPurchase(int purchaseID)
     {
-        throw new NotImplementedException();
+        Purchase found = purchases.Find(p => p.id == purchaseID);
+        if (found == null)
+        {
+            found = new Purchase { id = purchaseID };
+            purchases.Add(found);
+        }
+        return found;
     }
 
     public Resource GetResource(ResourceType type)

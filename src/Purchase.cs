@@ -12,7 +12,7 @@ public class Purchase
 
     public void BuyThis()
     {
-        throw new NotImplementedException();
+        purchased += 1;
     }
 
     public void UndoBuy()

@@ -7,6 +7,7 @@ using TMPro;
 
 public class QuestUpgrade
 {
+    public int id;
     public int level;
     public double value;
 }

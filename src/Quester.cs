@@ -7,14 +7,22 @@ using TMPro;
 
 public class Quester
 {
+    public List<QuestUpgrade> questUpgrades = new();
 
     public void ApplyQuestProgress(QuestType type, int amount)
     {
         throw new NotImplementedException();
     }
 
+    // The quest upgrade of that id, made at level 0 on first use.
     public QuestUpgrade GetQuestUpgrade(int id)
     {
-        throw new NotImplementedException();
+        QuestUpgrade found = questUpgrades.Find(q => q.id == id);
+        if (found == null)
+        {
+            found = new QuestUpgrade { id = id };
+            questUpgrades.Add(found);
+        }
+        return found;
     }
 }

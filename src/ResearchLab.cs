@@ -9,14 +9,21 @@ public class ResearchLab
 {
     public List<Research> projects = new();
 
+    // The research project of that id, or null while it has not been unlocked.
     public Research GetResearch(int id)
     {
-        throw new NotImplementedException();
+        return projects.Find(r => r.GetData().id == id);
     }
 
+    // The research's bonus, or 0 while it has not been unlocked.
     public double GetResearchBonus(int id, GameManager GM)
     {
-        throw new NotImplementedException();
+        Research research = GetResearch(id);
+        if (research == null)
+        {
+            return 0;
+        }
+        return research.GetBonus(GM);
     }
 
     public void UnlockNextResearchTeam(GameManager GM)

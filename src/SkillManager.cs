@@ -115,6 +115,7 @@ public class SkillManager : MonoBehaviour
 
     public void ActivateTab() {
         UpdateEquippedSkills();
+        UpdateSkillsPanel();
     }
 
     public void CalculateNumLoadoutSlots() {

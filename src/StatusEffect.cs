@@ -11,13 +11,17 @@ public class StatusEffect
     public float durationLeft;
     public bool positive;
 
+    // The status and its duration; what the flag marks is left to the combat part.
     public StatusEffect(StatusEffects effect, float duration, bool flag)
     {
-        throw new NotImplementedException();
+        statusEffect = effect;
+        durationLeft = duration;
     }
 
+    // The status's name as a player reads it, e.g. "Berzerk".
     public string GetToolTipDisplayText()
     {
-        throw new NotImplementedException();
+        string name = statusEffect.ToString();
+        return char.ToUpper(name[0]) + name.Substring(1);
     }
 }
