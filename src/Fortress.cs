@@ -7,7 +7,16 @@ using TMPro;
 
 public class Fortress
 {
-    public List<Building> buildings = new();
+    // The fortress's buildings, by the ids the game names, each locked (level -1) until the
+    // game's path unlocks it; level 0 is unlocked but not built. No file names the library's id,
+    // so the free id 30 stands for it.
+    public List<Building> buildings = new()
+    {
+        new Building(15), new Building(20), new Building(25), new Building(30), new Building(50),
+        new Building(51), new Building(52), new Building(55), new Building(60), new Building(65),
+        new Building(71)
+    };
+    public List<FeatureUpgrade> featureUpgrades = new();
 
     public void CalculateMaxBuildingSpace(GameManager GM)
     {
@@ -19,7 +28,7 @@ public class Fortress
         throw new NotImplementedException();
     }
 
-    // The building of that id, or null while it has not been built.
+    // Null for an id that is not one of the fortress's buildings.
     public Building GetBuilding(int buildingID)
     {
         return buildings.Find(b => b.id == buildingID);
@@ -27,7 +36,25 @@ public class Fortress
 
     public double GetFeatureUpgradeValue(int id)
     {
-        throw new NotImplementedException();
+        return GetFeatureUpgrade(id).value;
+    }
+
+    // The fortress's upgrade node, made (at level 0) the first time it is asked for.
+    public FeatureUpgrade GetFeatureUpgrade(int id)
+    {
+        FeatureUpgrade found = featureUpgrades.Find(f => f.id == id);
+        if (found == null)
+        {
+            found = new FeatureUpgrade(Feature.fortress, id);
+            featureUpgrades.Add(found);
+        }
+        return found;
+    }
+
+    // Buys one more level of a fortress upgrade node.
+    public void LevelUpFeatureUpgrade(int id)
+    {
+        GetFeatureUpgrade(id).LevelUp();
     }
 
     public Foreman GetForeman(int foremanID)

@@ -17,6 +17,7 @@ public class Hero : Character
 
     // The saved skill loadouts, slot 1 first.
     public List<SkillLoadout> skillLoadouts = new();
+    public List<Talent> talents = new();
 
     public Hero() { }
 
@@ -115,9 +116,16 @@ public class Hero : Character
         return skillLoadouts[slot - 1];
     }
 
+    // The hero's talent of that id, made unlearned (level 0) on first use.
     public Talent GetTalent(int talentID)
     {
-        throw new NotImplementedException();
+        Talent found = talents.Find(t => t.id == talentID);
+        if (found == null)
+        {
+            found = new Talent { id = talentID };
+            talents.Add(found);
+        }
+        return found;
     }
 
     public bool IsSkillEquipped(int skillID)

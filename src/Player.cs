@@ -38,6 +38,8 @@ public class Player
     public List<Resource> resources = new();
     public List<GameFeature> features = new();
     public List<Purchase> purchases = new();
+    // The highest tier completed in each achievement group, by group id.
+    public Dictionary<int, int> achievementTiers = new();
 
     public void AddBuff(Buff buff, bool toHeroes, GameManager GM)
     {
@@ -113,9 +115,12 @@ public class Player
         return found;
     }
 
+    // Tiers are completed in order, so a tier is complete once the group's highest completed
+    // tier has reached it.
     public bool IsAchievementComplete(AchievementGroupData group, int tier)
     {
-        throw new NotImplementedException();
+        int highest;
+        return achievementTiers.TryGetValue(group.id, out highest) && highest >= tier;
     }
 
     public bool IsUnlocked(Unlocks unlock)
@@ -128,9 +133,23 @@ public class Player
         GetResource(type).Spend(amount);
     }
 
+    /// <summary>
+    /// One talent's bonus rolled up over a group of heroes: starting from arg4 (1, the neutral
+    /// multiplier, at every call), each hero who has learned the talent multiplies in its bonus
+    /// (arg3 is handed on to Talent.GetTalentBonus). No hero with the talent gives arg4.
+    /// </summary>
     public double TalentBonusRollUp(List<Hero> heroes, int talentID, int arg3, int arg4)
     {
-        throw new NotImplementedException();
+        double total = arg4;
+        foreach (Hero hero in heroes)
+        {
+            Talent talent = hero.GetTalent(talentID);
+            if (talent != null && talent.level > 0)
+            {
+                total *= talent.GetTalentBonus(hero, true, arg3);
+            }
+        }
+        return total;
     }
 
     public void Unlock(Unlocks unlock)

@@ -14,7 +14,7 @@ public class Quester
         throw new NotImplementedException();
     }
 
-    // The quest upgrade of that id, made at level 0 on first use.
+    // The quest upgrade, made (at level 0) the first time it is asked for.
     public QuestUpgrade GetQuestUpgrade(int id)
     {
         QuestUpgrade found = questUpgrades.Find(q => q.id == id);

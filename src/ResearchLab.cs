@@ -9,10 +9,10 @@ public class ResearchLab
 {
     public List<Research> projects = new();
 
-    // The research project of that id, or null while it has not been unlocked.
+    // The project with that id, or null while it has not been unlocked.
     public Research GetResearch(int id)
     {
-        return projects.Find(r => r.GetData().id == id);
+        return projects.Find(r => r.data.id == id);
     }
 
     // The research's bonus, or 0 while it has not been unlocked.

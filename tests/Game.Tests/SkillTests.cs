@@ -106,7 +106,7 @@ public class SkillTests
         GameManager gm = Scene.Build();
         Assert.Equal(2, gm.skillMgr.maxEquippedSkills);
         gm.player.quester.GetQuestUpgrade(50).level = 2;
-        gm.player.fortress.buildings.Add(new Building { id = 65, level = 0 });
+        gm.player.fortress.GetBuilding(65).level = 0;
 
         Commands.Execute("SkillManager.SetupOnStartup");
         Assert.Equal(4, gm.skillMgr.maxEquippedSkills);
