@@ -72,6 +72,22 @@ public static class Scene
         overview.plotButtonPrefab = new GameObject("PlotButton");
         overview.plotButtonPrefab.AddComponent<PlotButtonSlot>();
 
+        // The dragon-mullet store (PurchaseManager): each tab's panel holds its box container, and
+        // a container's boxes are its tab's page size (6 usables, 4 automation, 6 unlocks).
+        PurchaseManager store = Host.Find("PurchaseManager").GetComponent<PurchaseManager>();
+        store.useablesPanel = Child("PurchaseManager", "useablesPanel").transform;
+        store.usablesBoxContainer = Child("useablesPanel", "usablesBoxContainer");
+        for (int i = 1; i <= 6; i++)
+            Child("usablesBoxContainer", "UsableBox" + i).AddComponent<PurchaseBox>();
+        store.automationPanel = Child("PurchaseManager", "automationPanel").transform;
+        store.automationBoxContainer = Child("automationPanel", "automationBoxContainer");
+        for (int i = 1; i <= 4; i++)
+            Child("automationBoxContainer", "AutomationBox" + i).AddComponent<PurchaseBox>();
+        store.unlocksPanel = Child("PurchaseManager", "unlocksPanel").transform;
+        store.unlocksBoxContainer = Child("unlocksPanel", "unlocksBoxContainer");
+        for (int i = 1; i <= 6; i++)
+            Child("unlocksBoxContainer", "UnlockBox" + i).AddComponent<PurchaseBox>();
+
         // Skills (issue 10): the three slot grids, the effect boxes of the details panel, the
         // loadout preview entries and the loadout slot buttons, numbered from 1.
         SkillManager skillMgr = Host.Find("SkillManager").GetComponent<SkillManager>();
@@ -120,6 +136,11 @@ public static class Scene
         Hide("TooltipPopup/tooltipBox");
         Hide("OverviewManager/atPagePanel");
         Hide("PageMgr/pagePanel");
+        // The dragon-mullet store's windows, and what its purchases 82 and 53 show.
+        Hide("PurchaseManager/dragonMulletStore");
+        Hide("PurchaseManager/dragonMulletStoreConfirmationWindow");
+        Hide("ResearchMgr/reservesBox");
+        Hide("AdventureMgr/settingsButtons");
     }
 
     static void Hide(string path)

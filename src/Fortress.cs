@@ -18,10 +18,13 @@ public class Fortress
         new Building(71)
     };
     public List<FeatureUpgrade> featureUpgrades = new();
+    // No file gives the fortress's own space, so it is 100, raised by the flat buildingSpace bonus.
+    public const double baseBuildingSpace = 100;
+    public double maxBuildingSpace = baseBuildingSpace;
 
     public void CalculateMaxBuildingSpace(GameManager GM)
     {
-        throw new NotImplementedException();
+        maxBuildingSpace = baseBuildingSpace + GM.GetGlobalModValue(GlobalModTypes.buildingSpace, true, ModType.flat);
     }
 
     public int GetAvailableWorkers(GameManager GM)

@@ -72,7 +72,11 @@ public class GameManager : MonoBehaviour
         // The first hero is the one the heroes' screens show.
         heroMgr.selectedHero = player.heroes[0];
         skillMgr.SetupOnStartup();
+        alchemyMgr.SetupOnStartup();
+        artifactMgr.SetupOnStartup();
         blacksmithMgr.SetUpOnStartup();
+        blessingMgr.SetUpOnStartUp();
+        purchaseMgr.SetupOnStartup();
         overviewMgr.SetupOnStartup();
         // The game opens on the overview tab.
         currentTab = overviewGroup;

@@ -9,6 +9,8 @@ public class HeroMgr : MonoBehaviour
 {
     public GameManager GM;
     public Hero selectedHero;
+    // The heroes the hero screen's slots hold, in the player's order.
+    public List<Hero> heroSlots = new();
 
     public void CalculateMaxHeroes()
     {
@@ -31,6 +33,7 @@ public class HeroMgr : MonoBehaviour
 
     public void RepopulateHeroSlots()
     {
-        throw new NotImplementedException();
+        heroSlots.Clear();
+        heroSlots.AddRange(GM.player.heroes);
     }
 }

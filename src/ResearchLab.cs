@@ -8,6 +8,8 @@ using TMPro;
 public class ResearchLab
 {
     public List<Research> projects = new();
+    // The lab starts with one research team.
+    public int numResearchTeams = 1;
 
     // The project with that id, or null while it has not been unlocked.
     public Research GetResearch(int id)
@@ -28,7 +30,7 @@ public class ResearchLab
 
     public void UnlockNextResearchTeam(GameManager GM)
     {
-        throw new NotImplementedException();
+        numResearchTeams++;
     }
 
     public void UnlockResearch(int id, GameManager GM, bool notify = true)
