@@ -116,4 +116,17 @@ public class SkillTests
         Commands.Execute("SkillManager.SetupOnStartup");
         Assert.Equal(5, gm.skillMgr.maxEquippedSkills);
     }
+
+    [Fact]
+    public void BuyingTheSkillSlotPurchaseRaisesTheLimitByOne()
+    {
+        GameManager gm = Scene.Build();
+        gm.player.GainResource(ResourceType.mullets6, 1000, gm);
+        Commands.Execute("PurchaseManager.ShowDragonMulletStore");
+        Commands.Execute("PurchaseManager.SwitchTab 2");
+        Assert.Equal("", Commands.Execute("UnlockBox2.BuyButtonPressed"));
+
+        Assert.Equal(1, gm.player.GetPurchase(105).purchased);
+        Assert.Equal(3, gm.skillMgr.maxEquippedSkills);
+    }
 }
