@@ -87,6 +87,9 @@ public static class Scene
         store.unlocksBoxContainer = Child("unlocksPanel", "unlocksBoxContainer");
         for (int i = 1; i <= 6; i++)
             Child("unlocksBoxContainer", "UnlockBox" + i).AddComponent<PurchaseBox>();
+        // The maps' unlocks: the fortress screen's slots of the buildings that map clears unlock.
+        foreach (int id in new[] { 51, 60, 65, 71 })
+            Child("FortressMgr", "Building " + id).AddComponent<BuildingSlot>().buildingID = id;
 
         // Skills (issue 10): the three slot grids, the effect boxes of the details panel, the
         // loadout preview entries and the loadout slot buttons, numbered from 1.
@@ -141,6 +144,9 @@ public static class Scene
         Hide("PurchaseManager/dragonMulletStoreConfirmationWindow");
         Hide("ResearchMgr/reservesBox");
         Hide("AdventureMgr/settingsButtons");
+
+        // The maps' unlocks: the queued-builds box shows once a secret map unlocks queued builds.
+        Hide("FortressMgr/foremanQueuedBuildsBox");
     }
 
     static void Hide(string path)

@@ -74,6 +74,10 @@ public class GameManager : MonoBehaviour
         skillMgr.SetupOnStartup();
         alchemyMgr.SetupOnStartup();
         artifactMgr.SetupOnStartup();
+        fortressMgr.SetUpOnStartup();
+        armoryMgr.SetupOnStartup();
+        apothecaryMgr.SetupOnStartup();
+        marketplaceMgr.SetupOnStartup();
         blacksmithMgr.SetUpOnStartup();
         blessingMgr.SetUpOnStartUp();
         purchaseMgr.SetupOnStartup();
@@ -124,9 +128,11 @@ public class GameManager : MonoBehaviour
         CustomFunctions.ShowObject(plotBox, 0.5f, player.settings.IsEnabled(SettingType.leanTween));
     }
 
+    // The plot box tells of the artifact found, by its name, with its quote.
     public void GenerateArtifactPlot(ArtifactData artifact, string quote)
     {
-        throw new NotImplementedException();
+        plotBoxText.text = "Artifact found: " + artifact.name + "\n" + quote;
+        CustomFunctions.ShowObject(plotBox, 0.5f, player.settings.IsEnabled(SettingType.leanTween));
     }
 
     public AchievementGroupData GetAchievementData(int groupID)

@@ -33,8 +33,17 @@ public class ResearchLab
         numResearchTeams++;
     }
 
+    // The project of that id joins the lab at level 0, once; notify tells the player.
     public void UnlockResearch(int id, GameManager GM, bool notify = true)
     {
-        throw new NotImplementedException();
+        if (GetResearch(id) != null)
+        {
+            return;
+        }
+        projects.Add(new Research { data = new ResearchData(id) });
+        if (notify)
+        {
+            GM.PopUpMessage("New research unlocked!");
+        }
     }
 }
