@@ -85,9 +85,11 @@ public static class DisplayConversions
         }
     }
 
+    // The alignment's name, e.g. "Aligned".
     public static string FormatSkillAlignment(SkillAlignment alignment)
     {
-        throw new NotImplementedException();
+        string name = alignment.ToString();
+        return char.ToUpper(name[0]) + name.Substring(1);
     }
 
     /// <summary>

@@ -69,6 +69,9 @@ public class GameManager : MonoBehaviour
         computingMgr.computingBuilding = player.fortress.GetBuilding(52);
         UpdateResourceCap();
         bankerMgr.SetupOnStartup();
+        // The first hero is the one the heroes' screens show.
+        heroMgr.selectedHero = player.heroes[0];
+        skillMgr.SetupOnStartup();
         alchemyMgr.SetupOnStartup();
         artifactMgr.SetupOnStartup();
         fortressMgr.SetUpOnStartup();

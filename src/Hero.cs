@@ -15,16 +15,39 @@ public class Hero : Character
     public int currentBattleStance;
     public PassiveAbility passiveAbility;
 
+    // The saved skill loadouts, slot 1 first.
+    public List<SkillLoadout> skillLoadouts = new();
+    public List<Talent> talents = new();
+
     public Hero() { }
+
+    // A hero of the class: the class's skills, the first of them equipped.
+    public Hero(int classID)
+    {
+        currentClassID = classID;
+        currentClass = new HeroClass { id = classID };
+        currentClassData = new ClassData(classID);
+        foreach (int skillID in currentClassData.startingSkills)
+        {
+            skills.Add(new Skill(skillID));
+        }
+        EquipSkill(currentClassData.startingSkills[0], 1);
+    }
 
     public void DealtDamage(GameManager GM, double damage)
     {
         throw new NotImplementedException();
     }
 
+    // Moves the skill from the hero's skills to the equipped ones, unless maxEquipped are equipped already.
     public void EquipSkill(int skillID, int maxEquipped)
     {
-        throw new NotImplementedException();
+        Skill skill = skills.Find(s => s.id == skillID);
+        if (skill != null && equippedSkills.Count < maxEquipped)
+        {
+            skills.Remove(skill);
+            equippedSkills.Add(skill);
+        }
     }
 
     public void GainRelicCharge(RelicChargeMode mode, int amount, GameManager GM)
@@ -84,24 +107,42 @@ public class Hero : Character
         throw new NotImplementedException();
     }
 
-    public Skill GetSkill(int skillID, bool flag)
+    // The hero's skill of that id, equipped or not; only an equipped one when equippedOnly.
+    public Skill GetSkill(int skillID, bool equippedOnly)
     {
-        throw new NotImplementedException();
+        Skill skill = equippedSkills.Find(s => s.id == skillID);
+        if (skill == null && !equippedOnly)
+        {
+            skill = skills.Find(s => s.id == skillID);
+        }
+        return skill;
     }
 
+    // The loadout in that slot (numbered from 1), made empty on first use.
     public SkillLoadout GetSkillLoadout(int slot)
     {
-        throw new NotImplementedException();
+        while (skillLoadouts.Count < slot)
+        {
+            skillLoadouts.Add(new SkillLoadout());
+        }
+        return skillLoadouts[slot - 1];
     }
 
+    // The hero's talent of that id, made unlearned (level 0) on first use.
     public Talent GetTalent(int talentID)
     {
-        throw new NotImplementedException();
+        Talent found = talents.Find(t => t.id == talentID);
+        if (found == null)
+        {
+            found = new Talent { id = talentID };
+            talents.Add(found);
+        }
+        return found;
     }
 
     public bool IsSkillEquipped(int skillID)
     {
-        throw new NotImplementedException();
+        return equippedSkills.Exists(s => s.id == skillID);
     }
 
     public void ReduceItemCooldownTimer(GameManager GM, float amount)

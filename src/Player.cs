@@ -11,7 +11,8 @@ public class Player
     public float offlineTime;
     public float boughtTime;
     public int currentFactionID;
-    public List<Hero> heroes = new();
+    // A new game starts with one hero, a paladin.
+    public List<Hero> heroes = new() { new Hero(1) };
     public List<PlotProgress> plotProgress = new();
     public List<CombatHelper> combatHelpers = new();
     public Metrics metrics = new();

@@ -17,9 +17,15 @@ public class ResearchLab
         return projects.Find(r => r.data.id == id);
     }
 
+    // The research's bonus, or 0 while it has not been unlocked.
     public double GetResearchBonus(int id, GameManager GM)
     {
-        throw new NotImplementedException();
+        Research research = GetResearch(id);
+        if (research == null)
+        {
+            return 0;
+        }
+        return research.GetBonus(GM);
     }
 
     public void UnlockNextResearchTeam(GameManager GM)

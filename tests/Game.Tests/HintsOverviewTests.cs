@@ -117,7 +117,8 @@ public class HintsOverviewTests
         Assert.Equal("2s", overview.gameTimerText.text);
         Assert.Equal("0s", overview.offlineTimerText.text);
         Assert.Equal("1h 2m", overview.purchasedTimerText.text);
-        Assert.Equal("2 / 69", overview.DoDText.text);
+        // The new game's hero, the added one and the foreman.
+        Assert.Equal("3 / 69", overview.DoDText.text);
         Assert.Equal("1 / 42", overview.ATfragmentText.text);
         Assert.Equal("overview", Commands.Execute("show BGMcontroller.audioSource2.clip"));
     }
