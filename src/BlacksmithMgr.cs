@@ -17,5 +17,8 @@ public class BlacksmithMgr : MonoBehaviour
         blacksmithFeature = GM.player.GetFeature(Feature.blacksmith);
         // "Rerolling, But Better" (1 + .1 per level) together with the other rerollQuality bonuses.
         rerollQualityBoost = GM.GetGlobalModValue(GlobalModTypes.rerollQuality);
+        // The store's whetstones (purchases 160 and 161) have no global bonus of their own; each
+        // adds half of the boost again.
+        rerollQualityBoost *= 1 + 0.5 * (GM.player.GetPurchase(160).purchased + GM.player.GetPurchase(161).purchased);
     }
 }

@@ -8,13 +8,20 @@ using TMPro;
 public class BuildingSlot : MonoBehaviour
 {
 
+    // Unlocks the slot's building at level 0 and shows the slot.
     public void UnlockBuilding()
     {
-        throw new NotImplementedException();
+        GM.player.fortress.GetBuilding(buildingID).level = 0;
+        gameObject.SetActive(true);
     }
 
+    // Shows the workers still free to assign.
     public void UpdateWorkers()
     {
-        throw new NotImplementedException();
+        workersText.text = GM.player.fortress.GetAvailableWorkers(GM).ToString("n0");
     }
+
+    public int buildingID;
+    public GameManager GM;
+    public TMP_Text workersText;
 }

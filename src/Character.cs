@@ -283,6 +283,7 @@ public class Character
         return GetEffectiveStat(Stats.strength, GM);
     }
 
+    // The character's stat of that kind, made at 0 on first use.
     public Stat GetStat(Stats stat)
     {
         Stat found = stats.Find(s => s.type == stat);

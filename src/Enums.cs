@@ -2,7 +2,7 @@
 
 public enum SkillAlignment
 {
-    // members added where a part needs them
+    aligned, neutral, opposed
 }
 
 public enum Rarity
@@ -129,7 +129,7 @@ public enum EffectSource
 
 public enum MetricType
 {
-    itemDamage, kills, buffsGiven, statusEffectsGiven, diveCompletions, completions, damageDealt
+    itemDamage, kills, buffsGiven, statusEffectsGiven, diveCompletions, completions, runTime, completionLevels, damageDealt
 }
 
 public enum EnemyType

@@ -18,16 +18,22 @@ public class Fortress
         new Building(71)
     };
     public List<FeatureUpgrade> featureUpgrades = new();
+    // No file gives the fortress's own space, so it is 100, raised by the flat buildingSpace bonus.
+    public const double baseBuildingSpace = 100;
+    public double maxBuildingSpace = baseBuildingSpace;
 
     public void CalculateMaxBuildingSpace(GameManager GM)
     {
-        throw new NotImplementedException();
+        maxBuildingSpace = baseBuildingSpace + GM.GetGlobalModValue(GlobalModTypes.buildingSpace, true, ModType.flat);
     }
 
+    // The fortress's workers not yet assigned to a feature.
     public int GetAvailableWorkers(GameManager GM)
     {
-        throw new NotImplementedException();
+        return workers - GM.player.features.Sum(f => f.assignedWorkers);
     }
+
+    public int workers;
 
     // Null for an id that is not one of the fortress's buildings.
     public Building GetBuilding(int buildingID)

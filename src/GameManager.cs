@@ -69,10 +69,28 @@ public class GameManager : MonoBehaviour
         computingMgr.computingBuilding = player.fortress.GetBuilding(52);
         UpdateResourceCap();
         bankerMgr.SetupOnStartup();
+        // The first hero is the one the heroes' screens show.
+        heroMgr.selectedHero = player.heroes[0];
+        skillMgr.SetupOnStartup();
+        alchemyMgr.SetupOnStartup();
+        artifactMgr.SetupOnStartup();
+        fortressMgr.SetUpOnStartup();
+        armoryMgr.SetupOnStartup();
+        apothecaryMgr.SetupOnStartup();
+        marketplaceMgr.SetupOnStartup();
         blacksmithMgr.SetUpOnStartup();
+        blessingMgr.SetUpOnStartUp();
+        purchaseMgr.SetupOnStartup();
         overviewMgr.SetupOnStartup();
         // The game opens on the overview tab.
         currentTab = overviewGroup;
+        // The computing frame loop reads the feature from the first frame, locked or not; the
+        // rest of computing is set up once it is unlocked (ComputingMgr.UnlockComputing).
+        computingMgr.computingFeature = player.GetFeature(Feature.computing);
+        if (computingMgr.computingFeature.unlocked)
+        {
+            computingMgr.SetupOnStartup();
+        }
         gameIsRunning = true;
     }
 
@@ -117,9 +135,11 @@ public class GameManager : MonoBehaviour
         CustomFunctions.ShowObject(plotBox, 0.5f, player.settings.IsEnabled(SettingType.leanTween));
     }
 
+    // The plot box tells of the artifact found, by its name, with its quote.
     public void GenerateArtifactPlot(ArtifactData artifact, string quote)
     {
-        throw new NotImplementedException();
+        plotBoxText.text = "Artifact found: " + artifact.name + "\n" + quote;
+        CustomFunctions.ShowObject(plotBox, 0.5f, player.settings.IsEnabled(SettingType.leanTween));
     }
 
     public AchievementGroupData GetAchievementData(int groupID)

@@ -21,16 +21,38 @@ public class Hero : Character
     // Seconds until the hero can use an item again.
     public float itemCooldownLeft;
 
+    // The saved skill loadouts, slot 1 first.
+    public List<SkillLoadout> skillLoadouts = new();
+
     public Hero() { }
+
+    // A hero of the class: the class's skills, the first of them equipped.
+    public Hero(int classID)
+    {
+        currentClassID = classID;
+        currentClass = new HeroClass { id = classID };
+        currentClassData = new ClassData(classID);
+        foreach (int skillID in currentClassData.startingSkills)
+        {
+            skills.Add(new Skill(skillID));
+        }
+        EquipSkill(currentClassData.startingSkills[0], 1);
+    }
 
     public void DealtDamage(GameManager GM, double damage)
     {
         metrics.UpdateMetric(MetricType.damageDealt, damage);
     }
 
+    // Moves the skill from the hero's skills to the equipped ones, unless maxEquipped are equipped already.
     public void EquipSkill(int skillID, int maxEquipped)
     {
-        throw new NotImplementedException();
+        Skill skill = skills.Find(s => s.id == skillID);
+        if (skill != null && equippedSkills.Count < maxEquipped)
+        {
+            skills.Remove(skill);
+            equippedSkills.Add(skill);
+        }
     }
 
     public void GainRelicCharge(RelicChargeMode mode, int amount, GameManager GM)
@@ -38,14 +60,26 @@ public class Hero : Character
         relicCharge[(int)mode] += amount;
     }
 
-    public double GetCombatRating(GameManager GM, bool flag)
+    /// <summary>
+    /// The hero's combat rating, set against a map's base enemy stats: the mean of its attributes
+    /// (aptitude, luck, mulletude, perception), their effective values when effective is set and
+    /// their calculated values otherwise.
+    /// </summary>
+    public double GetCombatRating(GameManager GM, bool effective)
     {
-        throw new NotImplementedException();
+        Stats[] attributes = { Stats.aptitude, Stats.luck, Stats.mulletude, Stats.perception };
+        double total = 0;
+        foreach (Stats stat in attributes)
+        {
+            total += effective ? GetEffectiveStat(stat, GM) : GetStat(stat).calculatedValue;
+        }
+        return total / attributes.Length;
     }
 
+    // The hero dives at the global dive speed.
     public double GetDiveSpeedBonus(GameManager GM)
     {
-        throw new NotImplementedException();
+        return GM.GetGlobalModValue(GlobalModTypes.diveSpeed);
     }
 
     public Animal GetOwnedAnimal(Player player)
@@ -84,14 +118,25 @@ public class Hero : Character
         return found;
     }
 
-    public Skill GetSkill(int skillID, bool flag)
+    // The hero's skill of that id, equipped or not; only an equipped one when equippedOnly.
+    public Skill GetSkill(int skillID, bool equippedOnly)
     {
-        throw new NotImplementedException();
+        Skill skill = equippedSkills.Find(s => s.id == skillID);
+        if (skill == null && !equippedOnly)
+        {
+            skill = skills.Find(s => s.id == skillID);
+        }
+        return skill;
     }
 
+    // The loadout in that slot (numbered from 1), made empty on first use.
     public SkillLoadout GetSkillLoadout(int slot)
     {
-        throw new NotImplementedException();
+        while (skillLoadouts.Count < slot)
+        {
+            skillLoadouts.Add(new SkillLoadout());
+        }
+        return skillLoadouts[slot - 1];
     }
 
     // The hero's talent of that id, made unlearned (level 0) on first use.
@@ -108,7 +153,7 @@ public class Hero : Character
 
     public bool IsSkillEquipped(int skillID)
     {
-        throw new NotImplementedException();
+        return equippedSkills.Exists(s => s.id == skillID);
     }
 
     public void ReduceItemCooldownTimer(GameManager GM, float amount)

@@ -9,10 +9,21 @@ public class HeroMgr : MonoBehaviour
 {
     public GameManager GM;
     public Hero selectedHero;
+    public int baseMaxHeroes = 4;
+    public int maxHeroes = 4;
+    public List<Party> parties = new();
+    // The heroes the hero screen's slots hold, in the player's order.
+    public List<Hero> heroSlots = new();
 
+    // The hero slots: the base, one more per level of compute upgrade 1 and per purchase 100.
     public void CalculateMaxHeroes()
     {
-        throw new NotImplementedException();
+        maxHeroes = baseMaxHeroes + GM.player.GetPurchase(100).purchased;
+
+        if (GM.player.computing != null)
+        {
+            maxHeroes += (int)GM.player.computing.GetUpgrade(1).GetValue();
+        }
     }
 
     /// <summary>
@@ -24,13 +35,21 @@ public class HeroMgr : MonoBehaviour
         GM.overviewMgr.NPCsUnlocked = GM.player.fortress.foremen.Count(f => f.unlocked);
     }
 
+    // The party of that activity, made (empty) on first use.
     public Party GetParty(Activities activity)
     {
-        throw new NotImplementedException();
+        Party party = parties.Find(p => p.activity == activity);
+        if (party == null)
+        {
+            party = new Party { activity = activity };
+            parties.Add(party);
+        }
+        return party;
     }
 
     public void RepopulateHeroSlots()
     {
-        throw new NotImplementedException();
+        heroSlots.Clear();
+        heroSlots.AddRange(GM.player.heroes);
     }
 }

@@ -11,7 +11,8 @@ public class Player
     public float offlineTime;
     public float boughtTime;
     public int currentFactionID;
-    public List<Hero> heroes = new();
+    // A new game starts with one hero, a paladin.
+    public List<Hero> heroes = new() { new Hero(1) };
     public List<PlotProgress> plotProgress = new();
     public List<CombatHelper> combatHelpers = new();
     // Buffs that an item used outside battle gave every hero or every enemy.
@@ -39,6 +40,7 @@ public class Player
     public ResearchLab researchLab = new();
     public List<Resource> resources = new();
     public List<GameFeature> features = new();
+    public List<Hint> hints = new();
     public List<Purchase> purchases = new();
     // The highest tier completed in each achievement group, by group id.
     public Dictionary<int, int> achievementTiers = new();
@@ -102,7 +104,13 @@ public class Player
 
     public Hint GetHint(int hintID)
     {
-        throw new NotImplementedException();
+        Hint found = hints.Find(h => h.id == hintID);
+        if (found == null)
+        {
+            found = new Hint { id = hintID };
+            hints.Add(found);
+        }
+        return found;
     }
 
     public PlotProgress GetPlotProgress(int plotID)
@@ -148,7 +156,7 @@ public class Player
 
     public bool IsUnlocked(Unlocks unlock)
     {
-        throw new NotImplementedException();
+        return unlocks.Contains(unlock);
     }
 
     public void SpendResource(ResourceType type, double amount)
@@ -179,6 +187,12 @@ public class Player
 
     public void Unlock(Unlocks unlock)
     {
-        throw new NotImplementedException();
+        if (!unlocks.Contains(unlock))
+        {
+            unlocks.Add(unlock);
+        }
     }
+
+    // The game's path unlocks (factions, queued builds...) reached so far.
+    public List<Unlocks> unlocks = new();
 }

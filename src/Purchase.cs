@@ -1,10 +1,6 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
-
+/// <summary>
+/// The player's record of one dragon-mullet store purchase: how many times it has been bought.
+/// </summary>
 public class Purchase
 {
     public int id;
@@ -12,11 +8,12 @@ public class Purchase
 
     public void BuyThis()
     {
-        throw new NotImplementedException();
+        purchased++;
     }
 
+    // Takes back a purchase whose effect found nothing to give.
     public void UndoBuy()
     {
-        throw new NotImplementedException();
+        purchased--;
     }
 }

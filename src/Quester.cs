@@ -9,9 +9,11 @@ public class Quester
 {
     public List<QuestUpgrade> questUpgrades = new();
 
+    // Counts the amount towards the quests of that kind.
     public void ApplyQuestProgress(QuestType type, int amount)
     {
-        throw new NotImplementedException();
+        questProgress.TryGetValue(type, out int reached);
+        questProgress[type] = reached + amount;
     }
 
     // The quest upgrade, made (at level 0) the first time it is asked for.
@@ -25,4 +27,6 @@ public class Quester
         }
         return found;
     }
+
+    public Dictionary<QuestType, int> questProgress = new();
 }

@@ -26,8 +26,14 @@ public class Reliquary
         return found;
     }
 
+    // The next relic, by id from 1. No relic table ships here: its data holds its id and icon.
     public Relic UnlockRelic(int arg)
     {
-        throw new NotImplementedException();
+        int id = relics.Count + 1;
+        Relic relic = new Relic { id = id, data = new RelicData { id = id, icon = Resources.Load<Sprite>("Icons/Relics/" + id) } };
+        relics.Add(relic);
+        return relic;
     }
+
+    public List<Relic> relics = new();
 }

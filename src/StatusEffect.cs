@@ -26,8 +26,10 @@ public class StatusEffect
         positive = false;
     }
 
+    // The status's name as a player reads it, e.g. "Berzerk".
     public string GetToolTipDisplayText()
     {
-        throw new NotImplementedException();
+        string name = statusEffect.ToString();
+        return char.ToUpper(name[0]) + name.Substring(1);
     }
 }
