@@ -212,7 +212,7 @@ public class CombatMgr : MonoBehaviour
     // The first usable item the player holds, or null.
     public Item GetItemToUse()
     {
-        throw new NotImplementedException();
+        return GM.player.inv.items.FirstOrDefault(i => i.amount > 0 && new ItemData(i.id).type == ItemType.usable);
     }
 
     // The living characters beside the main target on its side of the battle.

@@ -7,6 +7,10 @@ public partial class ItemData
     // with (a value of 0 rolls from the property's table range, any other value rolls around it).
     public readonly List<EquipModData> equipMods = new List<EquipModData>();
     public readonly List<SpecialProperty> properties = new List<SpecialProperty>();
+    // ===== ITEM USE =====
+    // The combat effects a usable item carries out when used in battle (UseItem.UseItemInBattle).
+    // No file names an item's effects, so the usable items here carry none.
+    public readonly List<CombatEffect> itemEffects = new List<CombatEffect>();
 
     public ItemData(int id)
     {
