@@ -14,7 +14,6 @@ public class Hero : Character
     public ClassData currentClassData;
     public int currentBattleStance;
     public PassiveAbility passiveAbility = new();
-    public List<Talent> talents = new();
     public List<PrestigeUpgrade> prestigeUpgrades = new();
     // Charge toward relics gained in combat, one entry per RelicChargeMode.
     public double[] relicCharge = new double[Enum.GetValues(typeof(RelicChargeMode)).Length];
@@ -23,6 +22,7 @@ public class Hero : Character
 
     // The saved skill loadouts, slot 1 first.
     public List<SkillLoadout> skillLoadouts = new();
+    public List<Talent> talents = new();
 
     public Hero() { }
 

@@ -1,7 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
 public class Stat
 {
-    public Stats type;
     // The stat with everything outside combat counted in; combat buffs come on top of it
     // (Character.GetEffectiveStat).
     public double calculatedValue;
+    public Stats type;
 }
