@@ -9,8 +9,8 @@ public class Talent
 {
     public int id;
     public int level;
-    // The talent as a multiplier: 1 plus its bonus part (see GetTalentBonus), so 1 until the talent
-    // has levels.
+    // The talent as a multiplier, as last calculated: 1 for an unlearned talent. Learning talents
+    // has no file here; a learned one holds GetTalentBonus(hero, false).
     public double calculatedValue = 1;
     // Each level adds this much to the talent's bonus part.
     public double bonusPerLevel = 0.05;
