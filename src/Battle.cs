@@ -1,9 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
 
 // The fight of an adventure event: its heroes and enemies, the damage done on each side, and
 // whether it is won or lost (CombatMgr.CheckForCombatEnd).

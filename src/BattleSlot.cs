@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using TMPro;
 
 // One character's place on the battle screen: its line of combat text shows the last thing that

@@ -1,10 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
-
 // A helper summoned into combat by a hero, kept in Player.combatHelpers.
 public class CombatHelper
 {

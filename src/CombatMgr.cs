@@ -1,9 +1,6 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
 
 // The combat manager: the combatants of the active event's battle, their targets and the damage
 // rules. Its turn code, which has no file here, carries out each effect of a skill or item through

@@ -1,10 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
-
 /// <summary>
 /// One faction, set up from its id like ComponentData: the ids the game names (1 and 2 offered
 /// on the overworld, 25 by a compute upgrade), each raising one global bonus as its level grows.

@@ -1,10 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
-using TMPro;
-
 public class Turret : CombatHelper
 {
     // The chance of a critical shot; each crit boost adds 5 percent.
