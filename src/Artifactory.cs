@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using CustomMethodExtensions;
 
 public class Artifactory
 {
@@ -8,13 +9,7 @@ public class Artifactory
     // The artifacts feature's upgrade node, made (at level 0) the first time it is asked for.
     public FeatureUpgrade GetFeatureUpgrade(int id)
     {
-        FeatureUpgrade found = featureUpgrades.Find(f => f.id == id);
-        if (found == null)
-        {
-            found = new FeatureUpgrade(Feature.artifacts, id);
-            featureUpgrades.Add(found);
-        }
-        return found;
+        return featureUpgrades.GetOrAdd(f => f.id == id, () => new FeatureUpgrade(Feature.artifacts, id));
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using CustomMethodExtensions;
 
 public class Blacksmith
 {
@@ -12,13 +13,7 @@ public class Blacksmith
     // The blacksmith's upgrade node, made (at level 0) the first time it is asked for.
     public FeatureUpgrade GetFeatureUpgrade(int id)
     {
-        FeatureUpgrade found = featureUpgrades.Find(f => f.id == id);
-        if (found == null)
-        {
-            found = new FeatureUpgrade(Feature.blacksmith, id);
-            featureUpgrades.Add(found);
-        }
-        return found;
+        return featureUpgrades.GetOrAdd(f => f.id == id, () => new FeatureUpgrade(Feature.blacksmith, id));
     }
 
     public void UnlockCraftRecipe(int recipeID, GameManager GM, bool notify)

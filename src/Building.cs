@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using CustomMethodExtensions;
 
 public class Building
 {
@@ -15,13 +16,7 @@ public class Building
     // The building's upgrade, made (at level 0) the first time it is asked for.
     public BuildingUpgrade GetBuildingUpgrade(int upgradeID)
     {
-        BuildingUpgrade found = upgrades.Find(u => u.id == upgradeID);
-        if (found == null)
-        {
-            found = new BuildingUpgrade(upgradeID);
-            upgrades.Add(found);
-        }
-        return found;
+        return upgrades.GetOrAdd(u => u.id == upgradeID, () => new BuildingUpgrade(upgradeID));
     }
 
     /// <summary>

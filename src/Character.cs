@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CustomMethodExtensions;
 
 public class Character
 {
@@ -242,13 +243,7 @@ public class Character
 
     public ElementalProperty GetElementalAffinity(Element element)
     {
-        ElementalProperty found = elementalAffinities.Find(e => e.element == element);
-        if (found == null)
-        {
-            found = new ElementalProperty(element, 1);
-            elementalAffinities.Add(found);
-        }
-        return found;
+        return elementalAffinities.GetOrAdd(e => e.element == element, () => new ElementalProperty(element, 1));
     }
 
     public Skill GetEquippedSkill(int skillID)
@@ -283,13 +278,7 @@ public class Character
     // The character's stat of that kind, made at 0 on first use.
     public Stat GetStat(Stats stat)
     {
-        Stat found = stats.Find(s => s.type == stat);
-        if (found == null)
-        {
-            found = new Stat { type = stat };
-            stats.Add(found);
-        }
-        return found;
+        return stats.GetOrAdd(s => s.type == stat, () => new Stat { type = stat });
     }
 
     public bool IsElementOverridden()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CustomMethodExtensions;
 
 /// <summary>
 /// The computing save data: the foundries, the components owned and installed in the mainframe,
@@ -200,13 +201,7 @@ public class Computing
     // The compute upgrade, made (at level 0) the first time it is asked for.
     public ComputeUpgrade GetUpgrade(int id)
     {
-        ComputeUpgrade found = upgrades.Find(u => u.id == id);
-        if (found == null)
-        {
-            found = new ComputeUpgrade(id);
-            upgrades.Add(found);
-        }
-        return found;
+        return upgrades.GetOrAdd(u => u.id == id, () => new ComputeUpgrade(id));
     }
 
     // Whatever stands at (x, y) is replaced.

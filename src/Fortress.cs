@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using CustomMethodExtensions;
 
 public class Fortress
 {
@@ -45,13 +46,7 @@ public class Fortress
     // The fortress's upgrade node, made (at level 0) the first time it is asked for.
     public FeatureUpgrade GetFeatureUpgrade(int id)
     {
-        FeatureUpgrade found = featureUpgrades.Find(f => f.id == id);
-        if (found == null)
-        {
-            found = new FeatureUpgrade(Feature.fortress, id);
-            featureUpgrades.Add(found);
-        }
-        return found;
+        return featureUpgrades.GetOrAdd(f => f.id == id, () => new FeatureUpgrade(Feature.fortress, id));
     }
 
     // Buys one more level of a fortress upgrade node.
@@ -63,12 +58,6 @@ public class Fortress
     // The foreman of that id, made (still locked) on first use.
     public Foreman GetForeman(int foremanID)
     {
-        Foreman found = foremen.Find(f => f.id == foremanID);
-        if (found == null)
-        {
-            found = new Foreman { id = foremanID };
-            foremen.Add(found);
-        }
-        return found;
+        return foremen.GetOrAdd(f => f.id == foremanID, () => new Foreman { id = foremanID });
     }
 }

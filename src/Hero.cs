@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CustomMethodExtensions;
 
 public class Hero : Character
 {
@@ -106,13 +107,7 @@ public class Hero : Character
 
     public PrestigeUpgrade GetPrestigeUpgrade(PrestigeUpgradeType type)
     {
-        PrestigeUpgrade found = prestigeUpgrades.Find(p => p.type == type);
-        if (found == null)
-        {
-            found = new PrestigeUpgrade(type);
-            prestigeUpgrades.Add(found);
-        }
-        return found;
+        return prestigeUpgrades.GetOrAdd(p => p.type == type, () => new PrestigeUpgrade(type));
     }
 
     // The hero's skill of that id, equipped or not; only an equipped one when equippedOnly.
@@ -139,13 +134,7 @@ public class Hero : Character
     // The hero's talent of that id, made unlearned (level 0) on first use.
     public Talent GetTalent(int talentID)
     {
-        Talent found = talents.Find(t => t.id == talentID);
-        if (found == null)
-        {
-            found = new Talent { id = talentID };
-            talents.Add(found);
-        }
-        return found;
+        return talents.GetOrAdd(t => t.id == talentID, () => new Talent { id = talentID });
     }
 
     public bool IsSkillEquipped(int skillID)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using CustomMethodExtensions;
 
 public class HeroMgr : MonoBehaviour
 {
@@ -36,13 +37,7 @@ public class HeroMgr : MonoBehaviour
     // The party of that activity, made (empty) on first use.
     public Party GetParty(Activities activity)
     {
-        Party party = parties.Find(p => p.activity == activity);
-        if (party == null)
-        {
-            party = new Party { activity = activity };
-            parties.Add(party);
-        }
-        return party;
+        return parties.GetOrAdd(p => p.activity == activity, () => new Party { activity = activity });
     }
 
     public void RepopulateHeroSlots()

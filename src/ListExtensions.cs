@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace CustomMethodExtensions
@@ -12,6 +13,18 @@ namespace CustomMethodExtensions
                 int j = UnityEngine.Random.Range(0, i + 1);
                 (list[i], list[j]) = (list[j], list[i]);
             }
+        }
+
+        // The entry that matches, made and kept in the list on first use.
+        public static T GetOrAdd<T>(this List<T> list, Predicate<T> match, Func<T> make)
+        {
+            T found = list.Find(match);
+            if (found == null)
+            {
+                found = make();
+                list.Add(found);
+            }
+            return found;
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using CustomMethodExtensions;
 
 /// <summary>
 /// The player's maps. A new game holds every overworld and secret map that MapDB has, each list in
@@ -32,12 +33,6 @@ public class Maps
             case MapType.secret:
                 return secretMaps.Find(m => m.mapLevel == level);
         }
-        Map found = maps.Find(m => m.mapType == type && m.mapLevel == level);
-        if (found == null)
-        {
-            found = new Map { mapType = type, mapLevel = level, metrics = new Metrics() };
-            maps.Add(found);
-        }
-        return found;
+        return maps.GetOrAdd(m => m.mapType == type && m.mapLevel == level, () => new Map { mapType = type, mapLevel = level, metrics = new Metrics() });
     }
 }

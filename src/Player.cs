@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using CustomMethodExtensions;
 
 public class Player
 {
@@ -67,13 +68,7 @@ public class Player
 
     public GameFeature GetFeature(Feature feature)
     {
-        GameFeature found = features.Find(f => f.feature == feature);
-        if (found == null)
-        {
-            found = new GameFeature(feature);
-            features.Add(found);
-        }
-        return found;
+        return features.GetOrAdd(f => f.feature == feature, () => new GameFeature(feature));
     }
 
     // The product of the enemies' buffs of that kind; 1 when there are none.
@@ -100,46 +95,22 @@ public class Player
 
     public Hint GetHint(int hintID)
     {
-        Hint found = hints.Find(h => h.id == hintID);
-        if (found == null)
-        {
-            found = new Hint { id = hintID };
-            hints.Add(found);
-        }
-        return found;
+        return hints.GetOrAdd(h => h.id == hintID, () => new Hint { id = hintID });
     }
 
     public PlotProgress GetPlotProgress(int plotID)
     {
-        PlotProgress found = plotProgress.Find(p => p.id == plotID);
-        if (found == null)
-        {
-            found = new PlotProgress(plotID);
-            plotProgress.Add(found);
-        }
-        return found;
+        return plotProgress.GetOrAdd(p => p.id == plotID, () => new PlotProgress(plotID));
     }
 
     public Purchase GetPurchase(int purchaseID)
     {
-        Purchase found = purchases.Find(p => p.id == purchaseID);
-        if (found == null)
-        {
-            found = new Purchase { id = purchaseID };
-            purchases.Add(found);
-        }
-        return found;
+        return purchases.GetOrAdd(p => p.id == purchaseID, () => new Purchase { id = purchaseID });
     }
 
     public Resource GetResource(ResourceType type)
     {
-        Resource found = resources.Find(r => r.type == type);
-        if (found == null)
-        {
-            found = new Resource(type);
-            resources.Add(found);
-        }
-        return found;
+        return resources.GetOrAdd(r => r.type == type, () => new Resource(type));
     }
 
     // Tiers are completed in order, so a tier is complete once the group's highest completed

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using CustomMethodExtensions;
 
 public class Quester
 {
@@ -14,13 +15,7 @@ public class Quester
     // The quest upgrade, made (at level 0) the first time it is asked for.
     public QuestUpgrade GetQuestUpgrade(int id)
     {
-        QuestUpgrade found = questUpgrades.Find(q => q.id == id);
-        if (found == null)
-        {
-            found = new QuestUpgrade { id = id };
-            questUpgrades.Add(found);
-        }
-        return found;
+        return questUpgrades.GetOrAdd(q => q.id == id, () => new QuestUpgrade { id = id });
     }
 
     public Dictionary<QuestType, int> questProgress = new();

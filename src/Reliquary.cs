@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using CustomMethodExtensions;
 
 public class Reliquary
 {
@@ -13,13 +14,7 @@ public class Reliquary
     // The relics feature's upgrade node, made (at level 0) the first time it is asked for.
     public FeatureUpgrade GetFeatureUpgrade(int id)
     {
-        FeatureUpgrade found = featureUpgrades.Find(f => f.id == id);
-        if (found == null)
-        {
-            found = new FeatureUpgrade(Feature.relics, id);
-            featureUpgrades.Add(found);
-        }
-        return found;
+        return featureUpgrades.GetOrAdd(f => f.id == id, () => new FeatureUpgrade(Feature.relics, id));
     }
 
     // The next relic, by id from 1. No relic table ships here: its data holds its id and icon.
