@@ -450,6 +450,20 @@ public static class Commands
         {
             lines.Add(name + ": " + (WidgetValue(value) ?? "null"));
         }
+        else if (element != null && typeof(MonoBehaviour).IsAssignableFrom(element) && value != null)
+        {
+            // A screen's own widgets (boxes, slots): each shown one with its texts on one line.
+            int i = 0;
+            foreach (MonoBehaviour item in (IEnumerable)value)
+            {
+                if (item != null && item.gameObject.activeInHierarchy)
+                {
+                    IEnumerable<string> texts = item.GetComponentsInChildren<TMP_Text>().Select(t => t.text).Where(t => !string.IsNullOrEmpty(t));
+                    lines.Add(name + "[" + i + "]: " + string.Join(" | ", texts));
+                }
+                i++;
+            }
+        }
     }
 
     static bool IsWidget(Type type)
