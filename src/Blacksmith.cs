@@ -4,6 +4,7 @@ using CustomMethodExtensions;
 public class Blacksmith
 {
     public List<FeatureUpgrade> featureUpgrades = new();
+    public List<int> craftRecipes = new();
 
     public double GetFeatureUpgValue(int id)
     {
@@ -28,6 +29,4 @@ public class Blacksmith
             GM.PopUpMessage("New crafting recipe unlocked!");
         }
     }
-
-    public List<int> craftRecipes = new();
 }

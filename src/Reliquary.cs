@@ -5,6 +5,7 @@ using CustomMethodExtensions;
 public class Reliquary
 {
     public List<FeatureUpgrade> featureUpgrades = new();
+    public List<Relic> relics = new();
 
     public double GetFeatureUpgradeValue(int id)
     {
@@ -25,6 +26,4 @@ public class Reliquary
         relics.Add(relic);
         return relic;
     }
-
-    public List<Relic> relics = new();
 }
