@@ -185,13 +185,15 @@ public class Character
         return elementOverride;
     }
 
-    // A character takes the first free slot of the screen the first time it is shown.
+    // A character takes the first slot of the screen that is free or whose character is not in
+    // the active battle, the first time it is shown there.
     public BattleSlot GetBattleSlot(ExploreUI ui)
     {
         BattleSlot slot = ui.battleSlots.FirstOrDefault(s => s.character == this);
         if (slot == null)
         {
-            slot = ui.battleSlots.First(s => s.character == null);
+            Battle battle = ui.GM.adventureMgr.activeEvent.battle;
+            slot = ui.battleSlots.First(s => s.character == null || !battle.battleHeroes.Contains(s.character as Hero) && !battle.battleEnemies.Contains(s.character as Enemy));
             slot.character = this;
         }
         return slot;

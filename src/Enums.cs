@@ -194,7 +194,8 @@ public enum PrestigeUpgradeType
 
 public enum ItemUseScope
 {
-    party
+    // battle: the effect goes to its targets in the battle; party: to the whole party
+    battle, party
 }
 
 public enum Element

@@ -9,7 +9,6 @@ public partial class ItemData
     public readonly List<SpecialProperty> properties = new List<SpecialProperty>();
     // ===== ITEM USE =====
     // The combat effects a usable item carries out when used in battle (UseItem.UseItemInBattle).
-    // No file names an item's effects, so the usable items here carry none.
     public readonly List<CombatEffect> itemEffects = new List<CombatEffect>();
 
     public ItemData(int id)
@@ -207,6 +206,30 @@ public partial class ItemData
                 name = "Usable Item " + id.ToString();
                 desc = "A usable item, found on the maps";
                 baseValue = 10 * (id % 10 + 1);
+                // Placeholder effects, as no file names an item's effects: each family (id / 10)
+                // carries one kind of effect growing with the tier, the families taking in turn a
+                // heal of an ally, damage to an enemy, a buff of an ally and a buff of the party.
+                double tier = id % 10 + 1;
+                CombatEffect effect;
+                switch (id / 10 % 4)
+                {
+                    case 0:
+                        targetType = TargetType.ally;
+                        effect = new CombatEffect(CombatEffectType.heal, targetType, 0.1 * tier, 1);
+                        break;
+                    case 1:
+                        targetType = TargetType.enemy;
+                        effect = new CombatEffect(CombatEffectType.damage, targetType, 0.05 * tier, 1);
+                        break;
+                    default:
+                        targetType = TargetType.ally;
+                        itemUseScope = id / 10 % 4 == 3 ? ItemUseScope.party : ItemUseScope.battle;
+                        effect = new CombatEffect(CombatEffectType.buff, targetType, 1, 1);
+                        effect.AddBuff(new Buff { buff = GlobalModTypes.damageAll, modAmount = 1 + 0.05 * tier, buffDuration = 30 });
+                        break;
+                }
+                effect.effectSource = EffectSource.item;
+                itemEffects.Add(effect);
                 break;
         }
 

@@ -107,6 +107,30 @@ public class SkillData
                 skillEffects.Add(new CombatEffect(CombatEffectType.damage, TargetType.enemy, 5, 1));
                 break;
 
+            case 110:
+                skillName = "Medical Tent";
+                description = "Pitches a tent where the wounded get patched up. Bring your own bandages.";
+                classID = 1;
+                tier = 3;
+                skillType = SkillType.spell;
+                effectiveStat = Stats.aptitude;
+                damageType = DamageType.magical;
+                cooldown = 30;
+                skillEffects.Add(new CombatEffect(CombatEffectType.summonMedical, TargetType.ally, 1, 1));
+                break;
+
+            case 121:
+                skillName = "Turret";
+                description = "Bolts together a turret that shoots at whatever moves. Built again, it aims better.";
+                classID = 3;
+                tier = 3;
+                skillType = SkillType.technique;
+                effectiveStat = Stats.perception;
+                damageType = DamageType.physical;
+                cooldown = 30;
+                skillEffects.Add(new CombatEffect(CombatEffectType.summonTurret, TargetType.ally, 1, 1));
+                break;
+
             case 122:
                 skillName = "Wrench Toss";
                 description = "A flying wrench, most at home among nuts and bolts.";

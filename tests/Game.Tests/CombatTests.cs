@@ -142,4 +142,47 @@ public class CombatTests
         UseSkill(hero, heal);
         Assert.Equal(75, hero.currentHP, 6);
     }
+
+    [Fact]
+    public void AfterMoreBattlesThanSlotsASkillStillLands()
+    {
+        SkillData bash = hero.GetSkill(2, false).GetData();
+        for (int i = 0; i <= gm.exploreUI.battleSlots.Length; i++)
+        {
+            enemy = new Enemy { name = "Slime " + i, enemyData = new EnemyData() };
+            gm.adventureMgr.activeEvent = new AdventureEvent { battle = new Battle { battleHeroes = { hero }, battleEnemies = { enemy } } };
+            UseSkill(hero, bash);
+            Assert.True(enemy.currentHP < 100);
+            Assert.Same(enemy, enemy.GetBattleSlot(gm.exploreUI).character);
+        }
+    }
+
+    [Fact]
+    public void ItemsUsedInBattleHealOrDamageAsTheirEffectsSayAndAreSpent()
+    {
+        gm.inventoryMgr.GainItem(new Item(1000, 1), false, Feature.marketplace, false);
+        gm.inventoryMgr.GainItem(new Item(1010, 1), false, Feature.marketplace, false);
+        hero.currentHP = 50;
+
+        gm.combat.useItem.UseItemInBattle(hero, 1000, false, false);
+        Assert.Equal(50 + new ItemData(1000).itemEffects[0].baseEffect * 100, hero.currentHP, 6);
+
+        gm.combat.useItem.UseItemInBattle(hero, 1010, false, false);
+        double percent = new ItemData(1010).itemEffects[0].baseEffect * 100;
+        output.WriteLine("Item 1000 on " + hero.name + ": HP 50 -> " + hero.currentHP + "; item 1010 on " + enemy.name + ": HP 100 -> " + enemy.currentHP.ToString("0.00"));
+        Assert.InRange(100 - enemy.currentHP, percent * 0.925, percent * 1.075);
+        Assert.Empty(gm.player.inv.items);
+    }
+
+    [Fact]
+    public void TheMedicalTentSkillSummonsATentOfItsLevel()
+    {
+        hero.skills.Add(new Skill(110) { level = 3 });
+        hero.EquipSkill(110, 2);
+
+        UseSkill(hero, hero.GetSkill(110, true).GetData());
+        MedicalTent tent = Assert.Single(gm.player.combatHelpers.OfType<MedicalTent>());
+        Assert.Equal(3, tent.level);
+        Assert.Same(hero, tent.owner);
+    }
 }
