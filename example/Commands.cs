@@ -240,6 +240,8 @@ public static class Commands
             if (!Bind(method.GetParameters(), args, out values))
                 continue;
             object result = method.Invoke(method.IsStatic ? null : target, values);
+            // Unity ends the frame after a click: its Destroys take effect.
+            Host.DestroyPending();
             return method.ReturnType == typeof(void) ? "" : Format(result);
         }
 

@@ -199,6 +199,9 @@ public static class Scene
         // Skills (issue 10): the three slot grids, the effect boxes of the details panel, the
         // loadout preview entries and the loadout slot buttons, numbered from 1.
         SkillManager skillMgr = Host.Find("SkillManager").GetComponent<SkillManager>();
+        // The damage type's text sits under its icon, which a skill with no damage type hides.
+        skillMgr.damageType = Child("SkillManager", "damageType").AddComponent<Image>();
+        skillMgr.damageTypeText = Child("damageType", "damageTypeText").AddComponent<TextMeshProUGUI>();
         skillMgr.AvailableSkillSlotsBox = Child("SkillManager", "AvailableSkillSlotsBox").transform;
         for (int i = 1; i <= 8; i++)
             Child("AvailableSkillSlotsBox", "SkillSlot" + i).AddComponent<SkillSlot>();

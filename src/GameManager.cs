@@ -92,12 +92,13 @@ public class GameManager : MonoBehaviour
         gameIsRunning = true;
     }
 
-    // The time played counts every frame the game runs.
+    // The time played counts every frame the game runs, and the resource cap follows its bonus.
     void Update()
     {
         if (gameIsRunning)
         {
             player.gameTime += Time.deltaTime;
+            UpdateResourceCap();
         }
     }
 

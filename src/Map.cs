@@ -63,7 +63,7 @@ public class Map
     }
 
     // Overworld maps have no boss list: every wave's big enemy is one of its minibosses.
-    public void SetNextWaveBossOrMiniboss()
+    public virtual void SetNextWaveBossOrMiniboss()
     {
         currentWaveBossOrMinibossID = GetData().GetRandomMinibossID();
     }
@@ -101,11 +101,13 @@ public class Map
         return CalculatePlatMulletCompletionReward(preview) / 4;
     }
 
-    // A new run: wave 1 at its effort, its miniboss alive, not complete, timed from now.
+    // A new run: wave 1 at its effort, its boss or miniboss picked and alive, not complete, timed
+    // from now.
     public void ResetMapToInitialWave()
     {
         currentWave = 1;
         SetNextWaveEffort();
+        SetNextWaveBossOrMiniboss();
         currentWaveMinibossDead = false;
         mapComplete = false;
         runStartTime = Time.time;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using CustomMethodExtensions;
 
 /// <summary>
@@ -20,6 +21,12 @@ public class Maps
         {
             overworldMaps.Add(new Overworld(level));
             secretMaps.Add(new SecretMap(level));
+        }
+        // Each map holds its current wave's events and boss or miniboss from the start.
+        foreach (Map map in overworldMaps.Concat<Map>(secretMaps))
+        {
+            map.SetCurrentWaveEvents(null);
+            map.SetNextWaveBossOrMiniboss();
         }
     }
 

@@ -14,6 +14,9 @@ public class PlotButtonSlot : MonoBehaviour
     {
         this.plot = plot;
         plotNameText.text = "Plot " + plot.id;
-        gameObject.SetActive(plot.unlocked);
+        if (!plot.unlocked)
+        {
+            Destroy(gameObject);
+        }
     }
 }

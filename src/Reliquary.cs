@@ -6,6 +6,8 @@ public class Reliquary
 {
     public List<FeatureUpgrade> featureUpgrades = new();
     public List<Relic> relics = new();
+    // The relics, numbered from 1. No file names the relics, so there are 10.
+    public const int numRelics = 10;
 
     public double GetFeatureUpgradeValue(int id)
     {
@@ -18,9 +20,14 @@ public class Reliquary
         return featureUpgrades.GetOrAdd(f => f.id == id, () => new FeatureUpgrade(Feature.relics, id));
     }
 
-    // The next relic, by id from 1. No relic table ships here: its data holds its id and icon.
+    // The next relic, by id from 1, or null once every relic is unlocked. No relic table ships
+    // here: its data holds its id and icon.
     public Relic UnlockRelic(int arg)
     {
+        if (relics.Count >= numRelics)
+        {
+            return null;
+        }
         int id = relics.Count + 1;
         Relic relic = new Relic { id = id, data = new RelicData { id = id, icon = Resources.Load<Sprite>("Icons/Relics/" + id) } };
         relics.Add(relic);

@@ -36,9 +36,14 @@ public class ResearchData
 	public ResearchData() { }
 
 	/// <summary>
-	/// Sets only the id; other fields keep their defaults.
+	/// Sets the id, and the entry of the ids that have one; other fields keep their defaults.
 	/// </summary>
 	public ResearchData(int id) {
 		this.id = id;
+		// Research 26: one more skill loadout slot per level.
+		if (id == 26) {
+			modType = ModType.flat;
+			perLevelIncrease = 1;
+		}
 	}
 }

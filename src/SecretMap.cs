@@ -208,7 +208,7 @@ public class SecretMap : Map
         }
     }
 
-    public void SetNextWaveBossOrMiniboss()
+    public override void SetNextWaveBossOrMiniboss()
     {
         MapData mapData = this.GetData();
         // The last wave, or any map with the moreBosses modifier, gets a boss instead of a

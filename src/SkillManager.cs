@@ -452,6 +452,7 @@ public class SkillManager : MonoBehaviour
         SlotButtonPressed(selectedLoadout);
 
         UpdateEquippedSkills();
+        UpdateSkillsPanel();
     }
 
     public void SaveCurrentSkillsToLoadout() {

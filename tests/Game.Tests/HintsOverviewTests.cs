@@ -146,9 +146,23 @@ public class HintsOverviewTests
         gm.player.GetPlotProgress(66);
         Assert.Equal("Plot 65", gm.plotBoxText.text);
 
-        gm.overviewMgr.ShowPlotBoxPanel();
+        Commands.Execute("OverviewManager.ShowPlotBoxPanel");
         List<PlotButtonSlot> shown = gm.overviewMgr.plotButtonBox.GetComponentsInChildren<PlotButtonSlot>().ToList();
         Assert.Equal(new[] { 65 }, shown.Select(b => b.plot.id));
+    }
+
+    [Fact]
+    public void ShowingAndClosingThePlotReviewTwiceLeavesNoButtons()
+    {
+        GameManager gm = Scene.Build();
+        gm.player.GetPlotProgress(66);
+
+        for (int i = 0; i < 2; i++)
+        {
+            Commands.Execute("OverviewManager.ShowPlotBoxPanel");
+            Commands.Execute("OverviewManager.ClosePlotBoxPanel");
+        }
+        Assert.Equal(0, gm.overviewMgr.plotButtonBox.childCount);
     }
 
     [Fact]

@@ -140,6 +140,8 @@ public class MapTests
         Assert.Contains(map.currentWaveBossOrMinibossID, map.GetData().boss);
         Assert.Equal(1, ClearOnce(map, gm, 1));
 
+        Assert.Equal(EventType.miniboss, map.currentWaveEvents[1]);
+        Assert.Contains(map.currentWaveBossOrMinibossID, map.GetData().miniBossesEncountered);
         Assert.Equal(1, gm.player.GetResource(ResourceType.particles).amount);
         Assert.Equal(1.4, gm.player.GetResource(ResourceType.mullets5).amount, 6);
         Assert.Equal(0, gm.player.GetResource(ResourceType.mathFragments).amount);

@@ -18,6 +18,17 @@ public class ResourceTests
     }
 
     [Fact]
+    public void LevellingAResourceCapSourceRaisesWhatAGainKeeps()
+    {
+        GameManager gm = Scene.Build();
+        Commands.Execute("GameManager.player.fortress.LevelUpFeatureUpgrade 1021");
+        Commands.Execute("GameManager.player.fortress.LevelUpFeatureUpgrade 1021");
+        Commands.Execute("wait 0.1");
+
+        Assert.Equal(1400000, gm.player.GetResource(ResourceType.ore).Gain(1500000, gm), 6);
+    }
+
+    [Fact]
     public void SpendPastTheStockTakesWhatIsThere()
     {
         GameManager gm = Scene.Build();
