@@ -10,6 +10,8 @@ public class AdventureMgr : MonoBehaviour
     public GameObject settingsButtons;
     // The strength of a secret map's enemies, set by SecretMap.CalcEnemyStatIncr (1: unchanged).
     public double secretEnemyStatBonus = 1;
+    public int exploreBoostsLeft;
+    public bool exploreBoostActive;
 
     // Adds explore boosts (amount may be 0, to check only) and keeps the boost active while any
     // are left.
@@ -24,7 +26,4 @@ public class AdventureMgr : MonoBehaviour
     {
         settingsButtons.SetActive(GM.player.GetPurchase(53).purchased > 0);
     }
-
-    public int exploreBoostsLeft;
-    public bool exploreBoostActive;
 }

@@ -3,6 +3,9 @@ using TMPro;
 
 public class BuildingSlot : MonoBehaviour
 {
+    public int buildingID;
+    public GameManager GM;
+    public TMP_Text workersText;
 
     // Unlocks the slot's building at level 0 and shows the slot.
     public void UnlockBuilding()
@@ -16,8 +19,4 @@ public class BuildingSlot : MonoBehaviour
     {
         workersText.text = GM.player.fortress.GetAvailableWorkers(GM).ToString("n0");
     }
-
-    public int buildingID;
-    public GameManager GM;
-    public TMP_Text workersText;
 }

@@ -4,6 +4,7 @@ using UnityEngine;
 public class FactionMgr : MonoBehaviour
 {
     public Faction currentFaction;
+    public List<int> unlockedFactions = new();
 
     // The faction becomes one the player can choose.
     public void UnlockFaction(int factionID)
@@ -13,6 +14,4 @@ public class FactionMgr : MonoBehaviour
             unlockedFactions.Add(factionID);
         }
     }
-
-    public List<int> unlockedFactions = new();
 }

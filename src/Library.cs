@@ -3,6 +3,7 @@ using System.Collections.Generic;
 public class Library
 {
     public List<Book> books = new();
+    public int booksUnlocked;
 
     public void UnlockNextBook(GameManager GM, int arg, bool notify)
     {
@@ -12,6 +13,4 @@ public class Library
             GM.PopUpMessage("A new library page was revealed!");
         }
     }
-
-    public int booksUnlocked;
 }

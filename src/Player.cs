@@ -41,6 +41,8 @@ public class Player
     public List<Purchase> purchases = new();
     // The highest tier completed in each achievement group, by group id.
     public Dictionary<int, int> achievementTiers = new();
+    // The game's path unlocks (factions, queued builds...) reached so far.
+    public List<Unlocks> unlocks = new();
 
     // A buff replaces any buff of the same kind on that side.
     public void AddBuff(Buff buff, bool toHeroes, GameManager GM)
@@ -159,7 +161,4 @@ public class Player
             unlocks.Add(unlock);
         }
     }
-
-    // The game's path unlocks (factions, queued builds...) reached so far.
-    public List<Unlocks> unlocks = new();
 }

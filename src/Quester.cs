@@ -4,6 +4,7 @@ using CustomMethodExtensions;
 public class Quester
 {
     public List<QuestUpgrade> questUpgrades = new();
+    public Dictionary<QuestType, int> questProgress = new();
 
     // Counts the amount towards the quests of that kind.
     public void ApplyQuestProgress(QuestType type, int amount)
@@ -17,6 +18,4 @@ public class Quester
     {
         return questUpgrades.GetOrAdd(q => q.id == id, () => new QuestUpgrade { id = id });
     }
-
-    public Dictionary<QuestType, int> questProgress = new();
 }
