@@ -59,13 +59,14 @@ public class Computing
         currentStorage += cell.calcStorage;
     }
 
-    // The flat compute upgrades of that type together: each bought one adds its value.
+    // The compute upgrades of that type that count up from 0 together: each bought one adds its
+    // value.
     public double CalculateAddBonus(GlobalModTypes type)
     {
         double total = 0;
         foreach (ComputeUpgrade upg in upgrades)
         {
-            if (upg.level > 0 && GetUpgradeBonusType(upg.id) == type && upg.GetData().modType == ModType.flat)
+            if (upg.level > 0 && GetUpgradeBonusType(upg.id) == type && upg.GetData().startingValue == 0)
             {
                 total += upg.GetValue();
             }
@@ -73,13 +74,14 @@ public class Computing
         return total;
     }
 
-    // The multiplier compute upgrades of that type together: their values multiplied.
+    // The compute upgrades of that type that start from 1 together: their values multiplied. Those
+    // include the flat ones that divide by 1 + x * level (110, 192), whose readers take the divisor.
     public double CalculateMultBonus(GlobalModTypes type)
     {
         double total = 1;
         foreach (ComputeUpgrade upg in upgrades)
         {
-            if (upg.level > 0 && GetUpgradeBonusType(upg.id) == type && upg.GetData().modType == ModType.mult)
+            if (upg.level > 0 && GetUpgradeBonusType(upg.id) == type && upg.GetData().startingValue == 1)
             {
                 total *= upg.GetValue();
             }
@@ -113,6 +115,7 @@ public class Computing
             case 501: return GlobalModTypes.defendRegular;
             case 510: return GlobalModTypes.damageSkill;
             case 511: return GlobalModTypes.defendSkill;
+            case 4950: case 4951: case 4952: case 4953: case 4954: case 4955: case 4956: case 4957: return GlobalModTypes.compGlobalPowerGen;
             case 5000: case 5001: case 5002: case 5003: case 5004: case 5005: case 5006: case 5007: return GlobalModTypes.compHeatThreshold;
             case 10000: return GlobalModTypes.compGlobalHeatCool;
         }
@@ -241,15 +244,10 @@ public class Computing
         previewStorage = 0;
     }
 
-    // Every chip gained so far, of all eight types.
+    // Every chip the foundries have made, of all eight types.
     public int SumChipsCreated(GameManager GM)
     {
-        double sum = 0;
-        for (ResourceType chip = ResourceType.chip1; chip <= ResourceType.chip8; chip++)
-        {
-            sum += GM.player.GetResource(chip).GetGainedAllTime();
-        }
-        return (int)sum;
+        return foundries.Sum(f => f.chipProduction.Sum(p => p.completed));
     }
 
     public int SumComponentsCreated()

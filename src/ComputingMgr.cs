@@ -2388,6 +2388,12 @@ public class ComputingMgr : MonoBehaviour
         foundrySpeedBonus = (float)(GM.GetGlobalModValue(GlobalModTypes.compFoundrySpeed, true, ModType.mult) * heroBonus * workerBonus);
         componentCostBonus = GM.GetGlobalModValue(GlobalModTypes.compComponentCost, true, ModType.mult);
         componentPowerBonus = GM.GetGlobalModValue(GlobalModTypes.compComponentPower, true, ModType.mult);
+        // Certified Components (upgrade 1000) adds its log base 6 bonus of the components owned.
+        ComputeUpgrade upg1 = GM.player.computing.GetUpgrade(1000);
+        if (upg1.level > 0)
+        {
+            componentPowerBonus = componentPowerBonus * upg1.GetLogBonus(GM.player.computing.components.Sum(c => c.amount));
+        }
         double oldCompute = globalComputeBonus;
         globalComputeBonus = GM.GetGlobalModValue(GlobalModTypes.compGlobalCompute, true, ModType.mult) * heroBonus * workerBonus;
         if (oldCompute != globalComputeBonus && !initial)

@@ -7,6 +7,27 @@ public class FortressMgr : MonoBehaviour
     // The speed every build goes at.
     public double overallBuildSpeedMod = 1;
     public int buildCrews;
+    // Workers arrive at the fortress one at a time, every workerArrivalTime seconds of game time
+    // divided by the workerGainTime bonus, until there are maxWorkers plus the flat workerMax bonus.
+    // No file gives the base time or maximum, so they are 60 s and 5.
+    public const float workerArrivalTime = 60;
+    public const int maxWorkers = 5;
+    public float workerTimer;
+
+    void Update()
+    {
+        if (!GM.gameIsRunning || GM.player.fortress.workers >= maxWorkers + GM.GetGlobalModValue(GlobalModTypes.workerMax, true, ModType.flat))
+        {
+            return;
+        }
+
+        workerTimer += Time.deltaTime;
+        if (workerTimer >= workerArrivalTime / GM.GetGlobalModValue(GlobalModTypes.workerGainTime))
+        {
+            workerTimer = 0;
+            GM.player.fortress.workers++;
+        }
+    }
 
     // The build speed bonus, Speedy Builders (purchase 57) among it. flag and value are the
     // callers' own notes (the store passes false, 0); the speed does not depend on them.

@@ -17,4 +17,22 @@ public class MenuController : MonoBehaviour
             }
         }
     }
+
+    // A menu button's tab: the current tab's group is hidden, the chosen one shown and opened by
+    // its manager, and the frame loops refresh it while it is the current tab.
+    public void SwitchTab(GameObject tab)
+    {
+        GM.currentTab.SetActive(false);
+        tab.SetActive(true);
+        GM.currentTab = tab;
+
+        if (tab == GM.computingGroup)
+        {
+            GM.computingMgr.ActivateTab();
+        }
+        else if (tab == GM.overviewGroup)
+        {
+            GM.overviewMgr.ActivateTab();
+        }
+    }
 }

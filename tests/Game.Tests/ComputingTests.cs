@@ -218,4 +218,59 @@ public class ComputingTests
         Assert.True(gm.player.GetHint(5685).completed);
         Assert.Empty(Debug.loggedExceptions);
     }
+
+    [Fact]
+    public void TheMenusComputingTabShowsTheXpAsItGrows()
+    {
+        GameManager gm = Unlocked();
+        Commands.Execute("MenuController.SwitchTab computingGroup");
+        Host.Run(30);
+
+        Assert.Same(gm.computingGroup, gm.currentTab);
+        Assert.False(gm.overviewGroup.activeSelf);
+        Assert.True(gm.computingMgr.computingFeature.xp > 0);
+        Assert.Equal("computingXpText: " + gm.computingMgr.computingFeature.GetXpString(), Commands.Execute("show ComputingMgr.computingXpText"));
+    }
+
+    // With compute and chip upgrades hidden UpgBox0 holds 4950; shown again, UpgBox3 holds 110.
+    [Fact]
+    public void PowerAndFabricatingUpgradesReachTheMainframeAndTheCosts()
+    {
+        GameManager gm = Mainframe();
+        gm.computingMgr.computingFeature.level = 12;
+        gm.player.GainResource(ResourceType.chip1, 100, gm);
+        for (int i = 0; i < 5; i++)
+            Commands.Execute("Comp_100.QuickFabricate");
+        Commands.Execute("ComputingMgr.ToggleShowUpgrade 0");
+        Commands.Execute("ComputingMgr.ToggleShowUpgrade 1");
+        Commands.Execute("UpgBox0.BuyUpgrade");
+
+        Assert.Equal(10.1f, gm.player.computing.currentPowerGen, 4);
+
+        // The bucket's 70 chip1 divided by 1.02, rounded up.
+        ComponentBox bucket = Host.Find("Comp_204").GetComponent<ComponentBox>();
+        bucket.InitializeBox();
+        Assert.Contains("/ 70", bucket.costText.text);
+        gm.player.GainResource(ResourceType.compute, 1200, gm, true);
+        Commands.Execute("ComputingMgr.ToggleShowUpgrade 0");
+        Commands.Execute("UpgBox3.BuyUpgrade");
+        bucket.InitializeBox();
+
+        Assert.Contains("/ 69", bucket.costText.text);
+    }
+
+    [Fact]
+    public void WorkersArriveOneAtATimeUpToTheMaximum()
+    {
+        GameManager gm = Unlocked();
+        Assert.Equal(0, gm.player.fortress.workers);
+        Host.Run(FortressMgr.workerArrivalTime + 1);
+        Commands.Execute("ComputingMgr.AdjustWorkers 1");
+
+        Assert.Equal(1, gm.computingMgr.computingFeature.assignedWorkers);
+        Assert.Equal("workersText: 1", Commands.Execute("show ComputingMgr.workersText"));
+
+        Host.Run(FortressMgr.workerArrivalTime * FortressMgr.maxWorkers);
+        Assert.Equal(FortressMgr.maxWorkers, gm.player.fortress.workers);
+    }
 }
