@@ -18,6 +18,7 @@ public class Fortress
     // No file gives the fortress's own space, so it is 100, raised by the flat buildingSpace bonus.
     public const double baseBuildingSpace = 100;
     public double maxBuildingSpace = baseBuildingSpace;
+    public int workers;
 
     public void CalculateMaxBuildingSpace(GameManager GM)
     {
@@ -29,8 +30,6 @@ public class Fortress
     {
         return workers - GM.player.features.Sum(f => f.assignedWorkers);
     }
-
-    public int workers;
 
     // Null for an id that is not one of the fortress's buildings.
     public Building GetBuilding(int buildingID)
