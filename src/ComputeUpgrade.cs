@@ -160,6 +160,7 @@ public class ComputeUpgrade
             case 110://Virus Scanner
                 GM.computingMgr.UpdateBonuses(false);
                 break;
+            case 150://Monolithic Mainframing
             case 1000://Click Damage
             case 10000://Compute Clicking
             case 4950://Trail Compute/Echo Chamber

@@ -90,14 +90,13 @@ public class Computing
     }
 
     // The global bonus each compute upgrade raises: the one whose icon its data shows. Upgrades
-    // that unlock things, and the log-based ones that ComputingMgr reads itself, raise none.
+    // that unlock things, the log-based ones and 150, which ComputingMgr reads itself, raise none.
     static GlobalModTypes GetUpgradeBonusType(int id)
     {
         switch (id)
         {
             case 100: case 101: case 102: return GlobalModTypes.compFoundrySpeed;
             case 110: case 111: case 112: return GlobalModTypes.compComponentCost;
-            case 150: return GlobalModTypes.compComponentPower;
             case 190: return GlobalModTypes.buildingSpace;
             case 192: return GlobalModTypes.workerGainTime;
             case 193: return GlobalModTypes.workerMax;

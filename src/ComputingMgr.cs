@@ -580,6 +580,19 @@ public class ComputingMgr : MonoBehaviour
         GM.cheevMgr.CheckCheevProgress(11550, 0);
     }
 
+    // Monolithic Mainframing (upgrade 150): a component with 3 or more copies in the grid gives
+    // 1% per level per copy more.
+    public float GetMonolithicBonus(int compID, bool preview)
+    {
+        int copies = mainframeCells.Count(c => c.unlockLevel <= computingFeature.level && (preview ? c.previewComponent : c.component)?.id == compID);
+        if (copies < 3)
+        {
+            return 1;
+        }
+        ComputeUpgrade upg = GM.player.computing.GetUpgrade(150);
+        return 1 + upg.GetData().perLevelValue * upg.level * copies;
+    }
+
     /// <summary>
     /// Copies the live layout into the preview slots. The caller then overrides one cell and builds
     /// with preview=true.

@@ -63,6 +63,8 @@ public class MainframeCell : MonoBehaviour
         foreach (ComponentEffect e in preview ? previewEffects : effects)
         {
             bool mult = e.modType == ModType.mult;
+            // What a component gives (power made, RAM, storage, compute) grows with its copies.
+            float amount = e.amount * mgr.GetMonolithicBonus(e.fromCompID, preview);
 
             switch (e.effectType)
             {
@@ -73,17 +75,17 @@ public class MainframeCell : MonoBehaviour
                     break;
                 case ComponentType.powerSource:
                     if (mult) { powerMult *= e.amount; }
-                    else if (e.amount > 0) { powerGen += e.amount; }
+                    else if (e.amount > 0) { powerGen += amount; }
                     else { powerUsed -= e.amount; }
                     break;
                 case ComponentType.ram:
-                    if (mult) { ramMult *= e.amount; } else { ram += e.amount; }
+                    if (mult) { ramMult *= e.amount; } else { ram += amount; }
                     break;
                 case ComponentType.storage:
-                    if (mult) { storageMult *= e.amount; } else { storage += e.amount; }
+                    if (mult) { storageMult *= e.amount; } else { storage += amount; }
                     break;
                 case ComponentType.production:
-                    if (mult) { computeMult *= e.amount; } else { compute += e.amount; }
+                    if (mult) { computeMult *= e.amount; } else { compute += amount; }
                     break;
             }
         }

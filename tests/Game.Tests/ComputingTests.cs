@@ -259,6 +259,23 @@ public class ComputingTests
         Assert.Contains("/ 69", bucket.costText.text);
     }
 
+    // Monolithic Mainframing (150) raises a component only while 3 or more copies are installed.
+    [Fact]
+    public void MonolithicMainframingRaisesComponentsWithThreeCopies()
+    {
+        GameManager gm = Unlocked();
+        gm.computingMgr.computingFeature.level = 44;
+        FabricateAndInstall(100, 4, 3);
+        FabricateAndInstall(100, 2, 3);
+        gm.player.GainResource(ResourceType.compute, 1500, gm, true);
+        Commands.Execute("ComputingMgr.SwapTab 4");
+        Commands.Execute("UpgBox6.BuyUpgrade");
+
+        Assert.Equal(20f, gm.player.computing.currentPowerGen, 4);
+        FabricateAndInstall(100, 6, 3);
+        Assert.Equal(30.9f, gm.player.computing.currentPowerGen, 4);
+    }
+
     [Fact]
     public void WorkersArriveOneAtATimeUpToTheMaximum()
     {
