@@ -1441,7 +1441,7 @@ public class DiverUpgradeData
 					modType = ModType.mult,
 					name = "Their Skills Suck",
 					desc = "+1% " + CustomFunctions.GetGlobalModDescription(GlobalModTypes.defendSkill),
-					valuePerLevel = 0.05f,
+					valuePerLevel = 0.01f,
 					maxLevel = 25,
 					baseCost = 6,
 					costIncPerLevel = 6,

@@ -37,7 +37,7 @@ public class ElementalProperty
         if (CustomFunctions.DoesPropertyMatchElement(element, prop))
         {
             // A modifier of 1 is neutral and is skipped. When the current value is still neutral
-            // it is first replaced, then the modifier is added again, so 1 with 1.5 becomes 3.
+            // it is replaced, so 1 with 1.5 becomes 1.5; otherwise the modifier is added.
             if (value == 1)
             {
                 return;
@@ -47,8 +47,10 @@ public class ElementalProperty
             {
                 this.value = (float)value;
             }
-
-            this.value += (float)value;
+            else
+            {
+                this.value += (float)value;
+            }
             return;
         }
     }

@@ -267,7 +267,7 @@ public class ExecuteCombatEffects : MonoBehaviour
                     dodgeChance *= (float)t.GetTalentBonus(hero);
                 } else
                 {
-                    dodgeChance = (float)t.GetTalentBonus(hero, false, 0) - 1;
+                    dodgeChance += (float)t.GetTalentBonus(hero, false, 0) - 1;
                 }
             }
         }

@@ -873,7 +873,7 @@ public class FeatureUpgradeData
                 {
                     id = id,
                     feature = Feature.blacksmith,
-                    upgradeType = GlobalModTypes.craftRarity,
+                    upgradeType = GlobalModTypes.unlock,
                     modType = ModType.mult,
                     name = "Proper Property Experimentation",
                     desc = "Unlock the \"Property Experiementation\" setting, which allows you adjust whether you get more native or more random properties on crafted equipment",

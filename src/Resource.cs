@@ -18,12 +18,11 @@ public class Resource
     /// </summary>
     public double amount;
     /// <summary>
-    /// Lifetime total. Gain adds to it only when nothing is capped, so GetGainedAllTime may raise
-    /// it on read.
+    /// Lifetime total, kept and discarded gains alike. GetGainedAllTime may raise it on read.
     /// </summary>
     public double gainedAllTime;
     /// <summary>
-    /// Highest amount ever reached. Only the uncapped branch of Gain updates it.
+    /// Highest amount ever reached through Gain.
     /// </summary>
     [SerializeField] private double highWaterMark;
     /// <summary>
@@ -488,14 +487,17 @@ public class Resource
 
         // Over the cap, the excess is logged and the amount pins at the cap. For example, with
         // amount 90, cap 100 and a gain of 25, the discard is 15, the amount becomes 100, and the
-        // return is 10.
+        // return is 10. An amount already above the cap discards the whole gain and stays.
         if(amount + gainAmount > cap && !ignoreCap){
-            double discardAmt = (amount + gainAmount) - cap; 
+            double discardAmt = System.Math.Min(gainAmount, (amount + gainAmount) - cap); 
 
-            // This branch does not touch gainedAllTime or highWaterMark. GetGainedAllTime later
-            // counts the kept part and the discarded part, using amount + discarded.
+            // The lifetime total counts the kept part and the discarded part.
             discarded += discardAmt;
-            amount = cap;
+            amount += gainAmount - discardAmt;
+            gainedAllTime += gainAmount;
+            if(amount > highWaterMark){
+                highWaterMark = amount;
+            }
             
             return gainAmount - discardAmt;
         }else{
@@ -526,9 +528,9 @@ public class Resource
     }
 
     /// <summary>
-    /// Lifetime total is never reported below amount + discarded. Capped gains skip gainedAllTime,
-    /// so it is raised here on read. For example, if gainedAllTime is 80, amount is 100 and
-    /// discarded is 15, it becomes 115.
+    /// Lifetime total is never reported below amount + discarded. GainPercentage and a starting
+    /// amount skip gainedAllTime, so it is raised here on read. For example, if gainedAllTime is
+    /// 80, amount is 100 and discarded is 15, it becomes 115.
     /// </summary>
     public double GetGainedAllTime(){
         if(gainedAllTime < amount + discarded){

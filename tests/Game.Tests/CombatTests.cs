@@ -118,6 +118,14 @@ public class CombatTests
         UseSkill(hero, data);
         Assert.Equal(100, enemy.currentHP);
         Assert.Equal("Dodged", enemy.GetBattleSlot(gm.exploreUI).eventText.text);
+
+        // Talent 7043 adds to the hero's own chance against a non-spell skill.
+        hero.AddBuff(new Buff { buff = GlobalModTypes.chanceDodge, modAmount = 2 }, gm);
+        hero.GetTalent(7043).level = 1;
+        for (int i = 0; i < 20; i++)
+        {
+            Assert.True(fx.CheckSkillDodge(hero, data));
+        }
     }
 
     [Fact]

@@ -44,6 +44,10 @@ public class GlobalBonusTests
         gm.player.GetFeature(Feature.dungeonDiving).Unlock(gm);
         Assert.Equal(2, gm.GetGlobalModValue(GlobalModTypes.turds), 6);
         Assert.Equal(0, gm.GetGlobalModValue(GlobalModTypes.turds, true, ModType.flat));
+
+        // A level gives what its description says: +1% for node 5043.
+        gm.player.dungeonDivers.LevelUpUpgrade(5043);
+        Assert.Equal(1.01, gm.GetGlobalModValue(GlobalModTypes.defendSkill), 6);
     }
 
     // A flat research project adds to the flat total only.

@@ -15,6 +15,16 @@ public class ResourceTests
         Assert.Equal(200, mullets.GetDiscarded());
         Assert.Equal(0, mullets.Gain(0, gm));
         Assert.Equal(500, mullets.Gain(500, gm, ignoreCap: true));
+
+        // Above the cap a gain keeps nothing and takes nothing away.
+        Assert.Equal(0, mullets.Gain(10, gm));
+        Assert.Equal(gm.resourceCap + 500, mullets.amount);
+
+        // After spending, a capped gain still counts toward the lifetime total.
+        mullets.Spend(mullets.amount);
+        double gained = mullets.GetGainedAllTime();
+        mullets.Gain(gm.resourceCap + 100, gm);
+        Assert.Equal(gained + gm.resourceCap + 100, mullets.GetGainedAllTime());
     }
 
     [Fact]
