@@ -276,7 +276,7 @@ public class ComputeUpgradeData {
                 desc = "Use compute to generate a book from nothing.  Unlocks 1 new book per level.";
                 // The image is loaded directly from Resources instead of through a global mod
                 // icon, because this unlocks books rather than scaling a global modifier.
-                image = Resources.Load<Sprite>("Icons/UI/library/books"); perLevelValue = 1; maxLevel = 5; resCost = new Resource(ResourceType.compute, 25000); costIncreaseType = IncreaseType.multiplicative; modType = ModType.flat; perLevelCostInc = 2; unlockLevel = 16;
+                image = Resources.Load<Sprite>("Icons/UI/library/books"); startingValue = 0; perLevelValue = 1; maxLevel = 5; resCost = new Resource(ResourceType.compute, 25000); costIncreaseType = IncreaseType.multiplicative; modType = ModType.flat; perLevelCostInc = 2; unlockLevel = 16;
                 break;
             case 235:
                 name = "Geriatric Gardening";

@@ -717,10 +717,11 @@ public class ComputingMgr : MonoBehaviour
     /// </summary>
     public void ChangeUpgPage(int direction)
     {
-        // With no more than one page, the label is hidden and the page counter is left as it
-        // stands.
+        // With no more than one page, the label is hidden and the page counter goes back to the
+        // first page.
         if (maxUpgPage <= 0)
         {
+            currentUpgPage = 0;
             LoadUpgrades();
             upgPageText.gameObject.SetActive(false);
             return;
@@ -834,6 +835,14 @@ public class ComputingMgr : MonoBehaviour
         LoadedComponent comp1 = GM.player.computing.GetLoadedComponent(swapList[0].x_coord, swapList[0].y_coord);
         LoadedComponent comp2 = GM.player.computing.GetLoadedComponent(swapList[1].x_coord, swapList[1].y_coord);
 
+        // Two empty cells have nothing to swap, so the swap is cancelled.
+        if (comp1 == null && comp2 == null)
+        {
+            CancelSwap();
+            GM.PopUpMessage("Both cells are empty - swap cancelled!");
+            return;
+        }
+
         if (comp1 != null && comp2 != null)
         {
             // Two cells holding the same component id would swap to the same layout, so the swap
@@ -936,9 +945,9 @@ public class ComputingMgr : MonoBehaviour
 
         upgradeIdList = unfiltered;
 
-        // Floor of count over page size gives the last zero-based page index. Example: 25 ids with
-        // 10 boxes gives 2, so the label shows 3 pages.
-        maxUpgPage = Convert.ToInt32(Math.Floor((float)unfiltered.Count / (float)computeUpgBoxes.Length));
+        // Ceiling of count over page size, less one, gives the last zero-based page index. Example:
+        // 25 ids with 10 boxes gives 2, so the label shows 3 pages; 20 ids give 2 pages.
+        maxUpgPage = Convert.ToInt32(Math.Ceiling((float)unfiltered.Count / (float)computeUpgBoxes.Length)) - 1;
 
     }
 
@@ -999,7 +1008,8 @@ public class ComputingMgr : MonoBehaviour
 
     /// <summary>
     /// Final entry point for produced compute. A NaN amount becomes 1, and the amount is clamped to
-    /// 0..1,000,000 per call, so a bad rate can neither drain compute nor spike it.
+    /// 0..1,000,000 per call, so a bad rate can neither drain compute nor spike it. Upgrade 980's
+    /// bonus is already in the amount, from ProcessMainframeTime before the RAM limit.
     /// </summary>
     public void GainCompute(double amount)
     {
@@ -1010,15 +1020,6 @@ public class ComputingMgr : MonoBehaviour
 
         //catch gains above 1M per tick
         amount = System.Math.Clamp(amount, 0, 1000000);
-
-        ComputeUpgrade upg1 = GM.player.computing.GetUpgrade(980);
-
-        // The log bonus from upgrade 980 only applies once more than 10 compute is stored, so the
-        // logarithm starts from a meaningful base.
-        if (compute.amount > 10 && upg1.level > 0)
-        {
-            amount = amount * upg1.GetLogBonus((float)compute.amount);
-        }
 
         compute.Gain(amount, GM);
 
@@ -1875,6 +1876,7 @@ public class ComputingMgr : MonoBehaviour
         selCompDesc.text = selectedCell.component.GetData().desc;
 
         thisCellEffectsContainer.gameObject.SetActive(true);
+        otherCellEffectsContainer.gameObject.SetActive(true);
 
         int cCount = 0;
 
@@ -2191,6 +2193,7 @@ public class ComputingMgr : MonoBehaviour
         if (selectedCell != null)
         {
             selectedCell.DisableGlow();
+            HighlightCells(selectedCell, false);
         }
 
         selectedCell = cell;
@@ -2363,7 +2366,7 @@ public class ComputingMgr : MonoBehaviour
         hideLockedToggle.SetIsOnWithoutNotify(GM.player.computing.hideLockedUpg);
         hideMaxedToggle.SetIsOnWithoutNotify(GM.player.computing.hideMaxedUpg);
         DeterminePageCounts();
-        ChangeUpgPage(currentUpgPage);
+        ChangeUpgPage(0);
     }
 
     public void ToggleShowUpgrade(int which)
@@ -2383,7 +2386,7 @@ public class ComputingMgr : MonoBehaviour
 
         DeterminePageCounts();
         SetUpgButtonColors();
-        ChangeUpgPage(currentUpgPage);
+        ChangeUpgPage(0);
     }
 
     /// <summary>
@@ -2409,10 +2412,6 @@ public class ComputingMgr : MonoBehaviour
         }
         double oldCompute = globalComputeBonus;
         globalComputeBonus = GM.GetGlobalModValue(GlobalModTypes.compGlobalCompute, true, ModType.mult) * heroBonus * workerBonus;
-        if (oldCompute != globalComputeBonus && !initial)
-        {
-            BuildMainframeValues(false);
-        }
         globalHeatGenBonus = (float)GM.GetGlobalModValue(GlobalModTypes.compGlobalHeatGen, true, ModType.mult);
         globalHeatCoolBonus = (float)GM.GetGlobalModValue(GlobalModTypes.compGlobalHeatCool, true, ModType.mult);
         globalPowerGenBonus = (float)GM.GetGlobalModValue(GlobalModTypes.compGlobalPowerGen, true, ModType.mult);
@@ -2422,6 +2421,11 @@ public class ComputingMgr : MonoBehaviour
         globalHeatThresholdAdd = (float)GM.GetGlobalModValue(GlobalModTypes.compHeatThreshold, true, ModType.flat);
         globalHeatThresholdMult = (float)GM.GetGlobalModValue(GlobalModTypes.compHeatThreshold, true, ModType.mult);
         upgCostBonus = (float)GM.GetGlobalModValue(GlobalModTypes.compUpgradeCost, true, ModType.mult);
+        // The rebuild comes after every bonus is read, so the totals use the new values.
+        if (oldCompute != globalComputeBonus && !initial)
+        {
+            BuildMainframeValues(false);
+        }
     }
 
     public void UpdateOverlay()
@@ -2769,10 +2773,10 @@ public class ComputingMgr : MonoBehaviour
 
     public void UpdateStorageBar()
     {
-        // An empty store draws a full bar rather than dividing zero by capacity.
+        // An empty store draws an empty bar rather than dividing zero by capacity.
         if(compute.amount <= 0)
         {
-            storageBar.UpdateValue(1);
+            storageBar.UpdateValue(0);
         }
         else
         {

@@ -135,6 +135,12 @@ public class ComputingTests
 
         Assert.Equal(1, Amount(gm, ResourceType.compute), 4);
         Assert.Equal(1, gm.player.GetResource(ResourceType.compute).GetDiscarded(), 4);
+
+        // Upgrade 980 counts once, before the RAM: 100 stored at level 25 gives 1.5x, still 1 kept.
+        gm.player.GainResource(ResourceType.compute, 99, gm);
+        gm.player.computing.GetUpgrade(980).level = 25;
+        gm.computingMgr.ProcessMainframeTime(2);
+        Assert.Equal(101, Amount(gm, ResourceType.compute), 4);
     }
 
     [Fact]
@@ -147,6 +153,11 @@ public class ComputingTests
         Assert.Equal(0, Host.Find("Cell_4_2").GetComponent<MainframeCell>().calcHeat);
         Assert.Equal(2, Host.Find("Cell_4_3").GetComponent<MainframeCell>().calcHeat);
         Assert.Equal(5, gm.player.computing.currentHeat);
+
+        // After an empty cell, the sink's cell shows its effects on the others again.
+        Commands.Execute("ComputingMgr.ShowCellDetails Cell_3_4");
+        Commands.Execute("ComputingMgr.ShowCellDetails Cell_5_2");
+        Assert.True(Host.Find("otherCellEffectsContainer").activeSelf);
     }
 
     [Fact]
@@ -160,6 +171,16 @@ public class ComputingTests
         Assert.Equal(100, gm.player.computing.upgrades.Find(u => u.id == 100).id);
         Assert.Equal(1, gm.player.computing.GetUpgrade(100).level);
         Assert.Equal(500, Amount(gm, ResourceType.compute));
+        // The book upgrade gives a book a level, none before it is bought.
+        Assert.Equal(0, gm.player.computing.GetUpgrade(231).GetValue());
+
+        // Filtered down to one page from the second, the list starts again at its first box.
+        Commands.Execute("ComputingMgr.ChangeUpgPage 1");
+        Commands.Execute("ComputingMgr.ToggleShowUpgrade 0");
+        Commands.Execute("ComputingMgr.ToggleShowUpgrade 2");
+        ComputeUpgBox first = Host.Find("UpgBox0").GetComponent<ComputeUpgBox>();
+        Assert.True(first.gameObject.activeSelf);
+        Assert.Equal(10000, first.upgrade.id);
     }
 
     [Fact]
@@ -198,6 +219,13 @@ public class ComputingTests
         Assert.Null(gm.player.computing.GetLoadedComponent(3, 3));
         Assert.Equal(300, gm.player.computing.GetLoadedComponent(3, 4).id);
         Assert.Equal(300, Host.Find("Cell_3_4").GetComponent<MainframeCell>().component.id);
+        Assert.False(gm.computingMgr.swapMode);
+
+        // Two empty cells: nothing to swap, so the swap is cancelled.
+        Commands.Execute("ComputingMgr.EnterSwapMode");
+        Commands.Execute("ComputingMgr.SelectSwapCell Cell_2_3");
+        Commands.Execute("ComputingMgr.SelectSwapCell Cell_2_4");
+        Assert.DoesNotContain("error", Commands.Execute("ComputingMgr.ConfirmSwap"));
         Assert.False(gm.computingMgr.swapMode);
     }
 
