@@ -108,9 +108,9 @@ public class SkillManager : MonoBehaviour
             if(fortSkillIncrease.level > 0) {
                 maxEquippedSkills += 1;
             }
-
-            CalculateNumLoadoutSlots();
         }
+
+        CalculateNumLoadoutSlots();
     }
 
     public void ActivateTab() {
@@ -126,18 +126,19 @@ public class SkillManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Pages wrap at both ends: going back from 0 goes to maxEquippablePage, and going forward from
-    /// maxEquippablePage goes to 0. Any direction of zero or more counts as forward.
+    /// Pages wrap at both ends: going back from 0 goes to the last page, and going forward from the
+    /// last page goes to 0. maxEquippablePage counts the pages, so the last is one less. Any
+    /// direction of zero or more counts as forward.
     /// </summary>
     public void ChangeEquippablePage(int direction) {
         if (direction < 0) {
             if (currentEquippablePage == 0) {
-                currentEquippablePage = maxEquippablePage;
+                currentEquippablePage = maxEquippablePage - 1;
             } else {
                 currentEquippablePage -= 1;
             }
         } else {
-            if (currentEquippablePage == maxEquippablePage) {
+            if (currentEquippablePage >= maxEquippablePage - 1) {
                 currentEquippablePage = 0;
             } else {
                 currentEquippablePage += 1;
@@ -152,12 +153,12 @@ public class SkillManager : MonoBehaviour
     public void ChangeUnEquippablePage(int direction) {
         if (direction < 0) {
             if (currentUnequippablePage == 0) {
-                currentUnequippablePage = maxUnequippablePage;
+                currentUnequippablePage = maxUnequippablePage - 1;
             } else {
                 currentUnequippablePage -= 1;
             }
         } else {
-            if (currentUnequippablePage == maxUnequippablePage) {
+            if (currentUnequippablePage >= maxUnequippablePage - 1) {
                 currentUnequippablePage = 0;
             } else {
                 currentUnequippablePage += 1;
@@ -594,7 +595,7 @@ public class SkillManager : MonoBehaviour
         foreach (Skill s in GM.heroMgr.selectedHero.skills) {
             // Only skills above tier 1 go on this grid; tier 1 skills go on the other grid.
             if (s.GetData().tier > 1) {
-                if (totalCount >= skipCount) {
+                if (totalCount >= skipCount && slotCount < skillSlots.Length) {
                     skillSlots[slotCount].AddSkill(s);
                     slotCount += 1;
                 }
@@ -615,7 +616,7 @@ public class SkillManager : MonoBehaviour
         foreach (Skill s in GM.heroMgr.selectedHero.skills) {
             // Tier 1 skills are paged separately, using their own page index.
             if (s.GetData().tier == 1) {
-                if (totalCount >= skipCount) {
+                if (totalCount >= skipCount && slotCount < unequippableSkillSlots.Length) {
                     unequippableSkillSlots[slotCount].AddSkill(s);
                     slotCount += 1;
                 }

@@ -115,6 +115,26 @@ public class SkillTests
         gm.player.fortress.GetBuilding(65).level = 3;
         Commands.Execute("SkillManager.SetupOnStartup");
         Assert.Equal(5, gm.skillMgr.maxEquippedSkills);
+
+        // With no such building the loadout slots are still counted.
+        gm.player.fortress.buildings.Remove(gm.player.fortress.GetBuilding(65));
+        gm.player.GetPurchase(110).purchased = 1;
+        Commands.Execute("SkillManager.SetupOnStartup");
+        Assert.Equal(3, gm.skillMgr.numLoadoutSlots);
+    }
+
+    // Nine skills above tier 1 fill the eight slots, and the ninth is on the next page.
+    [Fact]
+    public void SkillsPastTheSlotsGoOnTheNextPage()
+    {
+        GameManager gm = Scene.Build();
+        foreach (int id in new[] { 41, 71, 110, 121, 122, 123 })
+            gm.heroMgr.selectedHero.skills.Add(new Skill(id));
+
+        Assert.Equal("", Commands.Execute("SkillManager.ActivateTab"));
+        Commands.Execute("SkillManager.ChangeEquippablePage 1");
+        Commands.Execute("SkillSlot1.SkillClicked");
+        Assert.Equal(new SkillData(123).skillName, gm.skillMgr.skillDetailsNameText.text);
     }
 
     [Fact]
