@@ -237,9 +237,8 @@ public class BGMcontroller : MonoBehaviour
 
     /// <summary>
     /// Starts newClip on the silent source and crossfades the two sources linearly over one second,
-    /// scaled by Time.deltaTime. The old source is stopped at the end. The loop can exit with the
-    /// new volume slightly under the target, for example at 0.98 of volume if the last frame lands
-    /// at 0.98 seconds.
+    /// scaled by Time.deltaTime. At the end the new source is set to the full volume and the old
+    /// source is stopped.
     /// </summary>
     private IEnumerator FadeTrack(AudioClip newClip, float volume)
     {
@@ -257,6 +256,7 @@ public class BGMcontroller : MonoBehaviour
                 timeElapsed += Time.deltaTime;
                 yield return null;
             }
+            audioSource2.volume = volume;
             audioSource1.Stop();
         }
         else
@@ -271,6 +271,7 @@ public class BGMcontroller : MonoBehaviour
                 timeElapsed += Time.deltaTime;
                 yield return null;
             }
+            audioSource1.volume = volume;
             audioSource2.Stop();
         }
     }

@@ -334,12 +334,14 @@ public class BankerMgr : MonoBehaviour
     }
 
     /// <summary>
-    /// Sets the flag so that the ExecuteConversion call below skips the panel and goes ahead.
+    /// Sets the flag so that the ExecuteConversion call below skips the panel and goes ahead. The
+    /// flag is cleared again even when the conversion stops early.
     /// </summary>
     public void ConfirmConversion()
     {
         confirmed = true;
         ExecuteConversion();
+        confirmed = false;
         CloseConfirmationPanel();
     }
 

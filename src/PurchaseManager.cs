@@ -106,8 +106,8 @@ public class PurchaseManager : MonoBehaviour
 						else
 							automationPage--;
 					}
-					pageText.text = "Page " + (automationPage + 1).ToString () + " of " + (numPages + 1).ToString ();
 				}
+				pageText.text = "Page " + (automationPage + 1).ToString () + " of " + (numPages + 1).ToString ();
 				break;
 			case 2:
 				numPages = Mathf.FloorToInt((float)(PurchaseDB.purchaseUnlocksIdList.Count - 1) / (float)unlocksBoxes.Length);
@@ -127,8 +127,8 @@ public class PurchaseManager : MonoBehaviour
 						else
 							unlocksPage--;
 					}
-					pageText.text = "Page " + (unlocksPage + 1).ToString () + " of " + (numPages + 1).ToString ();
 				}
+				pageText.text = "Page " + (unlocksPage + 1).ToString () + " of " + (numPages + 1).ToString ();
 				break;
 		}
 		// The navigation arrows are hidden when the tab fits on one page.
