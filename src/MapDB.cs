@@ -144,7 +144,7 @@ public class MapDB
                                 max_y = 7,
                                 floors = 2,
                                 killsRequired = 40,
-                                explorePrecentRequired = 0.50f,
+                                explorePercentRequired = 0.50f,
                                 collectionRequired = 6,
 
                                 baseDamage = 2,
@@ -252,7 +252,7 @@ public class MapDB
 
                             return data;
                         }
-                    // Tunnel maps award spaceAwarded and set explorePrecentRequired. That
+                    // Tunnel maps award spaceAwarded and set explorePercentRequired. That
                     // requirement climbs from 0.9 here to 0.975 at levels 10 and 11.
                     case MapType.tunnel:
                         {
@@ -268,7 +268,7 @@ public class MapDB
                                 max_y = 8,
                                 floors = 1,
                                 killsRequired = 60,
-                                explorePrecentRequired = 0.9f,
+                                explorePercentRequired = 0.9f,
 
                                 baseDamage = 6,
                                 baseBlock = 1f,
@@ -652,7 +652,7 @@ public class MapDB
                                 max_y = 8,
                                 floors = 1,
                                 killsRequired = 80,
-                                explorePrecentRequired = 0.91f,
+                                explorePercentRequired = 0.91f,
 
                                 baseDamage = 14,
                                 baseBlock = 2.5f,
@@ -1009,7 +1009,7 @@ public class MapDB
                                 max_y = 9,
                                 floors = 1,
                                 killsRequired = 90,
-                                explorePrecentRequired = 0.92f,
+                                explorePercentRequired = 0.92f,
 
                                 baseDamage = 25,
                                 baseBlock = 5,
@@ -1382,7 +1382,7 @@ public class MapDB
                                 max_y = 11,
                                 floors = 1,
                                 killsRequired = 100,
-                                explorePrecentRequired = 0.93f,
+                                explorePercentRequired = 0.93f,
 
                                 baseDamage = 50,
                                 baseBlock = 10,
@@ -1761,7 +1761,7 @@ public class MapDB
                                 max_y = 12,
                                 floors = 1,
                                 killsRequired = 125,
-                                explorePrecentRequired = 0.94f,
+                                explorePercentRequired = 0.94f,
 
                                 baseDamage = 80,
                                 baseBlock = 20,
@@ -2107,7 +2107,7 @@ public class MapDB
                                 max_y = 12,
                                 floors = 1,
                                 killsRequired = 150,
-                                explorePrecentRequired = 0.95f,
+                                explorePercentRequired = 0.95f,
 
                                 baseDamage = 100,
                                 baseBlock = 22.5f,
@@ -2445,7 +2445,7 @@ public class MapDB
                                 max_y = 13,
                                 floors = 1,
                                 killsRequired = 195,
-                                explorePrecentRequired = 0.96f,
+                                explorePercentRequired = 0.96f,
 
                                 baseDamage = 145,
                                 baseBlock = 31,
@@ -2746,7 +2746,7 @@ public class MapDB
                                 max_y = 13,
                                 floors = 1,
                                 killsRequired = 200,
-                                explorePrecentRequired = 0.965f,
+                                explorePercentRequired = 0.965f,
 
                                 baseDamage = 175,
                                 baseBlock = 35,
@@ -3036,7 +3036,7 @@ public class MapDB
                                 max_y = 14,
                                 floors = 1,
                                 killsRequired = 225,
-                                explorePrecentRequired = 0.97f,
+                                explorePercentRequired = 0.97f,
 
                                 baseDamage = 205,
                                 baseBlock = 42,
@@ -3184,7 +3184,7 @@ public class MapDB
                         }
                     case MapType.dungeon:
                         {
-                            // This dungeon sets killsRequired, explorePrecentRequired and
+                            // This dungeon sets killsRequired, explorePercentRequired and
                             // collectionRequired. The other dungeons from levels 2 to 9 set none
                             // of them.
                             MapData data = new MapData
@@ -3201,7 +3201,7 @@ public class MapDB
                                 max_y = 12,
                                 floors = 3,
                                 killsRequired = 350,
-                                explorePrecentRequired = 0.65f,
+                                explorePercentRequired = 0.65f,
                                 collectionRequired = 69,
 
                                 baseDamage = 140,
@@ -3371,7 +3371,7 @@ public class MapDB
                                 max_y = 15,
                                 floors = 1,
                                 killsRequired = 250,
-                                explorePrecentRequired = 0.975f,
+                                explorePercentRequired = 0.975f,
 
                                 baseEnemyStats = 350,
 
@@ -3683,7 +3683,7 @@ public class MapDB
                                 max_y = 15,
                                 floors = 1,
                                 killsRequired = 300,
-                                explorePrecentRequired = 0.975f,
+                                explorePercentRequired = 0.975f,
 
                                 baseEnemyStats = 400,
 
@@ -4079,7 +4079,7 @@ public class MapDB
                                 floors = 4,
                                 collectionRequired = 100,
                                 killsRequired = 200,
-                                explorePrecentRequired = 0.6f,
+                                explorePercentRequired = 0.6f,
 
                                 baseDamage = 270,
                                 baseBlock = 48,

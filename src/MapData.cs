@@ -25,7 +25,7 @@ public class MapData
     public int max_y; //maximum grid boundary
     public int floors;
     public int killsRequired; //number of kills required for emote monsters game
-    public float explorePrecentRequired; //percentage of mapped tiles required for emote monsters game
+    public float explorePercentRequired; //percentage of mapped tiles required for emote monsters game
     public int collectionRequired; //number of collectables required for emote monsters and heroquest
     public float baseDiveTime;
     public List<int> enemiesEncountered = new List<int>();
