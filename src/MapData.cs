@@ -245,12 +245,12 @@ public class MapData
     /// kills. For example, a chance of 0.03 over 100 kills gives 3, times the drop quantity; a
     /// result below 1 gives nothing.
     /// </summary>
-    public List<Drop> GetMassBattlesConsumableDrops(int numKills, double consumeableDropBonus = 1)
+    public List<Drop> GetMassBattlesConsumableDrops(int numKills, double consumableDropBonus = 1)
     {
         List<Drop> tempList = new List<Drop>();
         foreach (Drop drop in this.usableDrops.drops)
         {
-            int amount = (int)Math.Floor(drop.dropChance * consumeableDropBonus * numKills);
+            int amount = (int)Math.Floor(drop.dropChance * consumableDropBonus * numKills);
             if (amount > 0)
             {
                 tempList.Add(new Drop(drop.itemID, 0, amount * drop.quantity));
@@ -330,14 +330,14 @@ public class MapData
     /// Rolls once per drop per kill, so the number of drops can grow with both kills and the size
     /// of the table.
     /// </summary>
-    public List<Drop> GetSingleBattleConsumableDrops(int numKills, double consumeableDropBonus = 1)
+    public List<Drop> GetSingleBattleConsumableDrops(int numKills, double consumableDropBonus = 1)
     {
         List<Drop> tempDrops = new List<Drop>();
         for (int i = 0; i < numKills; i++)
         {
             foreach (Drop drop in this.usableDrops.drops)
             {
-                if (CustomFunctions.GetRandomNumber(0, 1) < drop.dropChance * consumeableDropBonus)
+                if (CustomFunctions.GetRandomNumber(0, 1) < drop.dropChance * consumableDropBonus)
                 {
                     tempDrops.Add(new Drop(drop.itemID, 0, drop.quantity));
 
