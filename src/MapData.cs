@@ -157,8 +157,8 @@ public class MapData
         // first determine base dive time based on number of completions
         int numCompletions = Convert.ToInt32(dungeon.metrics.GetMetricValue(MetricType.diveCompletions));
         float newTempo = (float)hero.GetDiveSpeedBonus(GM);
-        float reductionPerCompletion = 0.06f / GM.dungeonDiverMgr.divePerCompIncBonus;
-        float diveDuration = baseDiveTime * (1 + (numCompletions * reductionPerCompletion)) / newTempo;
+        float increasePerCompletion = 0.06f / GM.dungeonDiverMgr.divePerCompIncBonus;
+        float diveDuration = baseDiveTime * (1 + (numCompletions * increasePerCompletion)) / newTempo;
         float minDiveDuration = (diveDuration * GM.dungeonDiverMgr.diveFloorBonus);
 
         //next add hero power modifications
@@ -194,9 +194,9 @@ public class MapData
         // first determine base dive time based on number of completions
         int numCompletions = Convert.ToInt32(dungeon.metrics.GetMetricValue(MetricType.diveCompletions));
         float newTempo = (float)hero.GetDiveSpeedBonus(GM);
-        float reductionPerCompletion = 0.05f / GM.dungeonDiverMgr.divePerCompIncBonus;
+        float increasePerCompletion = 0.05f / GM.dungeonDiverMgr.divePerCompIncBonus;
 
-        float diveDuration = baseDiveTime * (1 + (numCompletions * reductionPerCompletion)) / newTempo;
+        float diveDuration = baseDiveTime * (1 + (numCompletions * increasePerCompletion)) / newTempo;
         float diveFloor = (diveDuration * GM.dungeonDiverMgr.diveFloorBonus);
 
         return diveFloor;
