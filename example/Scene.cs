@@ -92,7 +92,7 @@ public static class Scene
         foreach (int id in new[] { 51, 60, 65, 71 })
             Child("FortressMgr", "Building " + id).AddComponent<BuildingSlot>().buildingID = id;
 
-        // Computing (issue 7): the mainframe's 63 cells, the chip boxes, foundry slots, component
+        // Computing: the mainframe's 63 cells, the chip boxes, foundry slots, component
         // boxes, upgrade boxes, the effect and metric rows, and the arrays of the mainframe screens.
         {
             ComputingMgr computing = Host.Find("ComputingMgr").GetComponent<ComputingMgr>();
@@ -196,7 +196,7 @@ public static class Scene
             Host.SetArrayLength(typeof(ComputingMgr), "compDetailsCostBoxes", 2);
         }
 
-        // Skills (issue 10): the three slot grids, the effect boxes of the details panel, the
+        // Skills: the three slot grids, the effect boxes of the details panel, the
         // loadout preview entries and the loadout slot buttons, numbered from 1.
         SkillManager skillMgr = Host.Find("SkillManager").GetComponent<SkillManager>();
         // The damage type's text sits under its icon, which a skill with no damage type hides.
@@ -260,7 +260,7 @@ public static class Scene
 
         // The maps' unlocks: the queued-builds box shows once a secret map unlocks queued builds.
         Hide("FortressMgr/foremanQueuedBuildsBox");
-        // Computing (issue 7): the detail, install, preview, metrics and overlay windows.
+        // Computing: the detail, install, preview, metrics and overlay windows.
         Hide("ComputingMgr/compDetailsPanel");
         Hide("ComputingMgr/cellDetailsPanel");
         Hide("ComputingMgr/installComponentPanel");
