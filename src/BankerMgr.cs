@@ -579,16 +579,16 @@ public class BankerMgr : MonoBehaviour
         //these numbers get better at each banker level.
         //this is the going up list
         upRateValue = new() { 20, 22, 24, 100, 100 };
-        double convType = 0.95;
+        double rateFactor = 0.95;
         for (int i = 0; i < bankerFeature.level; i++)
         {
             for(int cycle = 0; cycle < 5; cycle++)
             {
-                upRateValue[cycle] *= convType;
+                upRateValue[cycle] *= rateFactor;
             }
             // Raising the factor to the power 0.9 moves it toward 1. For example, 0.95 becomes
             // about 0.955, so each later level cuts rates slightly less.
-            convType = System.Math.Pow(convType, 0.9);
+            rateFactor = System.Math.Pow(rateFactor, 0.9);
         }
         //can't go below 12
         for(int cycle = 0; cycle < upRateValue.Count; cycle++)
@@ -601,16 +601,16 @@ public class BankerMgr : MonoBehaviour
 
         //going down list
         downRateValue = new() { 4, 4, 5, 5.5, 6 };
-        convType = 1.04;
+        rateFactor = 1.04;
         for (int i = 0; i < bankerFeature.level; i++)
         {
             for (int cycle = 0; cycle < 5; cycle++)
             {
-                downRateValue[cycle] *= convType;
+                downRateValue[cycle] *= rateFactor;
             }
             // The down factor starts at 1.04 and also moves toward 1. Any down rate above 8 is
             // then capped at 8.
-            convType = System.Math.Pow(convType, 0.95);
+            rateFactor = System.Math.Pow(rateFactor, 0.95);
         }
         //can't go above 8
         for (int cycle = 0; cycle < downRateValue.Count; cycle++)
