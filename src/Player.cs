@@ -57,15 +57,15 @@ public class Player
         return GetResource(res.type).amount >= res.amount;
     }
 
-    public void GainResource(Resource res, GameManager GM, bool flag = false)
+    public void GainResource(Resource res, GameManager GM, bool ignoreCap = false)
     {
-        GetResource(res.type).Gain(res.amount, GM, flag);
+        GetResource(res.type).Gain(res.amount, GM, ignoreCap);
     }
 
-    public void GainResource(ResourceType type, double amount, GameManager GM, bool flag1 = false, bool flag2 = false, bool flag3 = false)
+    public void GainResource(ResourceType type, double amount, GameManager GM, bool ignoreCap = false, bool flag2 = false, bool flag3 = false)
     {
-        // flag1 lets the gain pass the storage cap; the other flags are the callers' own notes.
-        GetResource(type).Gain(amount, GM, flag1);
+        // ignoreCap lets the gain pass the storage cap; the other flags are the callers' own notes.
+        GetResource(type).Gain(amount, GM, ignoreCap);
     }
 
     public GameFeature GetFeature(Feature feature)
