@@ -123,7 +123,7 @@ public class OverviewManager : MonoBehaviour
         GM.pageMgr.UpdatePages();
         // Shows the count from UpdatePages, which must run first. This replaces the "0 / 42"
         // written by UpdateOverviewProgress just above.
-        ATfragmentText.text = GM.pageMgr.currentPagess.ToString() + " / 42";
+        ATfragmentText.text = GM.pageMgr.currentPages.ToString() + " / 42";
         // The tooltip key must match the name of the object whose PopupHolder asks for it.
         GM.tooltipPopup.tooltips["ATfragmentInfo"] = "Awesome Theory fragments are powerful and provide huge bonuses.  " + GM.pageMgr.totalPages.ToString() + " are current obtainable.\n\nClick this button for more details";
     }

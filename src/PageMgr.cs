@@ -13,7 +13,7 @@ public class PageMgr : MonoBehaviour
     public TMP_Text pageNameText;
     public TMP_Text pageDescText;
     public TMP_Text pageBonusText;
-    public int currentPagess;
+    public int currentPages;
 
     public void ClosePageWindow()
     {
@@ -41,10 +41,10 @@ public class PageMgr : MonoBehaviour
     public void UpdatePages()
     {
         // Recounted from scratch each call, so calling it repeatedly does not inflate the count.
-        currentPagess = 0;
+        currentPages = 0;
 
         if (GM.player.blacksmith.GetFeatureUpgrade(2000).level > 0)
-            currentPagess++;
+            currentPages++;
     }
 }
 
