@@ -140,15 +140,15 @@ public class Player
     /// multiplier, since GetTalentBonus(hero) alone is the bonus part, the fraction that
     /// ExecuteCombatEffects reads for talent 7053). No hero with the talent gives arg4.
     /// </summary>
-    public double TalentBonusRollUp(List<Hero> heroes, int talentID, int arg3, int arg4)
+    public double TalentBonusRollUp(List<Hero> heroes, int talentID, int extraLevels, int baseValue)
     {
-        double total = arg4;
+        double total = baseValue;
         foreach (Hero hero in heroes)
         {
             Talent talent = hero.GetTalent(talentID);
             if (talent != null && talent.level > 0)
             {
-                total *= talent.GetTalentBonus(hero, false, arg3);
+                total *= talent.GetTalentBonus(hero, false, extraLevels);
             }
         }
         return total;
