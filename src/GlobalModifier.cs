@@ -843,10 +843,10 @@ public class GlobalModifier
                     GM.player.fortress.GetFeatureUpgradeValue(300), Feature.fortress, "Fortress Upgrade 300");
                 break;
             case GlobalModTypes.freeRerollChance:
-                AchievementGroupData agdSteelTrap4 = GM.GetAchievementData(5100);
-                if (GM.player.IsAchievementComplete(agdSteelTrap4, 4))
+                AchievementGroupData agdMultitasker2 = GM.GetAchievementData(5100);
+                if (GM.player.IsAchievementComplete(agdMultitasker2, 4))
                 {
-                    AddMultValue(agdSteelTrap4.GetTierBonus(4), Feature.achievements, agdSteelTrap4.groupName);
+                    AddMultValue(agdMultitasker2.GetTierBonus(4), Feature.achievements, agdMultitasker2.groupName);
                 }
                 break;
             case GlobalModTypes.fusionCost:
@@ -1238,10 +1238,10 @@ public class GlobalModifier
                 }
                 break;
             case GlobalModTypes.rerollQuality:
-                AchievementGroupData agdSteelTrap5 = GM.GetAchievementData(5100);
-                if (GM.player.IsAchievementComplete(agdSteelTrap5, 6))
+                AchievementGroupData agdMultitasker3 = GM.GetAchievementData(5100);
+                if (GM.player.IsAchievementComplete(agdMultitasker3, 6))
                 {
-                    AddMultValue(agdSteelTrap5.GetTierBonus(6), Feature.achievements, agdSteelTrap5.groupName);
+                    AddMultValue(agdMultitasker3.GetTierBonus(6), Feature.achievements, agdMultitasker3.groupName);
                 }
                 break;
             case GlobalModTypes.researchEfficiency:
