@@ -742,14 +742,14 @@ public class GlobalModifier
                 AddMultValue(GM.player.blacksmith.GetFeatureUpgValue(700), Feature.blacksmith, "Blacksmith Feature Upgrade 700");
                 break;
             case GlobalModTypes.discoveryProgress:
-                AchievementGroupData agdSpecialtyBlacksmth = GM.GetAchievementData(5020);
-                if (GM.player.IsAchievementComplete(agdSpecialtyBlacksmth, 2))
+                AchievementGroupData agdSpecialtyBlacksmith = GM.GetAchievementData(5020);
+                if (GM.player.IsAchievementComplete(agdSpecialtyBlacksmith, 2))
                 {
-                    AddMultValue(agdSpecialtyBlacksmth.GetTierBonus(2), Feature.achievements, agdSpecialtyBlacksmth.groupName);
+                    AddMultValue(agdSpecialtyBlacksmith.GetTierBonus(2), Feature.achievements, agdSpecialtyBlacksmith.groupName);
                 }
-                if (GM.player.IsAchievementComplete(agdSpecialtyBlacksmth, 6))
+                if (GM.player.IsAchievementComplete(agdSpecialtyBlacksmith, 6))
                 {
-                    AddMultValue(agdSpecialtyBlacksmth.GetTierBonus(6), Feature.achievements, agdSpecialtyBlacksmth.groupName);
+                    AddMultValue(agdSpecialtyBlacksmith.GetTierBonus(6), Feature.achievements, agdSpecialtyBlacksmith.groupName);
                 }
                 AddMultValue(GM.player.blacksmith.GetFeatureUpgValue(300), Feature.blacksmith, "Blacksmith Feature Upgrade 903");
                 break;
