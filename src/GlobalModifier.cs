@@ -1302,8 +1302,7 @@ public class GlobalModifier
                 {
                     AddMultValue(agdUptime4.GetTierBonus(4), Feature.achievements, agdUptime4.groupName);
                 }
-                Building buildingUniversity = GM.player.fortress.GetBuilding(15);
-                BuildingUpgrade buildingUpgradeFactionSpots = buildingUniversity.GetBuildingUpgrade(2);
+                BuildingUpgrade buildingUpgradeFactionSpots = GM.player.fortress.GetBuilding(15).GetBuildingUpgrade(2);
                 // The effect amount is only used once the upgrade has at least one level, so an
                 // unbought upgrade adds nothing here.
                 if (buildingUpgradeFactionSpots.level > 0)
