@@ -1302,12 +1302,12 @@ public class GlobalModifier
                 {
                     AddMultValue(agdUptime4.GetTierBonus(4), Feature.achievements, agdUptime4.groupName);
                 }
-                BuildingUpgrade buildingUpgradeFactionSpots = GM.player.fortress.GetBuilding(15).GetBuildingUpgrade(2);
+                BuildingUpgrade buildingUpgradeTravelSpeed = GM.player.fortress.GetBuilding(15).GetBuildingUpgrade(2);
                 // The effect amount is only used once the upgrade has at least one level, so an
                 // unbought upgrade adds nothing here.
-                if (buildingUpgradeFactionSpots.level > 0)
+                if (buildingUpgradeTravelSpeed.level > 0)
                 {
-                    AddMultValue(buildingUpgradeFactionSpots.effectAmount, Feature.fortress, "Portal Room Building Upgrade");
+                    AddMultValue(buildingUpgradeTravelSpeed.effectAmount, Feature.fortress, "Portal Room Building Upgrade");
                 }
                 break;
             case GlobalModTypes.workerEffectiveness:
