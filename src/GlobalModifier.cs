@@ -866,22 +866,22 @@ public class GlobalModifier
                 AchievementGroupData agdFusionGenius = GM.GetAchievementData(5500);
                 // Each completed tier of this group adds 0.05 to one combined entry instead of one
                 // entry per tier. All three tiers give 1.15, and none gives no entry.
-                double fusionGenian = 1;
+                double fusionGeniusBonus = 1;
                 if (GM.player.IsAchievementComplete(agdFusionGenius, 2))
                 {
-                    fusionGenian += 0.05;
+                    fusionGeniusBonus += 0.05;
                 }
                 if (GM.player.IsAchievementComplete(agdFusionGenius, 4))
                 {
-                    fusionGenian += 0.05;
+                    fusionGeniusBonus += 0.05;
                 }
                 if (GM.player.IsAchievementComplete(agdFusionGenius, 6))
                 {
-                    fusionGenian += 0.05;
+                    fusionGeniusBonus += 0.05;
                 }
-                if(fusionGenian > 1)
+                if(fusionGeniusBonus > 1)
                 {
-                    AddMultValue(fusionGenian, Feature.achievements, agdFusionGenius.groupName);
+                    AddMultValue(fusionGeniusBonus, Feature.achievements, agdFusionGenius.groupName);
                 }
                 AddMultValue(GM.player.blacksmith.GetFeatureUpgValue(1200), Feature.blacksmith, "Blacksmith Feature Upgrade 1200");
                 break;
