@@ -4,7 +4,7 @@ using UnityEngine;
 
 // The combat manager: the combatants of the active event's battle, their targets and the damage
 // rules. Its turn code, which has no file here, carries out each effect of a skill or item through
-// ExecuteCombatEffects.ExececuteCombatEffect. When a new skill starts, that turn code sets
+// ExecuteCombatEffects.ExecuteCombatEffect. When a new skill starts, that turn code sets
 // ExecuteCombatEffects.charTargetList to null before the skill's first effect, so that
 // BuildTargetList below picks the skill's targets; effects with carryOverTargets keep them for the
 // next effect of the same skill.

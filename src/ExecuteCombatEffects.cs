@@ -282,7 +282,7 @@ public class ExecuteCombatEffects : MonoBehaviour
     
     //Final method run when it's time to execute a skill or an item effect
     //Depending on source and effect type, different methods are run
-    public void ExececuteCombatEffect(Character character, CombatEffect effect, ItemData itemData, SkillData skillData)
+    public void ExecuteCombatEffect(Character character, CombatEffect effect, ItemData itemData, SkillData skillData)
     {
         // A null caster is replaced with a placeholder character of type None, and a non-hero
         // caster gets a blank Hero. This keeps the hero-only lookups below from working on null.

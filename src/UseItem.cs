@@ -17,7 +17,7 @@ public class UseItem : MonoBehaviour
         combatEffects.charTargetList = null;
         foreach (CombatEffect effect in data.itemEffects)
         {
-            combatEffects.ExececuteCombatEffect(user, effect, data, null);
+            combatEffects.ExecuteCombatEffect(user, effect, data, null);
         }
         combatEffects.charTargetList = actionTargets;
 

@@ -35,7 +35,7 @@ public class CombatTests
         fx.charTargetList = null;
         foreach (CombatEffect effect in data.skillEffects)
         {
-            fx.ExececuteCombatEffect(user, effect, null, data);
+            fx.ExecuteCombatEffect(user, effect, null, data);
         }
     }
 
@@ -90,7 +90,7 @@ public class CombatTests
         buff.modAmount = 5;
 
         fx.charTargetList = null;
-        fx.ExececuteCombatEffect(hero, rally, null, hero.GetSkill(3, false).GetData());
+        fx.ExecuteCombatEffect(hero, rally, null, hero.GetSkill(3, false).GetData());
         Assert.Equal(1.2, hero.GetBuffValue(GlobalModTypes.damageAll), 6);
         Assert.Equal(1.2, hero.GetCombatModRollup(GlobalModTypes.damageAll, gm), 6);
         Assert.Equal(1, hero.metrics.GetMetricValue(MetricType.buffsGiven));
