@@ -95,11 +95,11 @@ public class ExecuteCombatEffects : MonoBehaviour
                         // which moves the attacker's skill forward. A value of 0.3 removes 30
                         // percent of the damage and applies minus 30 percent of the skill's
                         // cooldown.
-                        double cdRecduction = t.GetTalentBonus(hero);
-                        double percentReduce = damage * cdRecduction;
+                        double cdReduction = t.GetTalentBonus(hero);
+                        double percentReduce = damage * cdReduction;
                         damage -= percentReduce;
-                        charSource.GetEquippedSkill(skillData.id).Cooldown(skillData.cooldown * (float)cdRecduction * -1, hero);
-                        hero.GetBattleSlot(GM.exploreUI).CooldownSkill(skillData.cooldown * (float)cdRecduction * -1);
+                        charSource.GetEquippedSkill(skillData.id).Cooldown(skillData.cooldown * (float)cdReduction * -1, hero);
+                        hero.GetBattleSlot(GM.exploreUI).CooldownSkill(skillData.cooldown * (float)cdReduction * -1);
                         hero.GetBattleSlot(GM.exploreUI).TalentTrigger(t.id);
                     }
                 }
