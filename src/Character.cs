@@ -300,7 +300,7 @@ public class Character
     }
 
     // Only a dead character comes back, with hp (at least 1, at most its max HP).
-    public void Ressurect(GameManager GM, double hp)
+    public void Resurrect(GameManager GM, double hp)
     {
         if (status != CombatStatus.dead)
         {

@@ -670,7 +670,7 @@ public class ExecuteCombatEffects : MonoBehaviour
                     {
                         // A syphon revives one dead enemy, if there is one, with half of the total
                         // damage.
-                        deadEnemy.Ressurect(GM, totalDmg * 0.5);
+                        deadEnemy.Resurrect(GM, totalDmg * 0.5);
                     }
                 }
                 // Combat end is checked once after all damage from this effect, not after each
@@ -911,7 +911,7 @@ public class ExecuteCombatEffects : MonoBehaviour
             case CombatEffectType.resurrect:
                 foreach (Character target in charTargetList)
                 {
-                    target.Ressurect(GM, target.GetStat(Stats.maxHP).calculatedValue * effect.baseEffect * dmgBonus);
+                    target.Resurrect(GM, target.GetStat(Stats.maxHP).calculatedValue * effect.baseEffect * dmgBonus);
                     target.GetBattleSlot(GM.exploreUI).Rez();
                 }
                 break;
