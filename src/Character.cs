@@ -87,9 +87,9 @@ public class Character
     }
 
     // A chance is the part of the character's combat rollup above 1: a rollup of 1.25 is a 25
-    // percent chance. flag (rolled against a skill) and damageType name what the chance is
+    // percent chance. isSkill (rolled against a skill) and damageType name what the chance is
     // rolled against; no bonus here depends on them.
-    public float CalcCombatChance(GlobalModTypes modType, GameManager GM, bool flag, DamageType damageType)
+    public float CalcCombatChance(GlobalModTypes modType, GameManager GM, bool isSkill, DamageType damageType)
     {
         return (float)(GetCombatModRollup(modType, GM) - 1);
     }
