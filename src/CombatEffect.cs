@@ -48,7 +48,6 @@ public class CombatEffect
     public void AddStatus(StatusEffect effect)
     {
         // The status is stored as a copy built with true as the third constructor argument.
-        StatusEffect newStatus = new StatusEffect(effect.statusEffect, (float)effect.durationLeft, true);
-        statusEffect = newStatus;
+        statusEffect = new StatusEffect(effect.statusEffect, effect.durationLeft, true);
     }
 }
