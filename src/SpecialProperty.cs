@@ -354,28 +354,28 @@ public class SpecialProperty
     }
 
     /// <summary>
-    /// Despite the names, low holds the highest possible value and high holds the lowest. Below the
+    /// max holds the highest possible value and min holds the lowest. Below the
     /// max, each step is a fifteenth of the range times the square root of bonus and a random 0.95
     /// to 1.04.
     /// </summary>
     public double BlacksmithEnhanceProperty(ItemData data, Rarity itemRarity, double itemLevel, int times, double bonus)
     {
-        double low = this.GetHighestPossibleValue(data, itemRarity, itemLevel);
-        double high = this.GetLowestPossibleValue(data, itemRarity);
+        double max = this.GetHighestPossibleValue(data, itemRarity, itemLevel);
+        double min = this.GetLowestPossibleValue(data, itemRarity);
 
-        double boost = ((low - high) / 15) * CustomFunctions.GetRandomNumber(.95, 1.04) * Math.Sqrt(bonus);
+        double boost = ((max - min) / 15) * CustomFunctions.GetRandomNumber(.95, 1.04) * Math.Sqrt(bonus);
 
         // At or past the max, enhancing continues with much smaller steps: the divisor is 130 + 5
         // × times, so times 4 gives a 150th of the range.
-        if (this.value >= low)
+        if (this.value >= max)
         {
             double count = 130 + (times * 5);
-            boost = ((low - high) / count) * CustomFunctions.GetRandomNumber(.95, 1.04) * Math.Sqrt(bonus);
+            boost = ((max - min) / count) * CustomFunctions.GetRandomNumber(.95, 1.04) * Math.Sqrt(bonus);
         }
-        else if ((boost + this.value) > low)
+        else if ((boost + this.value) > max)
         {
             // boost up to the highest possible value
-            boost = low - this.value;
+            boost = max - this.value;
         }
 
         this.value += boost;
