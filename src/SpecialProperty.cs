@@ -408,8 +408,7 @@ public class SpecialProperty
         }
         else
         {
-            SpecialProperty prop = new SpecialProperty(po.bonus, po.value, 1);
-            var valueList = this.GetInitialPropertyRange(prop.value, equip);
+            var valueList = this.GetInitialPropertyRange(po.value, equip);
 
             return valueList[0];
         }
@@ -437,8 +436,7 @@ public class SpecialProperty
         } 
         else
         {
-            SpecialProperty prop = new SpecialProperty(po.bonus, po.value, 1f);
-            var valueList = this.GetInitialPropertyRange(prop.value, equip);
+            var valueList = this.GetInitialPropertyRange(po.value, equip);
             return valueList[1];
         }
     }
