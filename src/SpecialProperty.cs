@@ -397,14 +397,14 @@ public class SpecialProperty
         if (po == null)
         {
             // fresh calc for Artisan
-            var valueList2 = this.GetPropertyValueRange(equip);
-            return valueList2[0];
+            var valueList = this.GetPropertyValueRange(equip);
+            return valueList[0];
         }
         else if (po.value == 0)
         {
             // fresh calc for Artisan
-            var valueList2 = this.GetPropertyValueRange(equip);
-            return valueList2[0];
+            var valueList = this.GetPropertyValueRange(equip);
+            return valueList[0];
         }
         else
         {
@@ -425,14 +425,14 @@ public class SpecialProperty
         if (po == null)
         {
             // fresh calc for Artisan
-            var valueList2 = GetPropertyValueRange(equip);
-            return valueList2[1];
+            var valueList = GetPropertyValueRange(equip);
+            return valueList[1];
         }
         else if (po.value == 0)
         {
             // fresh calc for Artisan
-            var valueList2 = GetPropertyValueRange(equip);
-            return valueList2[1];
+            var valueList = GetPropertyValueRange(equip);
+            return valueList[1];
         } 
         else
         {
