@@ -133,13 +133,13 @@ public class ExecuteCombatEffects : MonoBehaviour
                     // The self damage is 5 percent of the damage dealt, capped at a tenth of the
                     // caster's max HP. For example, 3000 damage against 500 max HP gives 150,
                     // which is capped to 50.
-                    double recoveryAmt = damage * 0.05;
-                    if (recoveryAmt > charSource.GetStat(Stats.maxHP).calculatedValue / 10)
+                    double selfDamageAmt = damage * 0.05;
+                    if (selfDamageAmt > charSource.GetStat(Stats.maxHP).calculatedValue / 10)
                     {
-                        recoveryAmt = charSource.GetStat(Stats.maxHP).calculatedValue / 10;
+                        selfDamageAmt = charSource.GetStat(Stats.maxHP).calculatedValue / 10;
                     }
-                    charSource.TakeDamage(recoveryAmt, 2, DamageSource.skill, GM, charSource);
-                    charSource.GetBattleSlot(GM.exploreUI).Damaged(recoveryAmt, skillData.element);
+                    charSource.TakeDamage(selfDamageAmt, 2, DamageSource.skill, GM, charSource);
+                    charSource.GetBattleSlot(GM.exploreUI).Damaged(selfDamageAmt, skillData.element);
                     charSource.ApplyStatusEffect(new StatusEffect(StatusEffects.burn, 10, false), 0, GM);
                 }
 
