@@ -70,7 +70,7 @@ public class CombatMgr : MonoBehaviour
     // attacks (a skill's own bonus is in the effect's bonus already), bosses; then the target's
     // resistance to the element and the hit strength: a miss does nothing, a deflected hit half,
     // a critical hit 1.5 times with the crit bonuses. skillType changes nothing here.
-    public double CalculateDamageModifier(Character source, Character target, DamageType damageType, DamageSource damageSource, Element element, int missStrength, SkillType skillType)
+    public double CalculateDamageModifier(Character source, Character target, DamageType damageType, DamageSource damageSource, Element element, int hitStrength, SkillType skillType)
     {
         double modifier = source.GetCombatModRollup(GlobalModTypes.damageAll, GM) / target.GetCombatModRollup(GlobalModTypes.defendAll, GM);
 
@@ -107,7 +107,7 @@ public class CombatMgr : MonoBehaviour
 
         modifier /= target.GetElementalAffinity(element).GetEffectiveValue();
 
-        switch (missStrength)
+        switch (hitStrength)
         {
             case 0:
                 modifier = 0;

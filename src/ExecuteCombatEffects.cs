@@ -30,14 +30,14 @@ public class ExecuteCombatEffects : MonoBehaviour
         DamageSource source = DamageSource.regular;
         // Hit strength passed on to the modifier and to TakeDamage; 2 is the normal-hit value and
         // is used for items and roamers.
-        int missStrength = 2; //Normal
+        int hitStrength = 2; //Normal
 
         switch (effect.effectSource)
         {
             //Skill damage affected by stats, items (mainly generic helpers), traits/talents
             case EffectSource.skill:
                 source = DamageSource.skill;
-                missStrength = GM.combat.CheckForHitStrengthorMiss(charSource, charTarget, skillData.damageType, true);
+                hitStrength = GM.combat.CheckForHitStrengthorMiss(charSource, charTarget, skillData.damageType, true);
 
                 if (charSource.type == CombatantType.Hero)
                 {
@@ -79,7 +79,7 @@ public class ExecuteCombatEffects : MonoBehaviour
                 // modifier of 1.5 give 180, so the result lies between 171 and 189.
                 damage = dmgBonus
                     * GM.combat.CalculateDamageRoll(charSource, charTarget, skillData.damageType)
-                    * GM.combat.CalculateDamageModifier(charSource, charTarget, skillData.damageType, DamageSource.skill, element, missStrength, SkillType.technique)
+                    * GM.combat.CalculateDamageModifier(charSource, charTarget, skillData.damageType, DamageSource.skill, element, hitStrength, SkillType.technique)
                     * CustomFunctions.GetRandomNumber(0.95, 1.05);
 
                 // This talent check runs before the calculateOnly return, so a preview of the
@@ -204,7 +204,7 @@ public class ExecuteCombatEffects : MonoBehaviour
         }
         
         //Apply damage to target character and return the amount of damage done
-        charTarget.TakeDamage(damage, missStrength, source, GM, charSource);
+        charTarget.TakeDamage(damage, hitStrength, source, GM, charSource);
 
         // Kills are counted only when this hit leaves the target dead and the source is a hero.
         if (charTarget.status == CombatStatus.dead && charSource.type == CombatantType.Hero)
