@@ -82,7 +82,7 @@ public class ComputingMgr : MonoBehaviour
     [SerializeField] private Image compDetailsMiniImage;
     [SerializeField] private CostBoxSimple[] compDetailsCostBoxes;
     [SerializeField] private Button compDetailsFabricateBtn;
-    private ComponentBox selectedComponenetBox;
+    private ComponentBox selectedComponentBox;
 
 
     [Header("Mainframe Tab")]
@@ -999,8 +999,8 @@ public class ComputingMgr : MonoBehaviour
 
         if (!quick)
         {
-            selectedComponenetBox.UpdateCost();
-            ShowCompDetailsPanel(selectedComponent, selectedComponenetBox);
+            selectedComponentBox.UpdateCost();
+            ShowCompDetailsPanel(selectedComponent, selectedComponentBox);
         }
 
         UpdateChipValues();
@@ -2006,7 +2006,7 @@ public class ComputingMgr : MonoBehaviour
         CustomFunctions.ShowObject(compDetailsPanel.gameObject, 0.5f, GM.player.settings.IsEnabled(SettingType.leanTween));
 
         selectedComponent = whichComp;
-        selectedComponenetBox = box;
+        selectedComponentBox = box;
 
         ComponentData data = new ComponentData(selectedComponent);
 
