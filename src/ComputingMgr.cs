@@ -1078,13 +1078,13 @@ public class ComputingMgr : MonoBehaviour
 
         ComputeUpgrade upg1 = GM.player.computing.GetUpgrade(970);
 
-        double chipsDiscarded = compute.GetDiscarded();
+        double computeDiscarded = compute.GetDiscarded();
 
         // Upgrade 970 scales XP by a log of the total compute discarded, but only once more than
         // 10 has been discarded.
-        if (upg1.level > 0 && chipsDiscarded > 10)
+        if (upg1.level > 0 && computeDiscarded > 10)
         {
-            xpAmount = xpAmount * upg1.GetLogBonus((float)chipsDiscarded);
+            xpAmount = xpAmount * upg1.GetLogBonus((float)computeDiscarded);
         }
 
         // GainXP returning true is treated as a level-up. Chips, foundry slots and cell lock
