@@ -1076,15 +1076,15 @@ public class ComputingMgr : MonoBehaviour
             GM.player.GainResource(new Resource(ResourceType.particles, 1), GM);
         }
 
-        ComputeUpgrade upg1 = GM.player.computing.GetUpgrade(970);
+        ComputeUpgrade upg = GM.player.computing.GetUpgrade(970);
 
         double computeDiscarded = compute.GetDiscarded();
 
         // Upgrade 970 scales XP by a log of the total compute discarded, but only once more than
         // 10 has been discarded.
-        if (upg1.level > 0 && computeDiscarded > 10)
+        if (upg.level > 0 && computeDiscarded > 10)
         {
-            xpAmount = xpAmount * upg1.GetLogBonus((float)computeDiscarded);
+            xpAmount = xpAmount * upg.GetLogBonus((float)computeDiscarded);
         }
 
         // GainXP returning true is treated as a level-up. Chips, foundry slots and cell lock
@@ -1332,11 +1332,11 @@ public class ComputingMgr : MonoBehaviour
     {
         double computeMult = 1;
 
-        ComputeUpgrade upg1 = GM.player.computing.GetUpgrade(980);
+        ComputeUpgrade upg = GM.player.computing.GetUpgrade(980);
 
-        if (compute.amount > 10 && upg1.level > 0)
+        if (compute.amount > 10 && upg.level > 0)
         {
-            computeMult = computeMult * upg1.GetLogBonus((float)compute.amount);
+            computeMult = computeMult * upg.GetLogBonus((float)compute.amount);
         }
 
         GM.player.computing.effectiveCompute = GM.player.computing.currentCompute * (float)computeMult;
@@ -2405,10 +2405,10 @@ public class ComputingMgr : MonoBehaviour
         componentCostBonus = GM.GetGlobalModValue(GlobalModTypes.compComponentCost, true, ModType.mult);
         componentPowerBonus = GM.GetGlobalModValue(GlobalModTypes.compComponentPower, true, ModType.mult);
         // Certified Components (upgrade 1000) adds its log base 6 bonus of the components owned.
-        ComputeUpgrade upg1 = GM.player.computing.GetUpgrade(1000);
-        if (upg1.level > 0)
+        ComputeUpgrade upg = GM.player.computing.GetUpgrade(1000);
+        if (upg.level > 0)
         {
-            componentPowerBonus = componentPowerBonus * upg1.GetLogBonus(GM.player.computing.components.Sum(c => c.amount));
+            componentPowerBonus = componentPowerBonus * upg.GetLogBonus(GM.player.computing.components.Sum(c => c.amount));
         }
         double oldCompute = globalComputeBonus;
         globalComputeBonus = GM.GetGlobalModValue(GlobalModTypes.compGlobalCompute, true, ModType.mult) * heroBonus * workerBonus;
