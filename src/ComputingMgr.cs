@@ -1527,7 +1527,7 @@ public class ComputingMgr : MonoBehaviour
 
         selectedInstallComponent = compList[which];
 
-        ComponentData eff = new ComponentData(selectedInstallComponent);
+        ComponentData data = new ComponentData(selectedInstallComponent);
 
         if (selectedCell.component == null)
         {
@@ -1546,7 +1546,7 @@ public class ComputingMgr : MonoBehaviour
         selectedCell.previewComponent = new Component(selectedInstallComponent, 0);
         BuildMainframeValues(true);
 
-        newPreviewImage.sprite = eff.GetImage();
+        newPreviewImage.sprite = data.GetImage();
 
         oldHeatText.text = DisplayConversions.FormatComputeValue(GM.player.computing.currentHeat, ComponentType.heat);
         oldPowerText.text = DisplayConversions.FormatComputeValue(GM.player.computing.GetCurrentPower(false), ComponentType.powerSource);
