@@ -1382,8 +1382,6 @@ public class ComputingMgr : MonoBehaviour
 
     public void HighlightCells(MainframeCell cell, bool turnOn)
     {
-        List<MainframeCell> temp;
-
         if (!turnOn)
         {
             foreach (MainframeCell c in mainframeCells)
@@ -1416,9 +1414,7 @@ public class ComputingMgr : MonoBehaviour
             return;
         }
 
-        temp = GetAffectedCells(cell, pattern);
-
-        foreach (MainframeCell c in temp)
+        foreach (MainframeCell c in GetAffectedCells(cell, pattern))
         {
             c.EnableEffectedGlow();
         }
