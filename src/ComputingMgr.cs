@@ -1481,10 +1481,10 @@ public class ComputingMgr : MonoBehaviour
         int start = currentUpgPage * computeUpgBoxes.Length;
         int r = 0;
 
-        int temp = 0;
+        int index = 0;
         foreach (int id in upgradeIdList)
         {
-            if (temp >= start)
+            if (index >= start)
             {
                 computeUpgBoxes[r].LoadUpgrade(GM.player.computing.GetUpgrade(id));
                 r++;
@@ -1494,7 +1494,7 @@ public class ComputingMgr : MonoBehaviour
             {
                 break;
             }
-            temp++;
+            index++;
         }
 
         for (; r < computeUpgBoxes.Length; r++)
