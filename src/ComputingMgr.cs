@@ -856,11 +856,11 @@ public class ComputingMgr : MonoBehaviour
 
             // Both ids are read before either install call, because the installs overwrite what is
             // stored at those coordinates.
-            int c = comp1.id;
-            int d = comp2.id;
+            int id1 = comp1.id;
+            int id2 = comp2.id;
 
-            GM.player.computing.InstallComponent(c, swapList[1].x_coord, swapList[1].y_coord);
-            GM.player.computing.InstallComponent(d, swapList[0].x_coord, swapList[0].y_coord);
+            GM.player.computing.InstallComponent(id1, swapList[1].x_coord, swapList[1].y_coord);
+            GM.player.computing.InstallComponent(id2, swapList[0].x_coord, swapList[0].y_coord);
 
 
         }
