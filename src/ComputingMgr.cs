@@ -1031,12 +1031,12 @@ public class ComputingMgr : MonoBehaviour
     /// a small chance to give one particle, rising from 0.25% to 15%. Unknown types give 0 XP at
     /// the 0.25% chance.
     /// </summary>
-    public void GainComputingXP(ResourceType chipID)
+    public void GainComputingXP(ResourceType chipType)
     {
         double xpAmount = 0;
         float particleChance = 0.0025f;
 
-        switch (chipID)
+        switch (chipType)
         {
             case ResourceType.chip1:
                 xpAmount = 12.5;
