@@ -86,7 +86,7 @@ public class SpecialProperty
     ///</returns>
     public List<double> GetInitialPropertyRange(double defaultValue, Equipment equip)
     {
-        List<double> examineMe = new List<double>();
+        List<double> valueRange = new List<double>();
 
         // With a preset value the floor is always 90% of it. The ceiling grows with data level and
         // item level at a 0.1 power and with the square root of the rarity mod: data level 10,
@@ -95,15 +95,15 @@ public class SpecialProperty
 
         var max = (defaultValue * Math.Pow(equip.GetData().level, 0.1) * Math.Pow(equip.level, 0.1) * Math.Sqrt(CustomFunctions.GetEquipStatPropRarityMod(equip.rarity)));
 
-        examineMe.Add(min);
-        examineMe.Add(max);
+        valueRange.Add(min);
+        valueRange.Add(max);
 
-        return examineMe;
+        return valueRange;
     }
 
     public List<double> GetPropertyValueRange(Equipment equip)
     {
-        List<double> examineMe = new List<double>();
+        List<double> valueRange = new List<double>();
 
         // don't want to scale too far here :(
         var rareScale = Math.Sqrt(CustomFunctions.GetEquipStatPropRarityMod(equip.rarity));
@@ -126,8 +126,8 @@ public class SpecialProperty
             case GlobalModTypes.resistAllStatus: // starts at 1 percent for base items level 1
                 // Data level 1 and item level 0 give a floor of 0.012 before rarity, plus whatever
                 // CalcEquipPerLvlValue returns for level 0.
-                examineMe.Add((.01 + (equip.GetData().level * .002) + CustomFunctions.CalcEquipPerLvlValue(equip.level , .0005)) * rareScale);
-                examineMe.Add((.02 + (equip.GetData().level * .004) + CustomFunctions.CalcEquipPerLvlValue(equip.level , .001)) * rareScale);
+                valueRange.Add((.01 + (equip.GetData().level * .002) + CustomFunctions.CalcEquipPerLvlValue(equip.level , .0005)) * rareScale);
+                valueRange.Add((.02 + (equip.GetData().level * .004) + CustomFunctions.CalcEquipPerLvlValue(equip.level , .001)) * rareScale);
                 break;
 
             case GlobalModTypes.xpHero:
@@ -136,8 +136,8 @@ public class SpecialProperty
             case GlobalModTypes.xpClass:
             case GlobalModTypes.xpFeature:
             case GlobalModTypes.xpAirship: // starts at 2 percent for base items level 1
-                examineMe.Add((.02 + (equip.GetData().level * .0025) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .001)) * rareScale);
-                examineMe.Add((.04 + (equip.GetData().level * .005) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
+                valueRange.Add((.02 + (equip.GetData().level * .0025) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .001)) * rareScale);
+                valueRange.Add((.04 + (equip.GetData().level * .005) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
                 break;
 
             case GlobalModTypes.inflictStatusChance:
@@ -151,8 +151,8 @@ public class SpecialProperty
             case GlobalModTypes.inflictSleep:
             case GlobalModTypes.inflictSlow:
             case GlobalModTypes.inflictStoned: // starts at 2 percent for base items level 1
-                examineMe.Add((.02 + (equip.GetData().level * .0025) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .001)) * rareScale);
-                examineMe.Add((.06 + (equip.GetData().level * .005) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
+                valueRange.Add((.02 + (equip.GetData().level * .0025) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .001)) * rareScale);
+                valueRange.Add((.06 + (equip.GetData().level * .005) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
                 break;
 
             case GlobalModTypes.inflictConfused:
@@ -160,8 +160,8 @@ public class SpecialProperty
             case GlobalModTypes.inflictFear:
             case GlobalModTypes.inflictFrozen:
             case GlobalModTypes.inflictStupidified: // starts at 1 percent for base items level 1
-                examineMe.Add((.01 + (equip.GetData().level * .0025) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .001)) * rareScale);
-                examineMe.Add((.035 + (equip.GetData().level * .005) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
+                valueRange.Add((.01 + (equip.GetData().level * .0025) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .001)) * rareScale);
+                valueRange.Add((.035 + (equip.GetData().level * .005) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
                 break;
 
             case GlobalModTypes.resistConfused:
@@ -169,8 +169,8 @@ public class SpecialProperty
             case GlobalModTypes.resistFear:
             case GlobalModTypes.resistFrozen:
             case GlobalModTypes.resistStupidified: // starts at 5 percent for base items level 1
-                examineMe.Add((.05 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
-                examineMe.Add((.15 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
+                valueRange.Add((.05 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
+                valueRange.Add((.15 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
                 break;
 
             case GlobalModTypes.resistBerzerk:
@@ -185,8 +185,8 @@ public class SpecialProperty
             case GlobalModTypes.resistSlow:
             case GlobalModTypes.resistStoned:
             case GlobalModTypes.resistUnbalanced: // starts at 10 percent for base items level 1
-                examineMe.Add((.1 + (equip.GetData().level * .004) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0025)) * rareScale);
-                examineMe.Add((.25 + (equip.GetData().level * .008) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .005)) * rareScale);
+                valueRange.Add((.1 + (equip.GetData().level * .004) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0025)) * rareScale);
+                valueRange.Add((.25 + (equip.GetData().level * .008) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .005)) * rareScale);
                 break;
 
             case GlobalModTypes.chanceCrit:
@@ -199,20 +199,20 @@ public class SpecialProperty
             case GlobalModTypes.chanceDodgeRedux:
             case GlobalModTypes.chanceDeflectRedux:
             case GlobalModTypes.chanceCanxRedux:
-                examineMe.Add((.075 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
-                examineMe.Add((.15 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
+                valueRange.Add((.075 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
+                valueRange.Add((.15 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
                 break;
 
             case GlobalModTypes.chanceCanx:
             case GlobalModTypes.itemEffectiveness: // starts at 5 percent for base items level 1
-                examineMe.Add((.05 + (equip.GetData().level * .0025) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0015)) * rareScale);
-                examineMe.Add((.1 + (equip.GetData().level * .005) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .003)) * rareScale);
+                valueRange.Add((.05 + (equip.GetData().level * .0025) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0015)) * rareScale);
+                valueRange.Add((.1 + (equip.GetData().level * .005) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .003)) * rareScale);
                 break;
 
             case GlobalModTypes.damageAll:
             case GlobalModTypes.defendAll: // starts at .5 percent for base items level 1
-                examineMe.Add((.005 + (equip.GetData().level * .002) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0004)) * rareScale);
-                examineMe.Add((.01 + (equip.GetData().level * .004) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0008)) * rareScale);
+                valueRange.Add((.005 + (equip.GetData().level * .002) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0004)) * rareScale);
+                valueRange.Add((.01 + (equip.GetData().level * .004) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0008)) * rareScale);
                 break;
 
             case GlobalModTypes.damagePhysical:
@@ -221,8 +221,8 @@ public class SpecialProperty
             case GlobalModTypes.defendPhysical:
             case GlobalModTypes.defendMagical:
             case GlobalModTypes.defendPsionic: // starts at 1.5 percent for base items level 1
-                examineMe.Add((.015 + (equip.GetData().level * .002) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0005)) * rareScale);
-                examineMe.Add((.03 + (equip.GetData().level * .004) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .001)) * rareScale);
+                valueRange.Add((.015 + (equip.GetData().level * .002) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0005)) * rareScale);
+                valueRange.Add((.03 + (equip.GetData().level * .004) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .001)) * rareScale);
                 break;
 
             case GlobalModTypes.damageRegular:
@@ -237,8 +237,8 @@ public class SpecialProperty
             case GlobalModTypes.defendBoss:
             case GlobalModTypes.damageSkill:
             case GlobalModTypes.defendSkill: // starts at 2 percent for base items level 1
-                examineMe.Add((.02 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
-                examineMe.Add((.04 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
+                valueRange.Add((.02 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
+                valueRange.Add((.04 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
                 break;
 
             case GlobalModTypes.speedAttackRecovery:
@@ -249,8 +249,8 @@ public class SpecialProperty
             case GlobalModTypes.itemUseSpeed:
             case GlobalModTypes.itemRecoveryTime:
             case GlobalModTypes.dropChanceAll: // starts at 5 percent for base items level 1
-                examineMe.Add((.05 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
-                examineMe.Add((.1 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
+                valueRange.Add((.05 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
+                valueRange.Add((.1 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
                 break;
 
             case GlobalModTypes.speedHealing:
@@ -259,8 +259,8 @@ public class SpecialProperty
             case GlobalModTypes.rezCountChanceIgnore:
             case GlobalModTypes.rezWithBuffChance:
             case GlobalModTypes.rezHalfTimerChance: // starts at 7.5 percent for base items level 1
-                examineMe.Add((.075 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
-                examineMe.Add((.15 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
+                valueRange.Add((.075 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
+                valueRange.Add((.15 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
                 break;
 
             case GlobalModTypes.chanceBattleBoost:
@@ -269,8 +269,8 @@ public class SpecialProperty
             case GlobalModTypes.targetingQuality:
             case GlobalModTypes.dungeonEventSuccess:
             case GlobalModTypes.dungeonEventFailRedux: // starts at 10 percent for base items level 1
-                examineMe.Add((.1 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
-                examineMe.Add((.2 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
+                valueRange.Add((.1 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
+                valueRange.Add((.2 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
                 break;
 
             case GlobalModTypes.heroAdvSpeedActyBoost:
@@ -279,15 +279,15 @@ public class SpecialProperty
             case GlobalModTypes.heroAlchemyActyBoost:
             case GlobalModTypes.heroApothActyBoost:
             case GlobalModTypes.heroOozeCollectActyBoost: // starts at 8 percent for base items level 1
-                examineMe.Add((.08 + (equip.GetData().level * .004) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0025)) * rareScale);
-                examineMe.Add((.15 + (equip.GetData().level * .008) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .005)) * rareScale);
+                valueRange.Add((.08 + (equip.GetData().level * .004) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0025)) * rareScale);
+                valueRange.Add((.15 + (equip.GetData().level * .008) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .005)) * rareScale);
                 break;
 
             case GlobalModTypes.heroBuildActyBoost:
             case GlobalModTypes.heroArtifactActyBoost:
             case GlobalModTypes.heroExpedActyBoost: // starts at 6 percent for base items level 1
-                examineMe.Add((.06 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
-                examineMe.Add((.12 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
+                valueRange.Add((.06 + (equip.GetData().level * .003) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .002)) * rareScale);
+                valueRange.Add((.12 + (equip.GetData().level * .006) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .004)) * rareScale);
                 break;
 
             case GlobalModTypes.chanceFullPierce:
@@ -301,33 +301,33 @@ public class SpecialProperty
             case GlobalModTypes.heroComputeActyBoost:
             case GlobalModTypes.diveSpeed:
             case GlobalModTypes.studySpeed: // starts at 5 percent for base items level 1
-                examineMe.Add((.05 + (equip.GetData().level * .0025) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0015)) * rareScale);
-                examineMe.Add((.1 + (equip.GetData().level * .005) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .003)) * rareScale);
+                valueRange.Add((.05 + (equip.GetData().level * .0025) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0015)) * rareScale);
+                valueRange.Add((.1 + (equip.GetData().level * .005) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .003)) * rareScale);
                 break;
 
             case GlobalModTypes.combatMullets:
             case GlobalModTypes.combatOoze: // starts at 8 percent for base items level 1
-                examineMe.Add((.08 + (equip.GetData().level * .004)  + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0025)) * rareScale);
-                examineMe.Add((.15 + (equip.GetData().level * .008) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .005)) * rareScale);
+                valueRange.Add((.08 + (equip.GetData().level * .004)  + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0025)) * rareScale);
+                valueRange.Add((.15 + (equip.GetData().level * .008) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .005)) * rareScale);
                 break;
 
             case GlobalModTypes.combatRewards: // starts at 5 percent for base items level 1
-                examineMe.Add((.05 + (equip.GetData().level * .004) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0025)) * rareScale);
-                examineMe.Add((.09 + (equip.GetData().level * .008) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .005)) * rareScale);
+                valueRange.Add((.05 + (equip.GetData().level * .004) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .0025)) * rareScale);
+                valueRange.Add((.09 + (equip.GetData().level * .008) + CustomFunctions.CalcEquipPerLvlValue(equip.level, .005)) * rareScale);
                 break;
         }
 
         // Bonuses with no case, such as inflictInept, fall back to a fixed 1 to 5 percent range
         // and a log line. This keeps callers that read index 0 and 1 from failing.
-        if (examineMe.Count == 0)
+        if (valueRange.Count == 0)
         {
-            examineMe.Add(.01);
-            examineMe.Add(.05); // at least they will be common...
+            valueRange.Add(.01);
+            valueRange.Add(.05); // at least they will be common...
 
             UnityEngine.Debug.Log("Missing range for " + bonus.ToString());
         }
 
-        return examineMe;
+        return valueRange;
     }
 
     ///<summary>Returns the string containing the tooltip description for this property.</summary>
