@@ -173,10 +173,10 @@ public class Overworld : Map
                 }
                 break;
             case 8:
-                Foreman towneForem = GM.player.fortress.GetForeman(2);
-                if (!towneForem.unlocked)
+                Foreman towneForeman = GM.player.fortress.GetForeman(2);
+                if (!towneForeman.unlocked)
                 {
-                    towneForem.UnlockForeman();
+                    towneForeman.UnlockForeman();
                     GM.PopUpBox("Foreman Hired", "You found a new foreman!  Woo!", 3, Feature.adventure, "Icons/Foremen/foreman3");
                 }
                 break;
