@@ -134,11 +134,11 @@ public class Player
     }
 
     /// <summary>
-    /// One talent's bonus rolled up over a group of heroes: starting from arg4 (1, the neutral
+    /// One talent's bonus rolled up over a group of heroes: starting from baseValue (1, the neutral
     /// multiplier, at every call), each hero who has learned the talent multiplies in its bonus
-    /// as a multiplier (arg3 is handed on to Talent.GetTalentBonus; its flag false asks for the
+    /// as a multiplier (extraLevels is handed on to Talent.GetTalentBonus; its flag false asks for the
     /// multiplier, since GetTalentBonus(hero) alone is the bonus part, the fraction that
-    /// ExecuteCombatEffects reads for talent 7053). No hero with the talent gives arg4.
+    /// ExecuteCombatEffects reads for talent 7053). No hero with the talent gives baseValue.
     /// </summary>
     public double TalentBonusRollUp(List<Hero> heroes, int talentID, int extraLevels, int baseValue)
     {
